@@ -1,0 +1,32 @@
+using System.Drawing.Drawing2D;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+#pragma warning disable 0067 // The event 'event' is never used
+
+/// <summary>
+/// This adds sizing preferences on top of ActionMenuHost.
+/// </summary>
+internal class ActionBar : ActionMenuHost
+{
+    #region Private objects
+
+    private bool compact;
+    private int? preferredWidth;
+    private int? preferredHeight;
+
+    #endregion Private objects
+
+    #region Properties
+
+    public bool Compact { set; private get; }
+
+    /// <summary>
+    /// A null value means no preference was given, as distinct from 0.
+    /// </summary>
+    public int? PreferredWidth { get; set; }
+
+    public int? PreferredHeight { get; set; }
+
+    #endregion Properties
+}

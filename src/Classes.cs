@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using XConsoleControl;
+
+#region ColumnComparer
+
+internal partial class ColumnComparer : IComparer<ColumnComparer>
+{
+	string			m_Name;
+	string			m_ColumnName;
+	int				m_DisplayIndex;
+	HorzAlignment	m_ColumnAlign;
+	/// <summary>
+	/// A new comparer starts unsorted, with both directions off and sort index 0.
+	/// </summary>
+	bool			m_SortAscendingOn = false;
+	bool			m_SortDescendingOn = false;
+	int				m_SortIndex = 0;
+}		
+
+#endregion
+
+#region DateGroup
+
+/// <summary>
+/// This holds all the rows that share one date, together with their related data.
+/// </summary>
+internal class DateGroup
+{
+	RelatedData			m_RelatedData;
+	DateTime			m_Date;
+	List<DateRow>		m_Rows;
+}
+
+#endregion
+
+#region DateRow
+/// <summary>
+/// This is one date paired with its DataViewRows.
+/// </summary>
+internal class DateRow
+{
+	RelatedData		m_RelatedData;
+	DateTime		m_Date;
+	DataViewRows	m_Rows;
+}
+
+#endregion
+
+#region NamedValue
+/// <summary>
+/// This pairs a name with an untyped value, so callers must cast the value when reading it.
+/// </summary>
+internal class NamedValue
+{
+	string		m_Name;
+	object		m_Value;
+}
+
+#endregion

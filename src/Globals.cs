@@ -1,0 +1,35 @@
+using System;
+using XConsoleControl;
+
+#region Globals
+
+	internal sealed class ResourceHolder
+	{
+		private static readonly Settings	Settings;		// Console settings
+		private static readonly Strings	Strings;		// Console static text
+
+		/// <summary>
+		/// The static constructor runs once, before the first access to the type. This gives each
+		/// of the two fields a single instance.
+		/// </summary>
+		static ResourceHolder()
+		{
+			Settings	= new Settings();
+			Strings		= new Strings();
+		}
+	}
+
+	#endregion
+
+	#region WindowHandleHolder
+
+	internal class WindowHandleHolder : DisposableBase
+	{
+		/// <summary>
+		/// This handle is reachable from derived classes and is expected to be released through
+		/// DisposableBase.
+		/// </summary>
+		protected IntPtr Handle;       // Pointer to unmanaged resource.
+	}
+
+	#endregion

@@ -1,0 +1,93 @@
+using System;
+using System.Windows.Forms;
+
+internal partial class NavigationBar : System.Windows.Forms.UserControl {
+	/// <summary>
+	/// The event invoked for leaf button clicks. The sender passed is the button argument, not this
+	/// bar, and the event args are always null.
+	/// </summary>
+	internal event ItemEventHandler SelectNavigationBarButton;
+	internal event KeyEventHandler CaptionBarEscape;
+	internal event EventHandler ShowBackButton;
+	internal event EventHandler HideBackButton;
+	internal event EventHandler QuitClicked;
+
+	private ActionMenuHost eb_main_actionbar;
+	private ActionMenuHost eb_sub_actionbar;
+	private int eb_main_actionbar_CurrentButtonIndex;
+	private int eb_sub_actionbar_CurrentButtonIndex;
+	private bool inShowOptionsMode;
+	private bool inQuitMode;
+
+	public int SelectedIndex {
+		get {
+			return eb_main_actionbar_CurrentButtonIndex;
+		}
+	}
+
+	private void ActionQuit(object sender) {
+		// Ask for quitting...
+		if (QuitClicked != null) {
+			QuitClicked (this, new EventArgs ());
+		}
+	}
+
+	/// <summary>
+	/// A main-bar button that carries an element swaps the main bar for the sub bar and raises
+	/// ShowBackButton only on the first entry. A click on the sub bar reports the selection, hides
+	/// the back button and returns to navigation.
+	/// </summary>
+	private void CaptionBarClickButton(object sender, object button) {
+		ButtonCollection button_clicked_main = null;
+
+		ActionMenuHost button_area = sender as ActionMenuHost;
+		ActionBarButtonEventArgs new_button = button as ActionBarButtonEventArgs;
+
+		// Compute user choice.
+		if (new_button != null) {
+			button_clicked_main = new_button.TheElementsbarButton;
+		}
+
+		// Process user choice.
+		if (button_area != null) {
+			// Check if the main action bar was clicked.
+			if (button_area == eb_main_actionbar) {
+				if (button_clicked_main != null) {
+					// The clicked button defines sub-elements: switch to the sub-element action bar.
+					if (!inShowOptionsMode) {
+						inShowOptionsMode = true;
+						eb_main_actionbar.Hide ();
+						eb_sub_actionbar.Show ();
+
+						if (ShowBackButton != null) {
+							ShowBackButton (this, new EventArgs ());
+						}
+					}
+
+					eb_sub_actionbar.SubActionElementsBarButton = button_clicked_main;
+					eb_sub_actionbar.Invalidate ();
+				} else {
+					// A button without a sub element was clicked.
+					// We need to invoke the click event handler.
+					if (SelectNavigationBarButton != null) {
+						SelectNavigationBarButton.Invoke (button, null);
+					}
+				}
+			} else if (button_area == eb_sub_actionbar) {
+				// We clicked on the sub-element action bar.
+
+				// Invoke the click event handler before the sub-element bar goes away.
+				if (SelectNavigationBarButton != null) {
+					SelectNavigationBarButton.Invoke (button, null);
+				}
+
+				if (HideBackButton != null) {
+					HideBackButton (this, new EventArgs ());
+				}
+
+				// Immediately revert back to the main ElementsbarButton page.
+				ReturnToNavigation ();
+			}
+		}
+	}
+}

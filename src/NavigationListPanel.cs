@@ -1,0 +1,19 @@
+using System.Drawing;
+using System.Windows.Forms;
+using XConsoleControl;
+
+/// <summary>
+/// Scrolling list that draws NavigationListItems.
+/// </summary>
+class NavigationListPanel : ScrollGridView
+{
+    private NavigationListItems items;
+
+    private Color selectionColor;
+
+    private bool isDrawn;
+
+    private bool isUpdating;
+
+    public bool IsDrawn { get; set; }
+}

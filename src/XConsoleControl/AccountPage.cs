@@ -1,0 +1,688 @@
+using Microsoft.VisualBasic;
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using XConsoleControl;
+
+
+namespace XConsoleControl
+{
+    #region  AccountPage class
+    public partial class AccountPage : BasePage
+    {
+        private const string Chart = "Chart";
+        private const string Ascending = "Ascending";
+        private const string Descending = "Descending";
+
+        private ExtendedHeaderBarControl interFaceControl;
+        private HeaderBarControl menuHost;
+        private GridPanel dViControl;
+        private InfoView iViControl;
+        private SubOptionsBar navControl;
+        private TimelineView tmlControl;
+        private RelatedDataPanel relDataControl;
+        private TimelineControlBase overviewControl;
+        private Accounts accounts;
+        private Accounts history;
+        private Accounts recents;
+        private Account currarn;
+        private InfoViewTabs tabs;
+        private RelatedDataItems relatedDataItems;
+        private DataViewRows dViRows;
+        private ActionBarButtons buttonsForOptMenu;
+        private System.Windows.Forms.ContextMenu menVisible;
+        private System.Windows.Forms.ContextMenu menActions;
+        private System.Windows.Forms.ContextMenu menLastUsed;
+        private System.Windows.Forms.ContextMenu menView;
+        private System.Windows.Forms.ContextMenu menData;
+        private DataViewHost dataViewHost;
+        private bool showTabs;
+        private bool sortAscen;
+        private bool chartOverview;
+        private bool hideNav;
+        private bool hideNew;
+        private bool hideSearch;
+        private bool madeOptions;
+        private bool timeLayout;
+        private bool multiTab;
+        private bool relDataVisible;
+
+        private int maxRecViewed;
+        private int shownRecents;
+        private int mInfoViewHig;
+        private int mouseLeft;
+        private int mouseTop;
+        private int relDataId;
+        private System.Nullable<int> selRelDataId;
+
+        private DataViewPopulateEventHandler dViPopulatingExternalEvent;
+        private DataViewRowSelectEventHandler dViRowSelectingExternalEvent;
+        private DataViewTipActivateEventHandler dViTipActivatingExternalEvent;
+        private DataViewColumnResizeEventHandler dViColumnResizingExternalEvent;
+        private DataViewColumnMoveEventHandler dViColumnMovingExternalEvent;
+        private HeaderBarPopulateEventHandler hrBPopulatingExternalEvent;
+        private InfoViewPopulateEventHandler iViPopulatingExternalEvent;
+        private InfoViewCellClickEventHandler iViCellClickingExternalEvent;
+        private InfoViewCellEndEditEventHandler iViCellEndEditingExternalEvent;
+        private SearchClickEventHandler srcStateChangingExternalEvent;
+        private NewClickEventHandler newStateChangingExternalEvent;
+        private AccountEventHandler editStateChangingExternalEvent;
+        private AccountEventHandler delStateChangingExternalEvent;
+        private InfoClickEventHandler infStateChangingExternalEvent;
+        private AccountEventHandler addtHistoryExternalEvent;
+        private ActionBarPopulateEventHandler tbrPopulatingExternalEvent;
+        private ActionBarButtonClickEventHandler tbrClickingExternalEvent;
+        private ActionBarPopulateEventHandler obrPopulatingExternalEvent;
+        private ActionBarButtonClickEventHandler obrClickingExternalEvent;
+       
+        private RelatedDataEnableEventHandler rldPopulatingExternalEvent;
+        
+        private AddAccountEventHandler addActiveExternalEvent;
+        private CloseAccountEventHandler delActiveExternalEvent;
+        private EventHandler srcActivateExternalEvent;
+        private EventHandler delAllActiveExternalEvent;
+
+        private EventHandler navBarShowExternalEvent;
+        private EventHandler navBarHideExternalEvent;
+        #endregion
+        #region  AccountPage events
+        /// <summary>
+        /// Event raised when the DataView component needs to be populated
+        /// </summary>
+        public event DataViewPopulateEventHandler DataViewPopulate;
+
+        /// <summary>
+        /// Event raised when the DataView component row is selected
+        /// </summary>
+        public event DataViewRowSelectEventHandler DataViewRowSelect;
+
+        /// <summary>
+        /// Event raised when the DataView component row is activated (tip)
+        /// </summary>
+        public event DataViewTipActivateEventHandler DataViewTipActivate;
+
+        /// <summary>
+        /// Event raised when the DataView table columns are re-sized
+        /// </summary>
+        public event DataViewColumnResizeEventHandler DataViewColumnResize;
+
+        /// <summary>
+        /// Event raised when the DataView table columns are re-ordered
+        /// </summary>
+        public event DataViewColumnMoveEventHandler DataViewColumnMove;
+
+        /// <summary>
+        /// Event raised when the HeaderView component needs to be populated
+        /// </summary>
+        public event HeaderBarPopulateEventHandler HeaderBarPopulate;
+
+        /// <summary>
+        /// Event raised when the InfoView component needs to be populated
+        /// </summary>
+        public event InfoViewPopulateEventHandler InfoViewPopulate;
+
+        /// <summary>
+        /// Event raised when the InfoView component cell is clicked
+        /// </summary>
+        public event InfoViewCellClickEventHandler InfoViewCellClick;
+
+        /// <summary>
+        /// Event raised when the InfoView component cell end edit
+        /// </summary>
+        public event InfoViewCellEndEditEventHandler InfoViewCellEndEdit;
+       
+        /// <summary>
+        /// Event raised when the Search function is activated
+        /// </summary>
+        public event SearchClickEventHandler SearchClick;
+
+        /// <summary>
+        /// Event raised when the New function is activated
+        /// </summary>
+        public event NewClickEventHandler NewClick;
+
+        /// <summary>
+        /// Event raised when the Edit function is activated
+        /// </summary>
+        public event AccountEventHandler EditClick;
+
+        /// <summary>
+        /// Event raised when the Delete function is activated
+        /// </summary>
+        public event AccountEventHandler DeleteClick;
+
+        /// <summary>
+        /// Event raised when the Info function is activated
+        /// </summary>
+        public event InfoClickEventHandler InfoClick;
+
+        public event AccountEventHandler HistoryAdd;
+
+        /// <summary>
+        /// Event raised when the toolbar is populated
+        /// </summary>
+        public event ActionBarPopulateEventHandler AccountToolBarPopulate;
+
+        /// <summary>
+        /// Event raised when the toolbar button is clicked
+        /// </summary>
+        public event ActionBarButtonClickEventHandler AccountToolBarButtonClick;
+
+        /// <summary>
+        /// Event raised when the SpecialBar is populated
+        /// </summary>
+        public event ActionBarPopulateEventHandler AccountOptionBarPopulate;
+
+        /// <summary>
+        /// Event raised when the SpecialBar button is clicked
+        /// </summary>
+        public event ActionBarButtonClickEventHandler AccountOptionBarButtonClick;
+        
+        /// <summary>
+        /// Event raised when the component relateddata are enabled
+        /// </summary>
+        public event RelatedDataEnableEventHandler RelatedDataEnable;
+
+        /// <summary>
+        /// Event raised when an DataView row is added
+        /// </summary>
+        internal event AddAccountEventHandler AddAccount;
+
+        /// <summary>
+        /// Event raised when an DataView row is deleted
+        /// </summary>
+        internal event CloseAccountEventHandler CloseOpenedAccount;
+
+        /// <summary>
+        /// Event raised when the Search function is activated
+        /// </summary>
+        internal event EventHandler SearchActivate;
+        
+        /// <summary>
+        /// Event raised when all DataView rows are deleted
+        /// </summary>
+        internal event EventHandler CloseAllOpenedAccounts;
+
+        internal event EventHandler ShowNavigationBar;
+        internal event EventHandler HideNavigationBar;
+        #endregion
+        #region  AccountPage special properties 
+        /// <summary>
+        /// Gets the account collection contained in the DataView control object
+        /// </summary>
+
+        public Accounts Accounts
+        {
+            get { return accounts; }
+        }
+
+        /// <summary>
+        /// Gets the history account collection contained in the DataView control object
+        /// </summary>
+        public Accounts HistoryAccounts
+        {
+            get { return history; }
+        }
+
+        /// <summary>
+        /// Gets or sets the recently viewed account collection
+        /// </summary>
+        public Accounts RecentlyViewedAccounts
+        {
+            get { return recents; }
+            set { recents = value; }
+        }
+
+        /// <summary>
+        /// Gets the numbers of rows contained in the DataView control object
+        /// </summary>
+        public int CountRows
+        {
+            get { return dViRows.Count; }
+        }
+
+        /// <summary>
+        /// Sets infoview tabs visible.
+        /// </summary>
+        public bool ShowTabs
+        {
+            get { return showTabs; }
+            set
+            {
+                showTabs = value;
+                XConsole consol;
+                // Tabs is owned by the parent XConsole, so nothing happens until this page is
+                // hosted there; the flag is still stored for later reads.
+                consol = this.Parent as XConsole;
+                if (consol == null) return;
+                // The tab strip is created lazily, only when tabs are turned on and none exists
+                // yet.
+                if (showTabs && consol.Tabs == null)
+                {
+                    consol.Tabs = new XConsoleControl.Tabs();
+                }
+                if (consol.Tabs != null)
+                    consol.Tabs.Visible = showTabs;
+                if (!showTabs && consol.Tabs != null)
+                {
+                    // Hiding tabs disposes the strip only when it holds at most one tab; with two
+                    // or more it is kept and just made invisible, so open tabs are not lost.
+                    if (consol.Tabs.Count <= 1)
+                    {
+                        consol.Tabs.Dispose();
+                        consol.Tabs = null;
+                    }
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// Sets the navigation bar visible or hidden  
+        /// </summary>
+        public bool HideNav
+        {
+            get { return hideNav; }
+            set
+            {
+                hideNav = value;
+                XConsole consol;
+                consol = this.Parent as XConsole;
+                // When the page has no XConsole parent the value is only remembered and the
+                // navigation bar is left untouched.
+                if (consol == null) return;
+                if (hideNav)
+                    consol.HiddenConsoleNavigationBar();
+                else
+                    consol.VisibleConsoleNavigationBar();
+            }
+        }
+
+        /// <summary>
+        /// Sets the New button visible or hidden 
+        /// </summary>
+        public bool HideNew
+        {
+            get { return hideNew; }
+            set { hideNew = value; }
+        }
+
+        /// <summary>
+        /// Sets the Search button visible or hidden
+        /// </summary>
+        public bool HideSearch
+        {
+            get { return hideSearch; }
+            set { hideSearch = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the available option menu list
+        /// </summary>
+     
+        public ActionBarButtons Options
+        {
+            set
+            {
+                buttonsForOptMenu = value;
+            }
+            get { return buttonsForOptMenu; }
+        }
+
+        /// <summary>
+        /// Gets or sets the Infoview Tabs list
+        /// </summary>
+        public InfoViewTabs InfoViewTabs
+        {
+            set { tabs = value; }
+            get { return tabs; }
+        }
+
+        /// <summary>
+        /// Gets or sets the selected account
+        /// </summary>
+        public Account CurrentAccount
+        {
+            set { currarn = value; }
+            get { return currarn; }
+        }
+
+        /// <summary>
+        /// Gets or sets the max number of items in the recently viewed list
+        /// </summary>
+        public int MaxRecentlyViewed
+        {
+            set { maxRecViewed = value; }
+            get { return maxRecViewed; }
+        }
+
+        /// <summary>
+        /// Gets or sets the infoview height 
+        /// </summary>
+        public int InfoViewHeight
+        {
+            set { mInfoViewHig = value; }
+            get { return mInfoViewHig; }
+        }
+        /// <summary>
+        /// Gets or sets the related data items
+        /// </summary>
+        public RelatedDataItems RelatedData
+        {
+            set { relatedDataItems = value; }
+            get { return relatedDataItems; }
+        }
+
+        /// <summary>
+        /// Gets or sets the sort direction of dataview rows  
+        /// </summary>
+        public bool SortAscending
+        {
+            set { sortAscen = value; }
+            get { return sortAscen; }
+        }
+
+        /// <summary>
+        /// Gets or sets a value indicating if the dataview rows are shows in a timeline
+        /// </summary>
+        public TimelineLayout TimelineLayout
+        {
+            // Only Wide maps to true; every other TimelineLayout value is stored as Standard.
+            set { timeLayout = value == TimelineLayout.Wide; }
+            get { return !timeLayout ? TimelineLayout.Standard : TimelineLayout.Wide; }
+        }
+
+        /// <summary>
+        /// Gets or sets a value indicating if the overview bar shows the activity as chart
+        /// </summary>
+        public bool ShowOverviewAsChart
+        {
+            set { chartOverview = value; }
+            get { return chartOverview; }
+        }
+
+
+        /// <summary>
+        /// Gets or sets a value indicating if the accounts dragged and dropped are displayed in a new tab
+        /// </summary>
+        public bool MultiTabMode
+        {
+            set { multiTab = value; }
+            get { return multiTab; }
+        }
+
+
+        /// <summary>
+        /// Gets the selected related data item identifier
+        /// </summary>
+        public int CurrentRelatedDataId
+        {
+            get { return relDataId; }
+            
+        }
+
+        /// <summary>
+        /// Gets the selected datavIew row
+        /// </summary>
+        public DataViewRow SelectedRow
+        {
+            get { return indDataRow; }
+
+        }
+        #endregion 
+        #region  AccountPage events management
+        private void CaptionBarClickButton(object sender, object button)
+        {
+            ItemStyle captionButton;
+            captionButton = button as ItemStyle;
+            if (captionButton == null) return;
+            // The caption button's Tag must hold a boxed int index; any other type throws on the
+            // unboxing cast.
+            OnActionBarButtonClick((int)captionButton.Tag);
+        }
+
+        private void SelectTimeline(Object sender)
+        {
+            SetInFullLayout();
+        }
+        private void SelectOverview(Object sender)
+        {
+            SetInCompactLayout();
+        }
+        /// <summary>
+        /// Expects an ItemStyle sender whose UserData is a boxed int related-data id.
+        /// </summary>
+        private void SelectData(Object sender)
+        {
+            ItemStyle gItem;
+            gItem = sender as ItemStyle;
+            ShowRelatedData((int)gItem.UserData);
+        }
+        private void ActionClose(Object sender)
+        {
+            XConsole consol;
+            consol = this.Parent as XConsole;
+            // Assumes the page is hosted in an XConsole; with another parent the cast gives null
+            // and this call throws.
+            consol.SelectPreviousNavigationBarButton();
+        }
+
+        private void ActionLayout(Object sender)
+        {
+            // Toggles between full-screen and normal layout on each click.
+            FullScreen = !fullScreen;
+
+        }
+        private void ActionNew(Object sender)
+        {
+            OnNewClick();
+        }
+        private void ActionEdit(Object sender)
+        {
+            OnEditClick(currarn);
+        }
+        private void ActionCancel(Object sender)
+        {
+            OnCloseOpenedAccount(currarn, true);
+        }
+        /// <summary>
+        /// The search is activated only if no SearchClick handler set cancel to true.
+        /// </summary>
+        private void ActionSearch(Object sender)
+        {
+            bool cancel;
+            cancel = false;
+            OnSearchClick(ref cancel);
+            if (cancel == false)
+            {
+                OnSearchActivate(EventArgs.Empty);
+            }
+        }
+        /// <summary>
+        /// Builds a fresh owner-drawn menu on each click from the recently viewed list, capped at
+        /// maxRecViewed entries.
+        /// </summary>
+        private void ActionRecentlyViewed(Object sender)
+        {
+            System.Windows.Forms.ContextMenu men;
+            System.Windows.Forms.MenuItem mItem;
+            ChartStyle selItem;
+            int posi;
+            ItemStyle btn;
+            string ftvl;
+            string txtvl;
+            string sbtxtvl;
+            posi = 0;
+            men = new System.Windows.Forms.ContextMenu();
+            // With no recents list set, the history list is shared as the source, or an empty list
+            // if history is also null.
+            if (recents == null)
+            {
+                recents = history ?? new Accounts();
+            }
+            foreach (Account curr in recents)
+            {
+                // A maxRecViewed of zero or less produces an empty menu.
+                if (posi >= maxRecViewed)
+                {
+                    break;
+                }
+                ftvl = curr.Code;
+                // Little text is the code plus ";" and the birthdate, with the date left out when
+                // it is DateTime.MinValue, e.g. "A12" or "A12;01/02/1980".
+                txtvl = curr.Code + (curr.Birthdate == DateTime.MinValue ? "" : ";" + Convert.ToString(curr.Birthdate));
+                sbtxtvl = curr.Name;
+                selItem = new ChartStyle();
+                selItem.MainText = sbtxtvl;
+                selItem.LittleText = txtvl;
+                selItem.Selected = true;
+                selItem.MainFontSize = 250;
+                selItem.LittleFontSize = 45;
+                selItem.LeftIcon = curr.Icon;
+                selItem.RightIcon = curr.Icon;
+                selItem.IconWidth = 24;
+                selItem.IconHeight = 24;
+                selItem.ColorEnable = curr.ColorEnable;
+                selItem.Values = curr.ExtraData;
+                selItem.ValuesVisible = true;
+                mItem = new System.Windows.Forms.MenuItem();
+                mItem.Text = sbtxtvl;
+                mItem.Name = ftvl;
+                mItem.Tag = selItem;
+                mItem.OwnerDraw = true;
+                mItem.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(menLastUsed_MeasureItem);
+                mItem.DrawItem += new System.Windows.Forms.DrawItemEventHandler(menLastUsed_DrawItem);
+                mItem.Click += new EventHandler(SelectRecentlyViewed);
+                posi += 1;
+                // A divider goes under every item but the last in the list; when the cap cuts the
+                // list short, the last shown item still gets a divider.
+                if (posi < recents.Count)
+                {
+                    selItem.DividerBottom = true;
+                }
+                men.MenuItems.Add(mItem);
+            }
+            // Records how many items were actually added to the menu, which can be fewer than
+            // recents.Count.
+            shownRecents = posi;
+            btn = sender as ItemStyle;
+            interFaceControl.ShowMenu(men, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Left);
+        }
+        private void ShowNavBar(Object sender)
+        {
+            OnShowNavigationBar(EventArgs.Empty);
+        }
+        private void HideNavBar(Object sender)
+        {
+            OnHideNavigationBar(EventArgs.Empty);
+        }
+        private void ShowMenuActions(Object sender)
+        {
+            ItemStyle btn;
+            btn = sender as ItemStyle;
+            interFaceControl.ShowMenu(menActions, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Right);
+        }
+        private void ShowActionBar(Object sender)
+        {
+            ItemStyle btn;
+            btn = sender as ItemStyle;
+            // The bar is placed horizontally at the button and vertically at the last recorded
+            // mouse position.
+            navControl.Location = new Point(btn.Left, mouseTop);
+            ShowSpecialBar(true, true);
+        }
+
+        private void ShowSubActions(object button)
+        {
+            base.FillSubActions(button, menuHost, this.actions);
+        }
+
+        /// <summary>
+        /// Check marks are rebuilt on every open so the menu reflects the current sort direction
+        /// and chart mode.
+        /// </summary>
+        private void ShowMenuView(Object sender)
+        {
+            ChartStyle selData;
+            ItemStyle bton;
+            foreach (System.Windows.Forms.MenuItem curr in menView.MenuItems)
+            {
+                selData = curr.Tag as ChartStyle;
+                if (selData != null)
+                {
+                    // Icons are cleared first so that only the active option shows a check mark.
+                    selData.LeftIcon = "";
+                    selData.RightIcon = "";
+                    switch (curr.Name)
+                    {
+                        case Ascending:
+                            if (sortAscen == true)
+                            {
+                                selData.LeftIcon = "check_mark.bmp";
+                                selData.RightIcon = "check_mark_selected.bmp";
+                            }
+                            break;
+                        case Descending:
+                            if (sortAscen == false)
+                            {
+                                selData.LeftIcon = "check_mark.bmp";
+                                selData.RightIcon = "check_mark_selected.bmp";
+                            }
+                            break;
+                        case Chart:
+                            if (chartOverview == true)
+                            {
+                                selData.LeftIcon = "check_mark.bmp";
+                                selData.RightIcon = "check_mark_selected.bmp";
+                            }
+                            break;
+                    }
+                }
+            }
+            bton = sender as ItemStyle;
+           
+            menuHost.ShowMenu(menView, bton.Left, bton.Top, bton.Height, LeftRightAlignment.Left);
+        }
+        /// <summary>
+        /// Each item whose DataId is non-zero is checked when its related data item is enabled;
+        /// items with DataId 0 or no matching item stay unchecked.
+        /// </summary>
+        private void ShowMenuVisible(object button)
+        {
+            ItemStyle btn;
+            RelatedData curRelData;
+            foreach (System.Windows.Forms.MenuItem item in menVisible.MenuItems)
+            {
+                ChartStyle selData = item.Tag as ChartStyle;
+                if (selData != null)
+                {
+                    selData.LeftIcon = "";
+                    selData.RightIcon = "";
+                    if (selData.DataId != 0)
+                    {
+                        // relatedDataItems must be set before this menu opens, or the lookup
+                        // throws.
+                        curRelData = relatedDataItems.FirstOrDefault(p => p.Id == selData.DataId);
+                        if (curRelData != null)
+                        {
+                            selData.LeftIcon = (curRelData.Enabled ? "check_mark.bmp" : "");
+                            selData.RightIcon = (curRelData.Enabled ? "check_mark_selected.bmp" : "");
+                        }
+                    }
+                }
+            }
+            btn = button as ItemStyle;
+            menuHost.ShowMenu(menVisible, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Left);
+        }
+        private void ShowMenuData(object button)
+        {
+            ItemStyle btn;
+            btn = button as ItemStyle;
+            // The data menu is rebuilt before each display.
+            CreateMenuData();
+            menuHost.ShowMenu(menData, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Right);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,7 @@
+namespace XConsoleControl 
+{
+	/// <summary>
+	/// Receives the appointment being edited.
+	/// </summary>
+	public delegate void AppointmentEditEventHandler(Appointment item);
+}

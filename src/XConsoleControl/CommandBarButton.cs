@@ -1,0 +1,42 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace XConsoleControl
+{
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(true)]
+    [Guid("AE6BAC8D-8A40-4948-85D9-6B04403E32D7")]
+    public partial class CommandBarButton : ICommandBarButton, ICloneable
+    {
+        /// <summary>
+        /// Command-bar button exposed to COM; GroupId and ParentId hold int ids linking it to other
+        /// objects.
+        /// </summary>
+        public Int32 Id { get; set; }
+
+        public Int32 GroupId { get; set; }
+
+        public Int32 ParentId { get; set; }
+
+        public String Text { get; set; }
+
+        public System.Drawing.Color BkColor { get; set; }   
+
+        public System.Drawing.Color TextColor { get; set; }
+
+        public Int32 MinimumHeight { get; set; }
+        
+        public ImageView Image { get; set; }
+
+        // Public property to set alpha setting of BkColor.
+        public byte BkColorAlpha { 
+            // Write-only; it keeps the RGB of BkColor and replaces only the alpha, so 128 on Red
+            // gives ARGB (128, 255, 0, 0).
+            set { this.BkColor = System.Drawing.Color.FromArgb(value, this.BkColor); }
+        }
+   
+        public int BkColorRGB { get; set; }
+
+        public int TextColorRGB { get; set; }
+   }
+}

@@ -1,0 +1,327 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing.Drawing2D;
+using System.Drawing.Printing;
+using System.Runtime.InteropServices;
+using System.Resources;
+
+namespace XConsoleControl {
+	[ComVisible(true), Guid("3B40E766-59F5-44BF-9CB8-DBECE67D5F49"), ClassInterface(ClassInterfaceType.None)]
+	public class BasePageCom : IBasePage {
+		protected BasePage page;
+
+		public BasePage Page {
+			get {
+				return page;
+			}
+		}
+
+		/// <summary>
+		/// Forwards to the wrapped page. Page must be set before any access, or this throws
+		/// NullReferenceException.
+		/// </summary>
+		public bool EnableClose {
+			get {
+				return page.EnableClose;
+			}
+			set {
+				page.EnableClose = value;
+			}
+		}
+
+		public bool FullScreen {
+			get {
+				return page.FullScreen;
+			}
+			set {
+				page.FullScreen = value;
+			}
+		}
+	}
+}
+
+namespace XConsoleControl {
+	[ComVisible(true), Guid("E8CF2350-A921-4a3f-A100-90DF6A9301AA"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces(typeof(IPrintPreviewPageEvents))]
+	public class PrintPreviewPageCom : BasePageCom, IPrintPreviewPage {
+		/// <summary>
+		/// Redeclared with new so the COM class interface for this type exposes the member
+		/// directly. The behaviour is the same as the base member.
+		/// </summary>
+		public new bool EnableClose {
+			get {
+				return page.EnableClose;
+			}
+			set {
+				page.EnableClose = value;
+			}
+		}
+
+		public new bool FullScreen {
+			get {
+				return page.FullScreen;
+			}
+			set {
+				page.FullScreen = value;
+			}
+		}
+	}
+}
+
+namespace XConsoleControl {
+	public class BaseControl : UserControl {
+		protected ActionBarButtons actions;
+		private ContextMenu cm;
+
+		public ActionBarButtons Actions {
+			get {
+				return actions;
+			}
+			set {
+				actions = value;
+			}
+		}
+	}
+}
+
+namespace XConsoleControl {
+	public class BasePage : BaseControl {
+		protected object mainBar;
+		protected bool fullScreen;
+		protected bool enableClose;
+		protected string fontName;
+
+		public bool EnableClose {
+			get {
+				return enableClose;
+			}
+			set {
+				enableClose = value;
+			}
+		}
+
+		public bool FullScreen {
+			get {
+				return fullScreen;
+			}
+			set {
+				fullScreen = value;
+			}
+		}
+	}
+}
+
+namespace XConsoleControl {
+	public partial class PrintPreviewPage : BasePage {
+		private ActionBar print_preview_page_clear_filter_action;
+		private ActionBar print_preview_page_layout_action;
+		private PrintPreviewControl printPreview;
+		private BasePage previousPage;
+
+		internal BasePage SourcePage {
+			set {
+				previousPage = value;
+			}
+		}
+
+		/// <summary>
+		/// Every new document restarts the preview at the first page, so a stale page index cannot
+		/// outrun a shorter document.
+		/// </summary>
+		public PrintDocument Document {
+			get { return printPreview.Document; }
+			set {
+				printPreview.Document = value;
+				printPreview.StartPage = 0;
+			}
+		}
+
+		/// <summary>
+		/// Expects the page to be hosted directly inside an XConsole. Any other parent yields null
+		/// and throws here.
+		/// </summary>
+		private void ActionClose(object sender) {
+			XConsole xconsole = base.Parent as XConsole;
+			xconsole.SelectPreviousNavigationBarButton();
+		}
+
+		private void ActionLayout(object sender) {
+			FullScreen = !fullScreen;
+		}
+
+		/// <summary>
+		/// Prints a clone rather than the preview's own document, so the dialog's printer settings
+		/// leave the preview untouched. The document must be a PagedPrintDocument.
+		/// </summary>
+		private void Print(object sender) {
+			System.Windows.Forms.PrintDialog printDialog = new System.Windows.Forms.PrintDialog();
+			PagedPrintDocument document = printPreview.Document as PagedPrintDocument;
+			printDialog.Document = document.ClonePrintDocument() as System.Drawing.Printing.PrintDocument;
+			DialogResult result = printDialog.ShowDialog();
+
+			if (result == DialogResult.OK) {
+				printDialog.Document.Print();
+			}
+		}
+
+		private void SkipNext(object sender) {
+			PagedPrintDocument document = printPreview.Document as PagedPrintDocument;
+			// StartPage is zero-based, so the last page is PageCount - 1. With PageCount 3, the
+			// valid pages are 0, 1 and 2.
+			if (printPreview.StartPage < document.PageCount - 1) {
+				printPreview.StartPage += 1;
+				UpdatePreviewControl();
+			}
+		}
+
+		/// <summary>
+		/// Stops at page 0, so the preview never asks for a negative start page.
+		/// </summary>
+		private void SkipPrevious(object sender) {
+			if (printPreview.StartPage > 0) {
+				printPreview.StartPage -= 1;
+				UpdatePreviewControl();
+			}
+		}
+	}
+}
+
+namespace XConsoleControl {
+	/// <summary>
+	/// Sources IAccountPageEvents for its COM events.
+	/// </summary>
+	[ComVisible(true), Guid("AA969987-8409-4d39-858B-7CE097396639"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces(typeof(IAccountPageEvents))]
+	public class QuestionnairePageCom : BasePageCom, IQuestionnairePage {
+		/// <summary>
+		/// Casts page to QuestionnairePage. The wrapped page must be of that type, or
+		/// InvalidCastException is thrown.
+		/// </summary>
+		public Questions Questions {
+			get {
+				return ((QuestionnairePage)page).Questions;
+			}
+			set {
+				((QuestionnairePage)page).Questions = value;
+			}
+		}
+
+		public QuestionTabs QuestionTabs {
+			get {
+				return ((QuestionnairePage)page).QuestionTabs;
+			}
+			set {
+				((QuestionnairePage)page).QuestionTabs = value;
+			}
+		}
+
+		public ActionBarButtons Actions {
+			get { return page.Actions; }
+			set { page.Actions = value; }
+		}
+
+		public string CurrentQuestionTabId {
+			get {
+				return ((QuestionnairePage)page).CurrentQuestionTabId;
+			}
+		}
+
+		public new bool EnableClose {
+			get {
+				return page.EnableClose;
+			}
+			set {
+				page.EnableClose = value;
+			}
+		}
+
+		public new bool FullScreen {
+			get {
+				return page.FullScreen;
+			}
+			set {
+				page.FullScreen = value;
+			}
+		}
+	}
+}
+
+namespace XConsoleControl {
+	public partial class QuestionnairePage : BasePage {
+		private ActionBar queNavigationCaptionBar_clear_filter_action;
+		private ActionMenuHost queNavigationCaptionBar_ActionBar;
+		private ActionMenuHost queToolBar_ActionBar;
+		private CellHighlightGridView infoView;
+		private Questions questions;
+		private QuestionTabs questionTabs;
+
+		private ContextMenu questionTabsContextMenu;
+
+		private string currentQuestionTabId;
+
+		private bool quNavigationCaptionBarQuickGridMode;
+
+		public event QuestionEventHandler QuestionSwitch;
+		public event QuestionEventHandler QuestionEndEdit;
+		public event QuestionTabSelectEventHandler QuestionTabSelect;
+		public event ActionBarPopulateEventHandler QuestionnaireToolBarPopulate;
+		public event ActionBarButtonClickEventHandler QuestionnaireToolBarButtonClick;
+
+		public QuestionTabs QuestionTabs {
+			get { return questionTabs; }
+			set { questionTabs = value; }
+		}
+
+		public string CurrentQuestionTabId {
+			get { return currentQuestionTabId; }
+		}
+
+		public Questions Questions {
+			get {
+				return questions;
+			}
+			set {
+				questions = value;
+			}
+		}
+
+		private void CaptionBarClickButton(object sender, object button) {
+			ActionBarButtonEventArgs actionButton = button as ActionBarButtonEventArgs;
+			if (actionButton != null) {
+				OnActionBarButtonClick((int)actionButton.Action);
+			}
+		}
+
+		/// <summary>
+		/// The sender must be an ActionBarButtonEventArgs whose Tag holds the string id of the tab.
+		/// The Id property is passed on as the second argument.
+		/// </summary>
+		private void SelectTab(object sender) {
+			ActionBarButtonEventArgs actionButton = sender as ActionBarButtonEventArgs;
+			string infoViewTabId = (string)actionButton.Tag;
+			this.SelectQuestionTab(infoViewTabId, actionButton.Id);
+		}
+
+		private void ActionClose(object sender) {
+			XConsole xconsole = base.Parent as XConsole;
+			xconsole.SelectPreviousNavigationBarButton();
+		}
+
+		private void ActionLayout(object sender) {
+			FullScreen = !fullScreen;
+		}
+
+		private void ShowSubActions(object button) {
+			this.FillSubActions(button, queNavigationCaptionBar_ActionBar, this.actions);
+		}
+
+		/// <summary>
+		/// backgroundQuestionTabs runs before the menu is shown, so that whatever it prepares is in
+		/// place when the menu opens at the button's position, aligned to the right.
+		/// </summary>
+		private void ShowMenuTabs(object button) {
+			ActionBarButtonEventArgs actionButton = button as ActionBarButtonEventArgs;
+			this.backgroundQuestionTabs();
+
+			queNavigationCaptionBar_ActionBar.ActionSubMenuVisible(questionTabsContextMenu, actionButton.X, actionButton.Y, actionButton.Width, LeftRightAlignment.Right);
+		}
+	}
+}
