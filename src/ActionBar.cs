@@ -28,5 +28,26 @@ internal class ActionBar : ActionMenuHost
 
     public int? PreferredHeight { get; set; }
 
+    /// <summary>
+    /// Placeholders until the picture issue.
+    /// </summary>
+    public bool DarkColor { set; private get; }
+
+    public string SideBarEditText { set; private get; }
+
+    public int SortGroup { get; private set; }
+
     #endregion Properties
+
+    public void SetVisible(int index, bool visible)
+    {
+    }
+
+    public void SetSortGroup(int group, bool visible)
+    {
+    }
+
+    public void DisableSelectionNotFitted()
+    {
+    }
 }

@@ -94,6 +94,12 @@ internal partial class ActionBarButtonEventArgs : ICloneable
 
     #endregion Variables
 
+    public ActionBarButtonEventArgs()
+    {
+        visible = true;
+        enabled = true;
+    }
+
     #region Properties
 
     internal bool IsHovered { get; set; }
@@ -101,12 +107,12 @@ internal partial class ActionBarButtonEventArgs : ICloneable
     internal bool IsPressed { get; set; }
     
     /// <summary>
-    /// Left and Top can be set but not read outside this class, so hit testing must happen inside
-    /// it.
+    /// The position the bar gave the button at its last layout, read by the pages to open a menu
+    /// under the button.
     /// </summary>
-    internal int Left { set; private get; }
+    internal int Left { get; set; }
 
-    internal int Top { set; private get; }
+    internal int Top { get; set; }
 
     /// <summary>
     /// Width and Height stay 0 until assigned. A zero-sized button covers no area.
@@ -120,5 +126,80 @@ internal partial class ActionBarButtonEventArgs : ICloneable
     /// </summary>
     internal Size Size { set; private get; }
 
+    /// <summary>
+    /// The caption of the button.
+    /// </summary>
+    internal string Text { get { return text; } set { text = value; } }
+
+    /// <summary>
+    /// The ids a page reads back when the button is clicked: Tag (an action index, an InfoViewTab
+    /// or a tab id), UserData (a filter code or a related data id), Key (a command id), Action (an
+    /// action id) and Id.
+    /// </summary>
+    internal object Tag { get { return tag; } set { tag = value; } }
+
+    internal object UserData { get; set; }
+
+    internal object Key { get; set; }
+
+    internal object Action { get; set; }
+
+    internal int Id { get; set; }
+
+    /// <summary>
+    /// A boxed Color for the accent colour buttons.
+    /// </summary>
+    internal object Ico { get; set; }
+
+    /// <summary>
+    /// The key of the NavigationGroupItem the button belongs to.
+    /// </summary>
+    internal int Group { get; set; }
+
+    internal ButtonCollection SubActions { get; set; }
+
+    internal bool HasSubActions { get; set; }
+
+    /// <summary>
+    /// The buttons a navigation bar button opens on the sub bar; null when it opens none.
+    /// </summary>
+    internal ButtonCollection TheElementsbarButton { get; set; }
+
+    /// <summary>
+    /// The name of the parent's method a click calls with this button; empty calls the parent's
+    /// CaptionBarClickButton.
+    /// </summary>
+    internal string Command { get; set; }
+
+    internal XConsoleControl.ImageView Image { get; set; }
+
+    internal string ToolTipText { get { return toolTipText; } set { toolTipText = value; } }
+
+    internal string BadgeText { get { return badgeText; } set { badgeText = value; } }
+
+    /// <summary>
+    /// A new button is visible and enabled.
+    /// </summary>
+    internal bool Visible { get { return visible; } set { visible = value; } }
+
+    internal bool Enabled { get { return enabled; } set { enabled = value; } }
+
+    internal bool Selected { get { return selected; } set { selected = value; } }
+
     #endregion Properties
+
+    /// <summary>
+    /// The copy has its own list of sub-actions, so clearing one leaves the other.
+    /// </summary>
+    public object Clone()
+    {
+        ActionBarButtonEventArgs objCopy = (ActionBarButtonEventArgs)MemberwiseClone();
+        if (SubActions != null)
+        {
+            objCopy.SubActions = new ButtonCollection();
+            foreach (ActionBarButtonEventArgs objSub in SubActions)
+                objCopy.SubActions.Add(objSub);
+        }
+        return objCopy;
+    }
 }

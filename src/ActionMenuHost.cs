@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using XConsoleControl;
@@ -401,5 +402,471 @@ internal class ActionMenuHost : ViewerBase
     /// This is a flag only. Setting it triggers nothing here.
     /// </summary>
     public bool NeedsLayout { get; set; }
+
+    /// <summary>
+    /// The sub bar's buttons: the same collection as Buttons.
+    /// </summary>
+    public ButtonCollection SubActionElementsBarButton { set { Buttons = value; Invalidate(); } }
+
+    /// <summary>
+    /// When true, a back arrow and the history (VisibleHistory) lead the bar, and VisibleButtons
+    /// are shown instead of Buttons.
+    /// </summary>
+    public bool BackArrowVisible { get; set; }
+
+    /// <summary>
+    /// The groups of the bar's buttons (their Group is the group's Key).
+    /// </summary>
+    public ItemCollection History { get; set; }
+
+    public ItemCollection VisibleHistory { set; private get; }
+
+    public ButtonCollection VisibleButtons { set; private get; }
     #endregion Properties
+
+    #region Layout and painting
+
+    private const int BackArrowWidth = 28;
+
+    /// <summary>
+    /// The button that stands for the back arrow; its command is the parent's ExitSubButtonsMode.
+    /// </summary>
+    private readonly ActionBarButtonEventArgs backButton = new ActionBarButtonEventArgs { Command = "ExitSubButtonsMode" };
+
+    public ActionMenuHost()
+    {
+        SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+        Buttons = new ButtonCollection();
+    }
+
+    /// <summary>
+    /// The buttons shown now: VisibleButtons while the back arrow is shown, else Buttons.
+    /// </summary>
+    internal ButtonCollection ShownButtons
+    {
+        get { return BackArrowVisible && VisibleButtons != null ? VisibleButtons : Buttons; }
+    }
+
+    private Font CreateFont(float size, FontStyle style)
+    {
+        string strFont = ResourceHolder.Settings.FontUI;
+        return new Font(string.IsNullOrEmpty(strFont) ? DefaultFont.FontFamily.Name : strFont, size, style);
+    }
+
+    private int CaptionHeight
+    {
+        get { return CaptionBarVisible ? (CaptionBarHeight > 0 ? CaptionBarHeight : 28) : 0; }
+    }
+
+    private int HeaderHeight
+    {
+        get { return HeaderBarVisible ? 22 : 0; }
+    }
+
+    /// <summary>
+    /// Sets each shown button's Left, Top, Width and Height: one row under the caption and header,
+    /// left to right, after the back arrow and its history.
+    /// </summary>
+    internal void LayoutButtons(Graphics g)
+    {
+        int intLeft = PaddingLeft;
+        int intTop = CaptionHeight + HeaderHeight;
+        int intHeight = ButtonHeight > 0 ? ButtonHeight : Math.Max(Height - intTop, 24);
+        if (BackArrowVisible)
+        {
+            SetBounds(backButton, intLeft, intTop, BackArrowWidth, intHeight);
+            intLeft += BackArrowWidth;
+            if (VisibleHistory != null)
+            {
+                using (Font objFont = CreateFont(FontSize(), FontStyle.Bold))
+                {
+                    foreach (NavigationGroupItem objItem in VisibleHistory)
+                    {
+                        objItem.Width = (int)g.MeasureString(objItem.Text ?? "", objFont).Width + 8;
+                        objItem.Height = intHeight;
+                        intLeft += objItem.Width;
+                    }
+                }
+            }
+        }
+        using (Font objFont = CreateFont(FontSize(), FontStyle.Regular))
+        {
+            foreach (ActionBarButtonEventArgs objButton in ShownButtons)
+            {
+                if (!objButton.Visible) continue;
+                int intWidth = ButtonWidth;
+                if (intWidth <= 0)
+                {
+                    intWidth = 16;
+                    if (ButtonImage(objButton) != null) intWidth += 20;
+                    if (ShowsText(objButton)) intWidth += (int)g.MeasureString(objButton.Text, objFont).Width;
+                    if (!string.IsNullOrEmpty(objButton.BadgeText)) intWidth += (int)g.MeasureString(objButton.BadgeText, objFont).Width + 8;
+                }
+                SetBounds(objButton, intLeft, intTop, intWidth, intHeight);
+                intLeft += intWidth + ButtonSpacing;
+            }
+        }
+    }
+
+    private static void SetBounds(ActionBarButtonEventArgs objButton, int intLeft, int intTop, int intWidth, int intHeight)
+    {
+        objButton.Left = intLeft;
+        objButton.Top = intTop;
+        objButton.Width = intWidth;
+        objButton.Height = intHeight;
+    }
+
+    private float FontSize()
+    {
+        return CaptionFontSize > 0 ? CaptionFontSize : 9f;
+    }
+
+    private static Image ButtonImage(ActionBarButtonEventArgs objButton)
+    {
+        return objButton.Image == null ? null : objButton.Image.GetImage();
+    }
+
+    /// <summary>
+    /// HideButtonCaption hides the text of the buttons that have an image.
+    /// </summary>
+    private static bool ShowsText(ActionBarButtonEventArgs objButton)
+    {
+        if (string.IsNullOrEmpty(objButton.Text)) return false;
+        return !(ResourceHolder.Settings.HideButtonCaption && ButtonImage(objButton) != null);
+    }
+
+    private static Color Or(Color objColor, Color objDefault)
+    {
+        return objColor.IsEmpty ? objDefault : objColor;
+    }
+
+    protected override void OnPaint(PaintEventArgs e)
+    {
+        Graphics g = e.Graphics;
+        LayoutButtons(g);
+        Settings objSettings = ResourceHolder.Settings;
+        Color objBack = BackColor;
+        int intCaption = CaptionHeight;
+        using (Font objFont = CreateFont(FontSize(), FontStyle.Regular))
+        using (Font objBold = CreateFont(FontSize(), FontStyle.Bold))
+        {
+            if (intCaption > 0)
+            {
+                Color objCaptionBack = Or(CaptionBackColor, Or(objSettings.CaptionBarBkColor, Color.SteelBlue));
+                using (SolidBrush objBrush = new SolidBrush(objCaptionBack))
+                    g.FillRectangle(objBrush, 0, 0, Width, intCaption);
+                int intTextLeft = 6;
+                Image objCaptionImage = CaptionImage == null ? null : CaptionImage.GetImage();
+                if (objCaptionImage != null)
+                {
+                    g.DrawImage(objCaptionImage, intTextLeft, (intCaption - 16) / 2, 16, 16);
+                    intTextLeft += 20;
+                }
+                Color objCaptionText = Or(CaptionTextColor, Color.White);
+                TextRenderer.DrawText(g, CaptionText ?? "", CaptionBold ? objBold : objFont, new Rectangle(intTextLeft, 0, Width - intTextLeft, intCaption), objCaptionText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+                if (!string.IsNullOrEmpty(CaptionSubText))
+                    TextRenderer.DrawText(g, CaptionSubText, objFont, new Rectangle(0, 0, Width - 6, intCaption), objCaptionText, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+            }
+            if (HeaderHeight > 0)
+            {
+                using (SolidBrush objBrush = new SolidBrush(Or(HeaderBackColor, objBack)))
+                    g.FillRectangle(objBrush, 0, intCaption, Width, HeaderHeight);
+                DrawHeader(g, objFont, new Rectangle(6, intCaption, Width - 12, HeaderHeight));
+            }
+            if (BackArrowVisible)
+            {
+                DrawButtonBack(g, backButton);
+                DrawArrow(g, backButton);
+                int intLeft = backButton.Left + backButton.Width;
+                if (VisibleHistory != null)
+                {
+                    foreach (NavigationGroupItem objItem in VisibleHistory)
+                    {
+                        TextRenderer.DrawText(g, objItem.Text ?? "", objBold, new Rectangle(intLeft, backButton.Top, objItem.Width, backButton.Height), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+                        intLeft += objItem.Width;
+                    }
+                }
+            }
+            foreach (ActionBarButtonEventArgs objButton in ShownButtons)
+            {
+                if (objButton.Visible)
+                    DrawButton(g, objButton, objFont);
+            }
+        }
+        base.OnPaint(e);
+    }
+
+    /// <summary>
+    /// The header shows HeaderText, then the host's HeaderBarItems side by side.
+    /// </summary>
+    private void DrawHeader(Graphics g, Font objFont, Rectangle objBounds)
+    {
+        Color objText = Or(HeaderTextColor, ForeColor);
+        int intLeft = objBounds.Left;
+        if (!string.IsNullOrEmpty(HeaderText))
+        {
+            TextRenderer.DrawText(g, HeaderText, HeaderBold ? new Font(objFont, FontStyle.Bold) : objFont, new Rectangle(intLeft, objBounds.Top, objBounds.Width, objBounds.Height), objText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            intLeft += TextRenderer.MeasureText(HeaderText, objFont).Width + 8;
+        }
+        if (HeaderBarItems == null) return;
+        foreach (HeaderBarItem objItem in HeaderBarItems)
+        {
+            Image objImage = objItem.Image == null ? null : objItem.Image.GetImage();
+            if (objImage != null)
+            {
+                g.DrawImage(objImage, intLeft, objBounds.Top + (objBounds.Height - 16) / 2, 16, 16);
+                intLeft += 18;
+            }
+            using (Font objItemFont = CreateFont(objItem.TextFontSize > 0 ? objItem.TextFontSize : objFont.Size, objItem.Bold ? FontStyle.Bold : FontStyle.Regular))
+            {
+                string strText = objItem.Text ?? "";
+                TextRenderer.DrawText(g, strText, objItemFont, new Point(intLeft, objBounds.Top + (objBounds.Height - objItemFont.Height) / 2), Or(objItem.TextColor, objText));
+                intLeft += TextRenderer.MeasureText(strText, objItemFont).Width + 8;
+            }
+        }
+    }
+
+    private void DrawButtonBack(Graphics g, ActionBarButtonEventArgs objButton)
+    {
+        Color objColor = Color.Empty;
+        if (objButton.IsPressed) objColor = Or(SelectionColor, ControlPaint.Dark(BackColor, 0.1f));
+        else if (objButton.IsHovered) objColor = Or(HoverColor, ControlPaint.Light(BackColor));
+        else if (objButton.Selected) objColor = Or(SelectionColor, ControlPaint.LightLight(BackColor));
+        if (objColor.IsEmpty) return;
+        using (SolidBrush objBrush = new SolidBrush(objColor))
+            g.FillRectangle(objBrush, objButton.Left, objButton.Top, objButton.Width, objButton.Height);
+    }
+
+    private void DrawArrow(Graphics g, ActionBarButtonEventArgs objButton)
+    {
+        int intX = objButton.Left + objButton.Width / 2;
+        int intY = objButton.Top + objButton.Height / 2;
+        using (Pen objPen = new Pen(ForeColor, 2))
+        {
+            g.DrawLine(objPen, intX - 6, intY, intX + 6, intY);
+            g.DrawLine(objPen, intX - 6, intY, intX - 1, intY - 5);
+            g.DrawLine(objPen, intX - 6, intY, intX - 1, intY + 5);
+        }
+    }
+
+    private void DrawButton(Graphics g, ActionBarButtonEventArgs objButton, Font objFont)
+    {
+        DrawButtonBack(g, objButton);
+        int intLeft = objButton.Left + 8;
+        Image objImage = ButtonImage(objButton);
+        if (objImage != null)
+        {
+            g.DrawImage(objImage, intLeft, objButton.Top + (objButton.Height - 16) / 2, 16, 16);
+            intLeft += 20;
+        }
+        Color objText = objButton.Enabled ? ForeColor : SystemColors.GrayText;
+        if (ShowsText(objButton))
+        {
+            TextRenderer.DrawText(g, objButton.Text, objFont, new Rectangle(intLeft, objButton.Top, objButton.Left + objButton.Width - intLeft, objButton.Height), objText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            intLeft += TextRenderer.MeasureText(objButton.Text, objFont).Width;
+        }
+        if (!string.IsNullOrEmpty(objButton.BadgeText))
+        {
+            Size objSize = TextRenderer.MeasureText(objButton.BadgeText, objFont);
+            Rectangle objBadge = new Rectangle(objButton.Left + objButton.Width - objSize.Width - 8, objButton.Top + (objButton.Height - objSize.Height) / 2, objSize.Width + 4, objSize.Height);
+            using (SolidBrush objBrush = new SolidBrush(Color.IndianRed))
+                g.FillRectangle(objBrush, objBadge);
+            TextRenderer.DrawText(g, objButton.BadgeText, objFont, objBadge, Color.White, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+    }
+
+    #endregion Layout and painting
+
+    #region Mouse
+
+    /// <summary>
+    /// The shown button under the point, the back arrow included; null over empty space.
+    /// </summary>
+    internal ActionBarButtonEventArgs ButtonAt(int intX, int intY)
+    {
+        using (Graphics g = CreateGraphics())
+            LayoutButtons(g);
+        if (BackArrowVisible && Contains(backButton, intX, intY))
+            return backButton;
+        foreach (ActionBarButtonEventArgs objButton in ShownButtons)
+        {
+            if (objButton.Visible && Contains(objButton, intX, intY))
+                return objButton;
+        }
+        return null;
+    }
+
+    private static bool Contains(ActionBarButtonEventArgs objButton, int intX, int intY)
+    {
+        return intX >= objButton.Left && intX < objButton.Left + objButton.Width && intY >= objButton.Top && intY < objButton.Top + objButton.Height;
+    }
+
+    protected override void OnMouseMove(MouseEventArgs e)
+    {
+        ActionBarButtonEventArgs objButton = ButtonAt(e.X, e.Y);
+        if (objButton != hoveredButton)
+        {
+            if (hoveredButton != null) hoveredButton.IsHovered = false;
+            hoveredButton = objButton;
+            if (hoveredButton != null) hoveredButton.IsHovered = true;
+            Invalidate();
+        }
+        base.OnMouseMove(e);
+    }
+
+    protected override void OnMouseLeave(EventArgs e)
+    {
+        if (hoveredButton != null)
+        {
+            hoveredButton.IsHovered = false;
+            hoveredButton = null;
+            Invalidate();
+        }
+        base.OnMouseLeave(e);
+    }
+
+    protected override void OnMouseDown(MouseEventArgs e)
+    {
+        pressedButton = ButtonAt(e.X, e.Y);
+        if (pressedButton != null && pressedButton.Enabled)
+        {
+            pressedButton.IsPressed = true;
+            Invalidate();
+        }
+        base.OnMouseDown(e);
+    }
+
+    /// <summary>
+    /// A click is a press and a release on the same enabled button.
+    /// </summary>
+    protected override void OnMouseUp(MouseEventArgs e)
+    {
+        ActionBarButtonEventArgs objPressed = pressedButton;
+        pressedButton = null;
+        if (objPressed != null)
+        {
+            objPressed.IsPressed = false;
+            Invalidate();
+            if (objPressed.Enabled && objPressed == ButtonAt(e.X, e.Y))
+                CallCommand(objPressed);
+        }
+        base.OnMouseUp(e);
+    }
+
+    /// <summary>
+    /// Calls the handler of the first parent that has it, by name through reflection: the
+    /// button's Command with the button as its one argument, or else
+    /// CaptionBarClickButton(bar, button).
+    /// </summary>
+    internal void CallCommand(ActionBarButtonEventArgs objButton)
+    {
+        Capture = false;
+        bool booCommand = !string.IsNullOrEmpty(objButton.Command);
+        string strName = booCommand ? objButton.Command : "CaptionBarClickButton";
+        object[] objArguments = booCommand ? new object[] { objButton } : new object[] { this, objButton };
+        for (Control objParent = Parent; objParent != null; objParent = objParent.Parent)
+        {
+            MethodInfo objMethod = objParent.GetType().GetMethod(strName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, booCommand ? new Type[] { typeof(object) } : new Type[] { typeof(object), typeof(object) }, null);
+            if (objMethod != null)
+            {
+                objMethod.Invoke(objParent, objArguments);
+                return;
+            }
+        }
+    }
+
+    #endregion Mouse
+
+    #region Menus
+
+    /// <summary>
+    /// Opens the menu under a button: at its left edge, or ending at its right edge.
+    /// </summary>
+    internal void ShowMenu(ContextMenu menu, int left, int top, int height, LeftRightAlignment align)
+    {
+        menu.Show(this, new Point(left, top + height), align);
+    }
+
+    /// <summary>
+    /// The size of an owner-drawn item from the ChartStyle in its Tag: main text, little text
+    /// under it, icons on both sides, and a divider.
+    /// </summary>
+    internal void menSelectCommon_MeasureItem(object sender, MeasureItemEventArgs e)
+    {
+        ChartStyle objStyle = (sender as MenuItem).Tag as ChartStyle;
+        using (Font objMain = MenuFont(objStyle, false))
+        using (Font objLittle = MenuFont(objStyle, true))
+        {
+            Size objMainSize = TextRenderer.MeasureText(objStyle.MainText ?? "", objMain);
+            int intHeight = objMainSize.Height;
+            int intWidth = objMainSize.Width;
+            if (!string.IsNullOrEmpty(objStyle.LittleText))
+            {
+                Size objLittleSize = TextRenderer.MeasureText(objStyle.LittleText, objLittle);
+                intHeight += objLittleSize.Height;
+                intWidth = Math.Max(intWidth, objLittleSize.Width);
+            }
+            e.ItemHeight = Math.Max(intHeight, objStyle.IconHeight) + 8 + (objStyle.DividerBottom ? 1 : 0);
+            e.ItemWidth = intWidth + 2 * (Math.Max(objStyle.IconWidth, 16) + 8);
+        }
+    }
+
+    internal void menSelectCommon_DrawItem(object sender, DrawItemEventArgs e)
+    {
+        ChartStyle objStyle = (sender as MenuItem).Tag as ChartStyle;
+        bool booSelected = (e.State & DrawItemState.Selected) == DrawItemState.Selected;
+        Graphics g = e.Graphics;
+        Rectangle objBounds = e.Bounds;
+        Color objBack = booSelected ? Or(SelectionColor, SystemColors.Highlight) : SystemColors.Menu;
+        Color objText = booSelected ? SystemColors.HighlightText : SystemColors.MenuText;
+        using (SolidBrush objBrush = new SolidBrush(objBack))
+            g.FillRectangle(objBrush, objBounds);
+        int intIcon = Math.Max(objStyle.IconWidth, 16);
+        DrawMenuIcon(g, booSelected ? objStyle.RightIcon : objStyle.LeftIcon, new Rectangle(objBounds.Left + 4, objBounds.Top + (objBounds.Height - objStyle.IconHeight) / 2, objStyle.IconWidth, objStyle.IconHeight), objText);
+        int intLeft = objBounds.Left + intIcon + 8;
+        using (Font objMain = MenuFont(objStyle, false))
+        using (Font objLittle = MenuFont(objStyle, true))
+        {
+            int intTop = objBounds.Top + 4;
+            TextRenderer.DrawText(g, objStyle.MainText ?? "", objMain, new Point(intLeft, intTop), objText);
+            if (!string.IsNullOrEmpty(objStyle.LittleText))
+                TextRenderer.DrawText(g, objStyle.LittleText, objLittle, new Point(intLeft, intTop + objMain.Height), booSelected ? objText : SystemColors.GrayText);
+        }
+        if (objStyle.DividerBottom)
+            g.DrawLine(SystemPens.ControlDark, objBounds.Left, objBounds.Bottom - 1, objBounds.Right, objBounds.Bottom - 1);
+    }
+
+    /// <summary>
+    /// MainFontSize and LittleFontSize are in percent of the menu font; 0 keeps it.
+    /// </summary>
+    private Font MenuFont(ChartStyle objStyle, bool booLittle)
+    {
+        float fltPercent = booLittle ? objStyle.LittleFontSize : objStyle.MainFontSize;
+        float fltSize = SystemFonts.MenuFont.Size;
+        if (fltPercent > 0) fltSize = Math.Max(6f, fltSize * fltPercent / 100f);
+        return CreateFont(fltSize, objStyle.Selected && !booLittle ? FontStyle.Bold : FontStyle.Regular);
+    }
+
+    /// <summary>
+    /// The icon named by the item; where its art is missing a check mark stands for it.
+    /// </summary>
+    private static void DrawMenuIcon(Graphics g, string strIcon, Rectangle objBounds, Color objColor)
+    {
+        if (string.IsNullOrEmpty(strIcon)) return;
+        Image objImage = Bitmaps.ResourceManager.GetObject(System.IO.Path.GetFileNameWithoutExtension(strIcon)) as Image;
+        if (objImage != null)
+        {
+            g.DrawImage(objImage, objBounds);
+            return;
+        }
+        using (Pen objPen = new Pen(objColor, 2))
+        {
+            g.DrawLines(objPen, new Point[] {
+                new Point(objBounds.Left + 2, objBounds.Top + objBounds.Height / 2),
+                new Point(objBounds.Left + objBounds.Width / 3, objBounds.Bottom - 3),
+                new Point(objBounds.Right - 2, objBounds.Top + 2) });
+        }
+    }
+
+    #endregion Menus
 }

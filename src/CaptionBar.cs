@@ -31,9 +31,9 @@ class CaptionBar : ActionMenuHost
     
     public bool IsCollapsed { private get; set; }
 
-    private TabItem selectedTab;
+    private TabStyle selectedTab;
 
-    private TabItem hoverTab;
+    private TabStyle hoverTab;
 
     private UserControl hostControl;
 

@@ -16,6 +16,23 @@ internal partial class ColumnComparer : IComparer<ColumnComparer>
 	bool			m_SortAscendingOn = false;
 	bool			m_SortDescendingOn = false;
 	int				m_SortIndex = 0;
+
+	/// <summary>
+	/// Orders by sort index, then by display index; null comes first.
+	/// </summary>
+	public int Compare(ColumnComparer x, ColumnComparer y)
+	{
+		if (ReferenceEquals(x, y))
+			return 0;
+		if (x == null)
+			return -1;
+		if (y == null)
+			return 1;
+		int result = x.m_SortIndex.CompareTo(y.m_SortIndex);
+		if (result == 0)
+			result = x.m_DisplayIndex.CompareTo(y.m_DisplayIndex);
+		return result;
+	}
 }		
 
 #endregion

@@ -173,9 +173,7 @@ internal partial class FilterPage : BaseControl
             mItem.Tag = selItem;
             mItem.OwnerDraw = true;
             mItem.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(menuHost.menSelectCommon_MeasureItem);
-            // DrawItem is attached to the host's measure handler; measuring and drawing both go
-            // through that one method.
-            mItem.DrawItem += new System.Windows.Forms.DrawItemEventHandler(menuHost.menSelectCommon_MeasureItem);
+            mItem.DrawItem += new System.Windows.Forms.DrawItemEventHandler(menuHost.menSelectCommon_DrawItem);
             mItem.Click += new EventHandler(SelectFilterItem);
             men.MenuItems.Add(mItem);
         }
@@ -186,6 +184,32 @@ internal partial class FilterPage : BaseControl
     private void ShowSubActions(object button)
     {
         base.FillSubActions(button, menuHost, this.actions);
+    }
+
+    private void OnActionBarButtonClick(int actionId)
+    {
+        if (ActionBarButtonClick != null)
+            ActionBarButtonClick(actionId);
+    }
+
+    /// <summary>
+    /// Placeholders until the console issue.
+    /// </summary>
+    private void ShowFilterBrowser(bool visible)
+    {
+    }
+
+    private void SetCurrentFilter(string filterCode)
+    {
+    }
+
+    private NavigationListItem GetCurrentFilter()
+    {
+        return actFilter;
+    }
+
+    private void SelectFilterItem(object sender, EventArgs e)
+    {
     }
     #endregion
 

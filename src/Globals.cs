@@ -5,8 +5,8 @@ using XConsoleControl;
 
 	internal sealed class ResourceHolder
 	{
-		private static readonly Settings	Settings;		// Console settings
-		private static readonly Strings	Strings;		// Console static text
+		internal static readonly Settings	Settings;		// Console settings
+		internal static readonly Strings	Strings;		// Console static text
 
 		/// <summary>
 		/// The static constructor runs once, before the first access to the type. This gives each

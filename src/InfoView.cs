@@ -56,6 +56,24 @@ internal partial class InfoView : System.Windows.Forms.UserControl {
 		this.OnInfoViewCollapse();
 	}
 
+	private void OnInfoViewExpand() {
+		if (InfoViewExpand != null) {
+			InfoViewExpand ();
+		}
+	}
+
+	private void OnInfoViewCollapse() {
+		if (InfoViewCollapse != null) {
+			InfoViewCollapse ();
+		}
+	}
+
+	private void OnInfoViewTabSelect(InfoViewTab tab) {
+		if (InfoViewTabSelect != null) {
+			InfoViewTabSelect (tab);
+		}
+	}
+
 	internal delegate void InfoViewToggleHandler();
-	internal delegate void InfoViewTabSelectHandler();
+	internal delegate void InfoViewTabSelectHandler(InfoViewTab tab);
 }

@@ -90,4 +90,13 @@ internal partial class NavigationBar : System.Windows.Forms.UserControl {
 			}
 		}
 	}
+
+	/// <summary>
+	/// Leaves the sub bar and shows the main bar again.
+	/// </summary>
+	private void ReturnToNavigation() {
+		inShowOptionsMode = false;
+		eb_sub_actionbar.Hide ();
+		eb_main_actionbar.Show ();
+	}
 }

@@ -49,5 +49,19 @@ internal partial class NavigationGroupItem : ICloneable
     /// </summary>
     public int ItemCount { get; set; }
 
+    public string Text { get { return text; } set { text = value; } }
+
+    /// <summary>
+    /// The key of the group, and the key of the group it opens from.
+    /// </summary>
+    public int Key { get; set; }
+
+    public int ParentKey { get; set; }
+
     #endregion Public Properties
+
+    public object Clone()
+    {
+        return MemberwiseClone();
+    }
 }

@@ -16,4 +16,15 @@ class NavigationListPanel : ScrollGridView
     private bool isUpdating;
 
     public bool IsDrawn { get; set; }
+
+    /// <summary>
+    /// Placeholders until the console issue.
+    /// </summary>
+    public NavigationListItems Items
+    {
+        get { return items; }
+        set { items = value; }
+    }
+
+    public NavigationListItem SelectedItem { get; set; }
 }

@@ -17,4 +17,11 @@ internal class PagedPrintDocument : PrintDocument {
 			pageCount = value;
 		}
 	}
+
+	/// <summary>
+	/// Placeholder until the print preview issue: a copy of this document.
+	/// </summary>
+	public object ClonePrintDocument() {
+		return MemberwiseClone();
+	}
 }

@@ -101,6 +101,46 @@ internal partial class PictureViewer : ViewerBase
 	{
 		OnSelectPrevious();
 	}
+
+	private void OnSelectNext()
+	{
+		if (SelectNext != null)
+			SelectNext(this, EventArgs.Empty);
+	}
+
+	private void OnSelectPrevious()
+	{
+		if (SelectPrevious != null)
+			SelectPrevious(this, EventArgs.Empty);
+	}
+
+	#region Placeholders until the picture issue
+
+	public decimal BrightnessPercentage { get; private set; }
+
+	public decimal ContrastPercentage { get; private set; }
+
+	public void ChangeBrightness(decimal delta)
+	{
+	}
+
+	public void ChangeContrast(decimal delta)
+	{
+	}
+
+	public void Rotate(RotateFlipType type)
+	{
+	}
+
+	public void ZoomIn()
+	{
+	}
+
+	public void ZoomOut()
+	{
+	}
+
+	#endregion
 }
 
 internal class AccountTabBar : UserControl

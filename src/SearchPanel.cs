@@ -22,4 +22,15 @@ internal partial class SearchPanel : UserControl
     {
         resetSearch();
     }
+
+    /// <summary>
+    /// Empties the search and tells the listeners that the search is left.
+    /// </summary>
+    private void resetSearch()
+    {
+        SearchText = "";
+        txtSearch.Text = "";
+        if (SearchExit != null)
+            SearchExit(this, EventArgs.Empty);
+    }
 }

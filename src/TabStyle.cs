@@ -88,4 +88,14 @@ partial class TabStyle : ICloneable
     internal int Spacing { get; set; }
 
     internal int CornerRadius { get; set; }
+
+    /// <summary>
+    /// The copy gets its own region; the control and tag are shared, not copied.
+    /// </summary>
+    public object Clone()
+    {
+        TabStyle clone = (TabStyle)MemberwiseClone();
+        clone.region = region?.Clone();
+        return clone;
+    }
 }

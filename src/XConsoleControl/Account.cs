@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -106,6 +107,39 @@ namespace XConsoleControl
         /// </summary>
         public ImageView Image { get; set; }
 
+        /// <summary>
+        /// Gets or sets the name of the icon shown beside the client account in the recently viewed menu.
+        /// </summary>
+        public string Icon { get; set; }
+
+        /// <summary>
+        /// Gets or sets whether the icon of the client account is drawn in colour.
+        /// </summary>
+        public bool ColorEnable { get; set; }
+
+        /// <summary>
+        /// <para>Gets or sets extra values shown with the client account in the recently viewed menu.</para>
+        /// </summary>
+        public List<object> ExtraData { get; set; }
+
         #endregion Props
+
+        #region Methods
+
+        /// <summary>
+        /// Returns a copy of the client account with its own image and extra data list.
+        /// </summary>
+        public object Clone()
+        {
+            Account objClone = (Account)MemberwiseClone();
+            objClone.Image = Image?.Clone();
+            if (ExtraData != null)
+            {
+                objClone.ExtraData = new List<object>(ExtraData);
+            }
+            return objClone;
+        }
+
+        #endregion Methods
     }
 }

@@ -15,8 +15,8 @@ namespace XConsoleControl
         private const string Ascending = "Ascending";
         private const string Descending = "Descending";
 
-        private ExtendedHeaderBarControl interFaceControl;
-        private HeaderBarControl menuHost;
+        private ActionBar interFaceControl;
+        private ActionMenuHost menuHost;
         private GridPanel dViControl;
         private InfoView iViControl;
         private SubOptionsBar navControl;
@@ -30,6 +30,7 @@ namespace XConsoleControl
         private InfoViewTabs tabs;
         private RelatedDataItems relatedDataItems;
         private DataViewRows dViRows;
+        private DataViewRow indDataRow;
         private ActionBarButtons buttonsForOptMenu;
         private System.Windows.Forms.ContextMenu menVisible;
         private System.Windows.Forms.ContextMenu menActions;
@@ -434,8 +435,8 @@ namespace XConsoleControl
         #region  AccountPage events management
         private void CaptionBarClickButton(object sender, object button)
         {
-            ItemStyle captionButton;
-            captionButton = button as ItemStyle;
+            ActionBarButtonEventArgs captionButton;
+            captionButton = button as ActionBarButtonEventArgs;
             if (captionButton == null) return;
             // The caption button's Tag must hold a boxed int index; any other type throws on the
             // unboxing cast.
@@ -451,12 +452,12 @@ namespace XConsoleControl
             SetInCompactLayout();
         }
         /// <summary>
-        /// Expects an ItemStyle sender whose UserData is a boxed int related-data id.
+        /// Expects an ActionBarButtonEventArgs sender whose UserData is a boxed int related-data id.
         /// </summary>
         private void SelectData(Object sender)
         {
-            ItemStyle gItem;
-            gItem = sender as ItemStyle;
+            ActionBarButtonEventArgs gItem;
+            gItem = sender as ActionBarButtonEventArgs;
             ShowRelatedData((int)gItem.UserData);
         }
         private void ActionClose(Object sender)
@@ -509,7 +510,7 @@ namespace XConsoleControl
             System.Windows.Forms.MenuItem mItem;
             ChartStyle selItem;
             int posi;
-            ItemStyle btn;
+            ActionBarButtonEventArgs btn;
             string ftvl;
             string txtvl;
             string sbtxtvl;
@@ -566,7 +567,7 @@ namespace XConsoleControl
             // Records how many items were actually added to the menu, which can be fewer than
             // recents.Count.
             shownRecents = posi;
-            btn = sender as ItemStyle;
+            btn = sender as ActionBarButtonEventArgs;
             interFaceControl.ShowMenu(men, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Left);
         }
         private void ShowNavBar(Object sender)
@@ -579,14 +580,14 @@ namespace XConsoleControl
         }
         private void ShowMenuActions(Object sender)
         {
-            ItemStyle btn;
-            btn = sender as ItemStyle;
+            ActionBarButtonEventArgs btn;
+            btn = sender as ActionBarButtonEventArgs;
             interFaceControl.ShowMenu(menActions, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Right);
         }
         private void ShowActionBar(Object sender)
         {
-            ItemStyle btn;
-            btn = sender as ItemStyle;
+            ActionBarButtonEventArgs btn;
+            btn = sender as ActionBarButtonEventArgs;
             // The bar is placed horizontally at the button and vertically at the last recorded
             // mouse position.
             navControl.Location = new Point(btn.Left, mouseTop);
@@ -605,7 +606,7 @@ namespace XConsoleControl
         private void ShowMenuView(Object sender)
         {
             ChartStyle selData;
-            ItemStyle bton;
+            ActionBarButtonEventArgs bton;
             foreach (System.Windows.Forms.MenuItem curr in menView.MenuItems)
             {
                 selData = curr.Tag as ChartStyle;
@@ -640,7 +641,7 @@ namespace XConsoleControl
                     }
                 }
             }
-            bton = sender as ItemStyle;
+            bton = sender as ActionBarButtonEventArgs;
            
             menuHost.ShowMenu(menView, bton.Left, bton.Top, bton.Height, LeftRightAlignment.Left);
         }
@@ -650,7 +651,7 @@ namespace XConsoleControl
         /// </summary>
         private void ShowMenuVisible(object button)
         {
-            ItemStyle btn;
+            ActionBarButtonEventArgs btn;
             RelatedData curRelData;
             foreach (System.Windows.Forms.MenuItem item in menVisible.MenuItems)
             {
@@ -672,16 +673,84 @@ namespace XConsoleControl
                     }
                 }
             }
-            btn = button as ItemStyle;
+            btn = button as ActionBarButtonEventArgs;
             menuHost.ShowMenu(menVisible, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Left);
         }
         private void ShowMenuData(object button)
         {
-            ItemStyle btn;
-            btn = button as ItemStyle;
+            ActionBarButtonEventArgs btn;
+            btn = button as ActionBarButtonEventArgs;
             // The data menu is rebuilt before each display.
             CreateMenuData();
             menuHost.ShowMenu(menData, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Right);
+        }
+        #endregion
+        #region  AccountPage raisers
+        private void OnActionBarButtonClick(int actionId)
+        {
+            if (AccountToolBarButtonClick != null)
+                AccountToolBarButtonClick(actionId);
+        }
+        private void OnNewClick()
+        {
+            if (NewClick != null)
+                NewClick();
+        }
+        private void OnEditClick(Account account)
+        {
+            if (EditClick != null)
+                EditClick(account);
+        }
+        private void OnCloseOpenedAccount(Account account, bool selectNext)
+        {
+            if (CloseOpenedAccount != null)
+                CloseOpenedAccount(this, account, selectNext);
+        }
+        private void OnSearchClick(ref bool cancel)
+        {
+            if (SearchClick != null)
+                SearchClick(ref cancel);
+        }
+        private void OnSearchActivate(EventArgs e)
+        {
+            if (SearchActivate != null)
+                SearchActivate(this, e);
+        }
+        private void OnShowNavigationBar(EventArgs e)
+        {
+            if (ShowNavigationBar != null)
+                ShowNavigationBar(this, e);
+        }
+        private void OnHideNavigationBar(EventArgs e)
+        {
+            if (HideNavigationBar != null)
+                HideNavigationBar(this, e);
+        }
+        #endregion
+        #region  AccountPage layout (placeholders until the account page issues)
+        private void SetInFullLayout()
+        {
+        }
+        private void SetInCompactLayout()
+        {
+        }
+        private void ShowRelatedData(int relatedDataId)
+        {
+        }
+        private void menLastUsed_MeasureItem(object sender, MeasureItemEventArgs e)
+        {
+        }
+        private void menLastUsed_DrawItem(object sender, DrawItemEventArgs e)
+        {
+        }
+        private void SelectRecentlyViewed(object sender, EventArgs e)
+        {
+        }
+        private void ShowSpecialBar(bool visible, bool animate)
+        {
+        }
+        private void CreateMenuData()
+        {
         }
         #endregion
     }

@@ -93,8 +93,18 @@ namespace XConsoleControl
         public BasePageCom PageCom { get; set; }
 
         /// <summary>
-        /// Integer form of the background colour, alongside the Color property BkColor.
+        /// BkColor as a Win32 COLORREF value (0x00BBGGRR); setting it sets BkColor with alpha 255.
         /// </summary>
-        public int BkColorRGB { get; set; }
+        public int BkColorRGB { get => ColorTranslator.ToWin32(BkColor); set => BkColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+
+        /// <summary>
+        /// Returns a copy with its own image; the pages are shared, not copied.
+        /// </summary>
+        public object Clone()
+        {
+            ActionBarButton objClone = (ActionBarButton)MemberwiseClone();
+            objClone.Image = Image?.Clone();
+            return objClone;
+        }
     }
 }

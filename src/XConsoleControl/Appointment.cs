@@ -173,13 +173,28 @@ namespace XConsoleControl
         /// <summary>
         /// Gets or sets the background color of the appointment as an RGB value.
         /// </summary>
-        public int BkColorRGB { get; set; }
+        public int BkColorRGB { get => ColorTranslator.ToWin32(BkColor); set => BkColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
 
         /// <summary>
         /// Gets or sets the text color of the appointment as an RGB value.
         /// </summary>
-        public int TextColorRGB { get; set; }
+        public int TextColorRGB { get => ColorTranslator.ToWin32(TextColor); set => TextColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
 
         #endregion Props
+
+        #region Methods
+
+        /// <summary>
+        /// Returns a copy of the appointment with its own image.
+        /// </summary>
+        public object Clone()
+        {
+            Appointment objClone = (Appointment)MemberwiseClone();
+            objClone.Image = Image?.Clone();
+            objClone.region = region?.Clone();
+            return objClone;
+        }
+
+        #endregion Methods
     }
 }

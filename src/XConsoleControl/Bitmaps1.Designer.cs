@@ -16,6 +16,18 @@ namespace XConsoleControl {
         
         private static global::System.Globalization.CultureInfo resourceCulture;
         
+        /// <summary>
+        ///   The ResourceManager instance cached by this class.
+        /// </summary>
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("XConsoleControl.Bitmaps", typeof(Bitmaps).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+        
         internal static System.Drawing.Bitmap BitmapResource001 {
             get {
                 object obj = ResourceManager.GetObject("i16_calendar", resourceCulture);

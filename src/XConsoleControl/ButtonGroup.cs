@@ -25,5 +25,15 @@ namespace XConsoleControl
         /// Getter-only with no initialiser, so RowIndex is always 0.
         /// </summary>
         internal Int32 RowIndex { get; }
+
+        /// <summary>
+        /// Returns a copy of the group with its own image.
+        /// </summary>
+        public Object Clone()
+        {
+            ButtonGroup objClone = (ButtonGroup)MemberwiseClone();
+            objClone.Image = Image?.Clone();
+            return objClone;
+        }
     }
 }

@@ -70,8 +70,30 @@ namespace XConsoleControl
         /// <summary>
         /// Gets or sets the background color of the calendar as an RGB value.
         /// </summary>
-        public int BkColorRGB { get; set; }
+        public int BkColorRGB { get => ColorTranslator.ToWin32(BkColor); set => BkColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
 
         #endregion Props
+
+        #region Methods
+
+        /// <summary>
+        /// Returns a copy of the calendar with its own image and its own copies of the workweeks.
+        /// </summary>
+        public object Clone()
+        {
+            Calendar objClone = (Calendar)MemberwiseClone();
+            objClone.Image = Image?.Clone();
+            if (Workweeks != null)
+            {
+                objClone.Workweeks = new Workweeks();
+                foreach (Workweek objWorkweek in Workweeks)
+                {
+                    objClone.Workweeks.Add((Workweek)objWorkweek?.Clone());
+                }
+            }
+            return objClone;
+        }
+
+        #endregion Methods
     }
 }

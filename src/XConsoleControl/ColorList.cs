@@ -10,7 +10,7 @@ namespace XConsoleControl
     /// System.Drawing.Color member, so Color.FromName can resolve it; changing a spelling makes
     /// that lookup fail.
     /// </summary>
-    public class ColorList : ValueList
+    public class ColorList : ValueListAbstract
     {
         private static readonly string AliceBlue = "AliceBlue";
 

@@ -19,5 +19,13 @@ namespace XConsoleControl
         /// Flag the host sets on each filter entry.
         /// </summary>
         public Boolean Circular { get; set; }
+
+        /// <summary>
+        /// Returns a copy of the filter entry.
+        /// </summary>
+        public Object Clone()
+        {
+            return MemberwiseClone();
+        }
     }
 }

@@ -46,10 +46,24 @@ namespace XConsoleControl
         internal int VisibleHeight { get { return Image == null ? 0 : Image.Height; } } 
 
         /// <summary>
-        /// This is separate from TextColor. Setting one leaves the other as it was.
+        /// TextColor as a Win32 COLORREF value (0x00BBGGRR); setting it sets TextColor with alpha 255.
         /// </summary>
-        public int TextColorRGB { get; set; }
+        public int TextColorRGB { get => ColorTranslator.ToWin32(TextColor); set => TextColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
 
         #endregion Props
+
+        #region Methods
+
+        /// <summary>
+        /// Returns a copy of the item with its own image.
+        /// </summary>
+        public object Clone()
+        {
+            HeaderBarItem objClone = (HeaderBarItem)MemberwiseClone();
+            objClone.Image = Image?.Clone();
+            return objClone;
+        }
+
+        #endregion Methods
     }
 }

@@ -86,14 +86,15 @@ namespace XConsoleControl {
 			set { is_dirty = value; }
 		}
 
-		// Interface defined properties.
+		// Interface defined properties. The colours are Win32 COLORREF values (0x00BBGGRR), as
+		// for the other ...RGB properties; the top byte is ignored and alpha is always 255.
 		public int TransparentColorRGB {
-			set { transparent_color = Color.FromArgb (value); }
-			get { return transparent_color.ToArgb(); }
+			set { transparent_color = Color.FromArgb (255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+			get { return ColorTranslator.ToWin32 (transparent_color); }
 		}
 		public int BkColorRGB {
-			set { bk_color = Color.FromArgb (value); }
-			get { return bk_color.ToArgb (); }
+			set { bk_color = Color.FromArgb (255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+			get { return ColorTranslator.ToWin32 (bk_color); }
 		}
 		/// <summary>
 		/// The handle is truncated to 32 bits by ToInt32. On a 64-bit process this throws
@@ -102,6 +103,38 @@ namespace XConsoleControl {
 		public int HBitmap {
 			set { hImageView = new IntPtr(value); }
 			get { return hImageView.ToInt32 (); }
+		}
+
+		/// <summary>
+		/// Returns a copy with its own Image, so disposing either view leaves the other intact.
+		/// The bitmap handle is only a number and is shared.
+		/// </summary>
+		internal ImageView Clone () {
+			ImageView objClone = (ImageView) MemberwiseClone ();
+			objClone.image = (Image) image?.Clone ();
+			return objClone;
+		}
+
+		/// <summary>
+		/// The picture to draw: the bitmap handed over, else the resource of that name. A missing
+		/// resource gives null, and nothing is drawn.
+		/// </summary>
+		internal Image GetImage () {
+			if (image == null && is_resource && !string.IsNullOrEmpty (name)) {
+				image = Bitmaps.ResourceManager.GetObject (System.IO.Path.GetFileNameWithoutExtension (name)) as Image;
+			}
+			return image;
+		}
+
+		/// <summary>
+		/// Disposes the Image this view holds. The bitmap handle belongs to the host and is left
+		/// alone.
+		/// </summary>
+		public void Dispose () {
+			if (image != null) {
+				image.Dispose ();
+				image = null;
+			}
 		}
 	}
 }

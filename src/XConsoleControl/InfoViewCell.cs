@@ -33,8 +33,8 @@ namespace XConsoleControl
         public Int32 TextFormat { get; set; }
 
         /// <summary>
-        /// Colours exist both as Color and as int RGB properties, and nothing shown keeps the two
-        /// in step.
+        /// Colours exist both as Color and as int RGB properties; the RGB forms read and write the
+        /// Color ones.
         /// </summary>
         public System.Drawing.Color BkColor { get; set; }
 
@@ -59,20 +59,21 @@ namespace XConsoleControl
         public Boolean Editable { get; set; }
 
         /// <summary>
-        /// Border is available both as the enum and as BorderInt, an int for COM clients; the two
-        /// are stored independently.
+        /// Border is available both as the enum and as BorderInt, an int for COM clients that reads
+        /// and writes Border.
         /// </summary>
         public InfoViewCellBorder Border { get; set; }
 
-        public Int32 BorderInt { get; set; }
+        public Int32 BorderInt { get => (Int32)Border; set => Border = (InfoViewCellBorder)value; }
 
         public ImageView Image { get; set; }
 
-        public int BkColorRGB { get; set; }
+        // Win32 COLORREF values (0x00BBGGRR); setting one sets the Color with alpha 255.
+        public int BkColorRGB { get => System.Drawing.ColorTranslator.ToWin32(BkColor); set => BkColor = System.Drawing.Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
 
-        public int ForeColorRGB { get; set; }
+        public int ForeColorRGB { get => System.Drawing.ColorTranslator.ToWin32(ForeColor); set => ForeColor = System.Drawing.Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
 
-        public int CaptionColorRGB { get; set; }
+        public int CaptionColorRGB { get => System.Drawing.ColorTranslator.ToWin32(CaptionColor); set => CaptionColor = System.Drawing.Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
 
         /// <summary>
         /// Internal layout values in pixels that COM clients cannot reach.
@@ -97,5 +98,14 @@ namespace XConsoleControl
 
         internal int Padding { get; set; }
 
+        /// <summary>
+        /// Returns a copy of the cell with its own image.
+        /// </summary>
+        public Object Clone()
+        {
+            InfoViewCell objClone = (InfoViewCell)MemberwiseClone();
+            objClone.Image = Image?.Clone();
+            return objClone;
+        }
     }
 }

@@ -13,5 +13,22 @@ namespace XConsoleControl
         /// </summary>
         public Int32 TabId { get; set; }
         public InfoViewCells Cells { get; set; }
+
+        /// <summary>
+        /// Returns a copy of the row with its own copies of the cells.
+        /// </summary>
+        public Object Clone()
+        {
+            InfoViewRow objClone = (InfoViewRow)MemberwiseClone();
+            if (Cells != null)
+            {
+                objClone.Cells = new InfoViewCells();
+                foreach (InfoViewCell objCell in Cells)
+                {
+                    objClone.Cells.Add((InfoViewCell)objCell?.Clone());
+                }
+            }
+            return objClone;
+        }
     }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -21,6 +23,7 @@ namespace XConsoleControl {
 		private bool drawSeparator;
 		private bool drawBadge;
 		private string key;
+		private List<int> columnWidths = new List<int>();
 
 		public int Id { get { return id; } set { id = value; } }
 		public int Height { get { return height; } set { height = value; } }
@@ -35,6 +38,52 @@ namespace XConsoleControl {
 		internal string Key {
 			get { return key; }
 			set { key = value; }
+		}
+
+		/// <summary>
+		/// The column layout in the order the Add...Column calls made it: a positive value is a
+		/// fixed width in pixels, 0 a full-width column and -1 one of a set of equal-width columns
+		/// that share the width left over.
+		/// </summary>
+		internal List<int> ColumnWidths {
+			get { return columnWidths; }
+		}
+
+		public void AddFixedWidthColumn(int width) {
+			// 0 and -1 are taken as layout markers, so a fixed column needs a real width.
+			if (width < 1)
+				throw new ArgumentOutOfRangeException("width", width, "The width must be at least 1.");
+			columnWidths.Add(width);
+		}
+
+		public void AddFullWidthColumn() {
+			columnWidths.Add(0);
+		}
+
+		public void AddEqualWidthColumns(int count) {
+			for (int i = 0; i < count; i++)
+				columnWidths.Add(-1);
+		}
+
+		/// <summary>
+		/// The copy has its own image and column layout.
+		/// </summary>
+		public object Clone() {
+			InfoViewTab objClone = (InfoViewTab)MemberwiseClone();
+			objClone.image = image?.Clone();
+			objClone.columnWidths = new List<int>(columnWidths);
+			return objClone;
+		}
+	}
+
+	[ComVisible(true), ClassInterface (ClassInterfaceType.None), Guid ("01CA99F9-7D2F-418D-8EA1-F3169EAFB4A9") ]
+	public class InfoViewTabs : Collection<InfoViewTab>, IInfoViewTabs {
+		/// <summary>
+		/// The inherited GetEnumerator returns the generic enumerator, which does not match the
+		/// interface's IEnumerator, so COM's For Each is served here.
+		/// </summary>
+		IEnumerator IInfoViewTabs.GetEnumerator() {
+			return GetEnumerator();
 		}
 	}
 }

@@ -124,8 +124,10 @@ namespace XConsoleControl
 		/// </summary>
 		public bool ListDarkColor
 		{
-			// This property is write-only. The stored value is nullable, so null means that no
-			// value has been set yet, which is different from false.
+			// Hosts can only write this property; the console reads it to hand the setting on to
+			// the list items. The stored value is nullable, so null means that no value has been
+			// set yet, and it reads as false.
+			internal get => listDarkColor ?? false;
 			set => listDarkColor = value;
 		}
 
@@ -154,6 +156,25 @@ namespace XConsoleControl
 		/// the Windows Forms page.
 		/// </summary>
 		public BasePageCom PageCom { get => objPage; set => objPage = value; }
+
+		/// <summary>
+		/// Returns a copy with its own image and its own copies of the filters. The pages are
+		/// shared, not copied.
+		/// </summary>
+		public object Clone()
+		{
+			NavigationBarButton objClone = (NavigationBarButton)MemberwiseClone();
+			objClone.objImage = objImage?.Clone();
+			if (Filters != null)
+			{
+				objClone.Filters = new FilterListItems();
+				foreach (FilterListItem objFilter in Filters)
+				{
+					objClone.Filters.Add((FilterListItem)objFilter?.Clone());
+				}
+			}
+			return objClone;
+		}
 
 		#endregion
 	}
@@ -547,5 +568,34 @@ namespace XConsoleControl
 		/// The background image.
 		/// </summary>
 		public ImageView Image { get => objImage; set => objImage = value; }
+
+		/// <summary>
+		/// Sets Key; the method form for hosts that cannot assign an object property.
+		/// </summary>
+		public void SetKey(object key)
+		{
+			objKey = key;
+		}
+
+		/// <summary>
+		/// Sets Tag; the method form for hosts that cannot assign an object property.
+		/// </summary>
+		public void SetTag(object tag)
+		{
+			objTag = tag;
+		}
+
+		/// <summary>
+		/// Returns a copy with its own picture, image and clip region. Key and Tag are shared, not
+		/// copied.
+		/// </summary>
+		public object Clone()
+		{
+			DataViewRow objClone = (DataViewRow)MemberwiseClone();
+			objClone.objPicture = objPicture?.Clone();
+			objClone.objImage = objImage?.Clone();
+			objClone.regClip = regClip?.Clone();
+			return objClone;
+		}
 	}
 }

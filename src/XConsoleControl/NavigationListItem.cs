@@ -86,9 +86,9 @@ namespace XConsoleControl
         public object Tag { get; set; }
 
         /// <summary>
-        /// Integer form of Style, alongside the enum property.
+        /// Integer form of Style; it reads and writes Style.
         /// </summary>
-        public int StyleInt { get; set; }
+        public int StyleInt { get => (int)Style; set => Style = (NavigationListItemStyle)value; }
 
         public ImageView Image { get; set; }
 
@@ -104,10 +104,54 @@ namespace XConsoleControl
         internal bool IsExpandable { get; }
 
         /// <summary>
-        /// Integer forms of BkColor and TextColor, alongside the Color properties.
+        /// The file the item's picture is saved to; null or empty when it has none.
         /// </summary>
-        public int BkColorRGB { get; set; }
+        public string MasterReferences { get; set; }
 
-        public int TextColorRGB { get; set; }
+        /// <summary>
+        /// If True, the file in MasterReferences is a placeholder and the picture is not saved to it.
+        /// </summary>
+        public bool MasterIsPlaceholder { get; set; }
+
+        /// <summary>
+        /// Whether the item is shown in dark colours; the console sets it from the button's
+        /// ListDarkColor.
+        /// </summary>
+        internal bool IsDarkColor { get; set; }
+
+        /// <summary>
+        /// Integer forms of BkColor and TextColor as Win32 COLORREF values (0x00BBGGRR); setting one
+        /// sets the Color with alpha 255.
+        /// </summary>
+        public int BkColorRGB { get => ColorTranslator.ToWin32(BkColor); set => BkColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+
+        public int TextColorRGB { get => ColorTranslator.ToWin32(TextColor); set => TextColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+
+        /// <summary>
+        /// Sets Tag; the method form for hosts that cannot assign an object property.
+        /// </summary>
+        public void SetTag(object tag)
+        {
+            Tag = tag;
+        }
+
+        /// <summary>
+        /// Returns a copy with its own image and its own copies of the subitems. Tag is shared, not
+        /// copied.
+        /// </summary>
+        public object Clone()
+        {
+            NavigationListItem objClone = (NavigationListItem)MemberwiseClone();
+            objClone.Image = Image?.Clone();
+            if (Subitems != null)
+            {
+                objClone.Subitems = new NavigationListItems();
+                foreach (NavigationListItem objItem in Subitems)
+                {
+                    objClone.Subitems.Add((NavigationListItem)objItem?.Clone());
+                }
+            }
+            return objClone;
+        }
     }
 }

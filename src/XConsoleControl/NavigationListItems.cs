@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.ObjectModel;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -15,6 +16,15 @@ namespace XConsoleControl
     [Guid("DCBBB4D5-E8BD-48A2-8B75-E645C017181D")]
     public class NavigationListItems : Collection<NavigationListItem>, INavigationListItems
     {
+        /// <summary>
+        /// The inherited GetEnumerator returns the generic enumerator, which does not match the
+        /// interface's IEnumerator, so COM's For Each is served here.
+        /// </summary>
+        IEnumerator INavigationListItems.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+
         /// <summary>
         /// Maps a small set of input codes to fixed negative state codes. Every code not listed
         /// returns -1, so callers can treat -1 as meaning no mapping exists.

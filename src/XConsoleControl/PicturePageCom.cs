@@ -40,6 +40,25 @@ namespace XConsoleControl
 		/// The zoom percentage.
 		/// </summary>
 		public float ZoomPercentage { get; set; }
+
+		/// <summary>
+		/// Placeholders until the picture issue.
+		/// </summary>
+		public void RefreshImage()
+		{
+		}
+
+		public void CloseImage()
+		{
+		}
+
+		public void SaveImage(string filename)
+		{
+		}
+
+		public void CopyImageToClipboard()
+		{
+		}
 	}
 
 	/// <summary>
@@ -255,6 +274,27 @@ namespace XConsoleControl
 			FillSubActions(button, objSubCommandBar, actions);
 		}
 
+		private void OnActionBarButtonClick(int intActionId)
+		{
+			if (PictureToolBarButtonClick != null)
+				PictureToolBarButtonClick(intActionId);
+		}
+
+		/// <summary>
+		/// Placeholders until the picture issue.
+		/// </summary>
+		private void ShowCommandBar()
+		{
+		}
+
+		internal void SaveImage(string strFileName)
+		{
+		}
+
+		internal void RefreshImage()
+		{
+		}
+
 		private void ShowOptions(object sender)
 		{
 			// The check-mark images are updated from the current FitImage and ShowImageInfo values
@@ -262,20 +302,20 @@ namespace XConsoleControl
 			ChartStyle objItem1 = objSubCommandBarMenu.MenuItems[strFitImage].Tag as ChartStyle;
 			if (objItem1 != null)
 			{
-				objItem1.FileNameNormal = this.FitImage ? "check_mark.bmp" : "";
-				objItem1.FileNameSelected = this.FitImage ? "check_mark_selected.bmp" : "";
+				objItem1.LeftIcon = this.FitImage ? "check_mark.bmp" : "";
+				objItem1.RightIcon = this.FitImage ? "check_mark_selected.bmp" : "";
 			}
 			objItem1 = objSubCommandBarMenu.MenuItems[strShowTitle].Tag as ChartStyle;
 			if (objItem1 != null)
 			{
-				objItem1.FileNameNormal = this.ShowImageInfo ? "check_mark.bmp" : "";
-				objItem1.FileNameSelected = this.ShowImageInfo ? "check_mark_selected.bmp" : "";
+				objItem1.LeftIcon = this.ShowImageInfo ? "check_mark.bmp" : "";
+				objItem1.RightIcon = this.ShowImageInfo ? "check_mark_selected.bmp" : "";
 			}
 
 			ActionBarButtonEventArgs objButton = sender as ActionBarButtonEventArgs;
 			// sender must be an ActionBarButtonEventArgs, because its position sets where the menu
 			// appears. Any other sender gives null and throws.
-			objSubCommandBar.ShowContextMenu(objSubCommandBarMenu, objButton.Left, objButton.Top, objButton.Height, LeftRightAlignment.Left);
+			objSubCommandBar.ShowMenu(objSubCommandBarMenu, objButton.Left, objButton.Top, objButton.Height, LeftRightAlignment.Left);
 		}
 	}
 }

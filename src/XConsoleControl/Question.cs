@@ -27,8 +27,48 @@ namespace XConsoleControl
         internal Region ClipRegion { get; set; }
 
 
-        // Color properties.
-        public int BkColorRGB { get; set; }
-        public int TextColorRGB { get; set; }
+        // Color properties: Win32 COLORREF values (0x00BBGGRR) of BkColor and TextColor.
+        public int BkColorRGB { get => ColorTranslator.ToWin32(BkColor); set => BkColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+        public int TextColorRGB { get => ColorTranslator.ToWin32(TextColor); set => TextColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+
+        /// <summary>
+        /// Clears the answer: Value goes back to null, as on a new question.
+        /// </summary>
+        public void ResetValue()
+        {
+            Value = null;
+        }
+
+        public void SetValue(Object value)
+        {
+            Value = value;
+        }
+
+        public void SetTag(Object tag)
+        {
+            Tag = tag;
+        }
+
+        /// <summary>
+        /// Returns a copy with its own clip region. Value and Tag are shared, not copied.
+        /// </summary>
+        public Object Clone()
+        {
+            Question objClone = (Question)MemberwiseClone();
+            objClone.ClipRegion = ClipRegion?.Clone();
+            return objClone;
+        }
+
+        /// <summary>
+        /// Releases the clip region.
+        /// </summary>
+        public void Dispose()
+        {
+            if (ClipRegion != null)
+            {
+                ClipRegion.Dispose();
+                ClipRegion = null;
+            }
+        }
     }
 }

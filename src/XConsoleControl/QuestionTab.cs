@@ -13,5 +13,13 @@ namespace XConsoleControl
         /// </summary>
         public String Id { get; set; }
         public String Text { get; set; }
+
+        /// <summary>
+        /// Returns a copy of the tab.
+        /// </summary>
+        public Object Clone()
+        {
+            return MemberwiseClone();
+        }
     }
 }

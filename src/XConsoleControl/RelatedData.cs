@@ -20,7 +20,7 @@ namespace XConsoleControl
         public System.Drawing.Color TextColor { get; set; }
         public int ColumnWidth { get; set; }
         /// <summary>
-        /// Style can also be set as the int StyleInt; the two properties are stored apart.
+        /// Style can also be set as the int StyleInt, which reads and writes Style.
         /// </summary>
         public RelatedDataStyle Style { get; set; }
         public ImageView Image { get; set; }
@@ -31,10 +31,35 @@ namespace XConsoleControl
         internal string ShortCaption { get; }
         internal string FullCaption { get; }
 
-        public int BkColorRGB { get; set; }
+        /// <summary>
+        /// The header set by SetHeader: type and alignment are the host's raw codes.
+        /// </summary>
+        internal int HeaderType { get; private set; }
+        internal string HeaderCaption { get; private set; }
+        internal int HeaderAlignment { get; private set; }
 
-        public int TextColorRGB { get; set; }
+        // Win32 COLORREF values (0x00BBGGRR) of BkColor and TextColor.
+        public int BkColorRGB { get => System.Drawing.ColorTranslator.ToWin32(BkColor); set => BkColor = System.Drawing.Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
 
-        public int StyleInt { get; set; }
+        public int TextColorRGB { get => System.Drawing.ColorTranslator.ToWin32(TextColor); set => TextColor = System.Drawing.Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+
+        public int StyleInt { get => (int)Style; set => Style = (RelatedDataStyle)value; }
+
+        public void SetHeader(int type, string caption, int alignment)
+        {
+            HeaderType = type;
+            HeaderCaption = caption;
+            HeaderAlignment = alignment;
+        }
+
+        /// <summary>
+        /// Returns a copy of the section with its own image.
+        /// </summary>
+        public object Clone()
+        {
+            RelatedData objClone = (RelatedData)MemberwiseClone();
+            objClone.Image = Image?.Clone();
+            return objClone;
+        }
     }
 }

@@ -106,6 +106,13 @@ namespace XConsoleControl
 		/// If True, the toolbar, the caption bar and the statusbar are hidden.
 		/// </summary>
 		public bool FullScreen { get; set; }
+
+		/// <summary>
+		/// Placeholder until the start page issue.
+		/// </summary>
+		public void RefreshCommandBar()
+		{
+		}
 	}
 
 	/// <summary>
@@ -300,6 +307,25 @@ namespace XConsoleControl
 			// It is written to the shared settings, so it applies to every page.
 			ResourceHolder.Settings.CaptionBarBkColor = (Color)objButton.Ico;
 			OnColorChanged();
+		}
+
+		private void OnCommandBarButtonClick(int intCommandId)
+		{
+			if (CommandBarButtonClick != null)
+				CommandBarButtonClick(intCommandId);
+		}
+
+		private void OnColorChanged()
+		{
+			if (ColorChanged != null)
+				ColorChanged(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Placeholder until the start page issue.
+		/// </summary>
+		private void RestoreMainButtons()
+		{
 		}
 	}
 }

@@ -34,6 +34,11 @@ namespace XConsoleControl
             get { return worktimeDay; }
             set { worktimeDay = value; }
         }
+
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
     }
 
     [System.Runtime.InteropServices.ClassInterface(ClassInterfaceType.None)]
@@ -67,6 +72,68 @@ namespace XConsoleControl
             get { return worktimeWorktimes; }
             set { worktimeWorktimes = value; }
         }
+
+        /// <summary>
+        /// The copy gets its own Worktimes holding copies of the work times.
+        /// </summary>
+        public object Clone()
+        {
+            Workweek objClone = (Workweek)MemberwiseClone();
+            if (worktimeWorktimes != null)
+            {
+                objClone.worktimeWorktimes = new Worktimes();
+                foreach (Worktime objWorktime in worktimeWorktimes)
+                {
+                    objClone.worktimeWorktimes.Add((Worktime)objWorktime?.Clone());
+                }
+            }
+            return objClone;
+        }
     }
 }
 #endregion
+
+namespace XConsoleControl
+{
+    /// <summary>
+    /// The console control a host puts on its form.
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("5E0C7A3B-8F21-4D6A-9B3E-1C2D3E4F5A06")]
+    [ClassInterface(ClassInterfaceType.AutoDispatch)]
+    public class XConsole : UserControl
+    {
+        /// <summary>
+        /// The strip of open accounts; null when there is none.
+        /// </summary>
+        public Tabs Tabs { get; set; }
+
+        /// <summary>
+        /// Placeholders until the console issue.
+        /// </summary>
+        public NavigationListItem NavigationListCurrentItem
+        {
+            get { return null; }
+        }
+
+        public void SelectPreviousNavigationBarButton()
+        {
+        }
+
+        public void HiddenConsoleNavigationBar()
+        {
+        }
+
+        public void VisibleConsoleNavigationBar()
+        {
+        }
+
+        public void RefreshNavigationList()
+        {
+        }
+
+        public void SelectNavigationListItemByCode(string itemCode)
+        {
+        }
+    }
+}

@@ -64,6 +64,12 @@ namespace XConsoleControl {
 				page.FullScreen = value;
 			}
 		}
+
+		/// <summary>
+		/// Placeholder until the print preview issue.
+		/// </summary>
+		public void PrintCalendar(Calendars calendars, Appointments appointments, NavigationListItems todoList, DateTime dateFrom, DateTime dateTo, string timeFrom, string timeTo, int timeScale, int calendarGrouping = 0, int format = 0, int orientation = 0, int copies = 1, bool preview = false, bool showPrintDialog = true, bool drawTodo = false, bool drawPhoto = false, bool drawColors = true, string printerName = "", string footerText = "", string footerNote = "", string fontName = "", int fontSize = 8) {
+		}
 	}
 }
 
@@ -79,6 +85,12 @@ namespace XConsoleControl {
 			set {
 				actions = value;
 			}
+		}
+
+		/// <summary>
+		/// Placeholder until the console issue.
+		/// </summary>
+		internal void FillSubActions(object button, ActionMenuHost host, ActionBarButtons actions) {
 		}
 	}
 }
@@ -182,6 +194,12 @@ namespace XConsoleControl {
 				UpdatePreviewControl();
 			}
 		}
+
+		/// <summary>
+		/// Placeholder until the print preview issue.
+		/// </summary>
+		private void UpdatePreviewControl() {
+		}
 	}
 }
 
@@ -240,6 +258,15 @@ namespace XConsoleControl {
 			set {
 				page.FullScreen = value;
 			}
+		}
+
+		/// <summary>
+		/// Placeholders until the questionnaire issue.
+		/// </summary>
+		public void SelectQuestionTab(string tabId) {
+		}
+
+		public void RepaintQuestions() {
 		}
 	}
 }
@@ -321,7 +348,22 @@ namespace XConsoleControl {
 			ActionBarButtonEventArgs actionButton = button as ActionBarButtonEventArgs;
 			this.backgroundQuestionTabs();
 
-			queNavigationCaptionBar_ActionBar.ActionSubMenuVisible(questionTabsContextMenu, actionButton.X, actionButton.Y, actionButton.Width, LeftRightAlignment.Right);
+			queNavigationCaptionBar_ActionBar.ShowMenu(questionTabsContextMenu, actionButton.Left, actionButton.Top, actionButton.Height, LeftRightAlignment.Right);
+		}
+
+		private void OnActionBarButtonClick(int actionId) {
+			if (QuestionnaireToolBarButtonClick != null) {
+				QuestionnaireToolBarButtonClick(actionId);
+			}
+		}
+
+		/// <summary>
+		/// Placeholders until the questionnaire issue.
+		/// </summary>
+		private void SelectQuestionTab(string tabId, int buttonId) {
+		}
+
+		private void backgroundQuestionTabs() {
 		}
 	}
 }

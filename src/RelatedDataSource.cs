@@ -1,0 +1,6 @@
+/// <summary>
+/// The source of a timeline's related data; nothing reads it yet.
+/// </summary>
+internal class RelatedDataSource
+{
+}

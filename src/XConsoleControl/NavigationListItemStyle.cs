@@ -1,0 +1,17 @@
+using System.Runtime.InteropServices;
+
+namespace XConsoleControl
+{
+    /// <summary>
+    /// Number of text rows a navigation list item shows: one row uses Settings.RowHeight, two or
+    /// three rows use Settings.TwoLinesHeight. NavigationListItem.StyleInt is its int form, so the
+    /// values are explicit.
+    /// </summary>
+    [ComVisible(true)]
+    public enum NavigationListItemStyle : int
+    {
+        OneTextRow = 0,
+        TwoTextRows = 1,
+        ThreeTextRows = 2
+    }
+}

@@ -1,0 +1,61 @@
+using System.Collections;
+using System.Drawing;
+using XConsoleControl;
+using Xunit;
+
+public class DataObjectTests
+{
+    /// <summary>
+    /// The host fills a collection, walks it as For Each does, clones an item and changes the
+    /// copy, and sets a colour through its RGB form.
+    /// </summary>
+    [Fact]
+    public void HostFillsEnumeratesClonesAndSetsColours()
+    {
+        NavigationListItems objItems = new NavigationListItems();
+        NavigationListItem objItem = new NavigationListItem { ItemCode = "A1", Title = "First" };
+        objItem.Subitems = new NavigationListItems();
+        objItem.Subitems.Add(new NavigationListItem { ItemCode = "A1.1" });
+        objItems.Add(objItem);
+        objItems.Add(new NavigationListItem { ItemCode = "A2" });
+
+        int intCount = 0;
+        IEnumerator objEnumerator = ((INavigationListItems)objItems).GetEnumerator();
+        while (objEnumerator.MoveNext())
+            intCount++;
+        Assert.Equal(2, intCount);
+        Assert.Equal("A2", ((INavigationListItems)objItems)[1].ItemCode);
+
+        NavigationListItem objCopy = (NavigationListItem)objItem.Clone();
+        objCopy.Title = "Changed";
+        objCopy.Subitems.Add(new NavigationListItem());
+        Assert.Equal("First", objItem.Title);
+        Assert.Single(objItem.Subitems);
+
+        objItem.BkColorRGB = 0x00336699;
+        Assert.Equal(Color.FromArgb(255, 0x99, 0x66, 0x33), objItem.BkColor);
+        objItem.TextColor = Color.FromArgb(255, 1, 2, 3);
+        Assert.Equal(0x030201, objItem.TextColorRGB);
+    }
+
+    [Fact]
+    public void IntFormsReadAndWriteTheirEnums()
+    {
+        RelatedData objData = new RelatedData();
+        objData.StyleInt = (int)RelatedDataStyle.Calendar;
+        Assert.Equal(RelatedDataStyle.Calendar, objData.Style);
+        InfoViewCell objCell = new InfoViewCell();
+        objCell.Border = InfoViewCellBorder.Left;
+        Assert.Equal((int)InfoViewCellBorder.Left, objCell.BorderInt);
+    }
+
+    [Fact]
+    public void QuestionSetAndResetValue()
+    {
+        Question objQuestion = new Question();
+        objQuestion.SetValue(42);
+        Assert.Equal(42, objQuestion.Value);
+        objQuestion.ResetValue();
+        Assert.Null(objQuestion.Value);
+    }
+}
