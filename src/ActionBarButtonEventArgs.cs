@@ -132,17 +132,12 @@ internal partial class ActionBarButtonEventArgs : ICloneable
     internal string Text { get { return text; } set { text = value; } }
 
     /// <summary>
-    /// The ids a page reads back when the button is clicked: Tag (an action index, an InfoViewTab
-    /// or a tab id), UserData (a filter code or a related data id), Key (a command id), Action (an
-    /// action id) and Id.
+    /// The ids a page reads back when the button is clicked: Tag (an action or command id, an
+    /// InfoViewTab or a tab id), UserData (a filter code or a related data id) and Id.
     /// </summary>
     internal object Tag { get { return tag; } set { tag = value; } }
 
     internal object UserData { get; set; }
-
-    internal object Key { get; set; }
-
-    internal object Action { get; set; }
 
     internal int Id { get; set; }
 

@@ -780,11 +780,19 @@ internal class ActionMenuHost : ViewerBase
     #region Menus
 
     /// <summary>
-    /// Opens the menu under a button: at its left edge, or ending at its right edge.
+    /// The menu last opened under a button.
+    /// </summary>
+    internal ContextMenu Menu { get; private set; }
+
+    /// <summary>
+    /// Opens the menu under a button: at its left edge, or ending at its right edge. A bar that
+    /// is not shown opens none.
     /// </summary>
     internal void ShowMenu(ContextMenu menu, int left, int top, int height, LeftRightAlignment align)
     {
-        menu.Show(this, new Point(left, top + height), align);
+        Menu = menu;
+        if (Visible)
+            menu.Show(this, new Point(left, top + height), align);
     }
 
     /// <summary>

@@ -19,6 +19,27 @@ internal partial class NavigationBar : System.Windows.Forms.UserControl {
 	private bool inShowOptionsMode;
 	private bool inQuitMode;
 
+	public NavigationBar() {
+		eb_main_actionbar = new ActionMenuHost ();
+		eb_main_actionbar.Dock = DockStyle.Fill;
+		eb_sub_actionbar = new ActionMenuHost ();
+		eb_sub_actionbar.Dock = DockStyle.Fill;
+		eb_sub_actionbar.Visible = false;
+		Controls.Add (eb_main_actionbar);
+		Controls.Add (eb_sub_actionbar);
+		Height = 36;
+	}
+
+	/// <summary>
+	/// The buttons of the main bar.
+	/// </summary>
+	internal ButtonCollection Buttons {
+		set {
+			eb_main_actionbar.Buttons = value;
+			eb_main_actionbar.Invalidate ();
+		}
+	}
+
 	public int SelectedIndex {
 		get {
 			return eb_main_actionbar_CurrentButtonIndex;

@@ -96,9 +96,9 @@ namespace XConsoleControl
 			ActionBarButtonEventArgs objButton = button as ActionBarButtonEventArgs;
 			if (objButton != null)
 			{
-				// The key is unboxed as int, so a button whose key is not a boxed int throws
+				// The Tag is unboxed as int, so a button whose Tag is not a boxed int throws
 				// InvalidCastException here.
-				int intKey = (int)objButton.Key;
+				int intKey = (int)objButton.Tag;
 				OnActionBarButtonClick(intKey);
 			}
 		}

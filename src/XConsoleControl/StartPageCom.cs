@@ -226,7 +226,7 @@ namespace XConsoleControl
 				// button with sub-actions opens them in place and adds a back arrow.
 				if (objButton.SubActions == null)
 				{
-					OnCommandBarButtonClick((int)objButton.Key);
+					OnCommandBarButtonClick((int)objButton.Tag);
 					// objCommandBar comes from an 'as' cast of sender, so the sender must be an
 					// ActionMenuHost.
 					if (objCommandBar.BackArrowVisible)
@@ -234,7 +234,7 @@ namespace XConsoleControl
 				}
 				else
 				{
-					int intNewKey = (int)objButton.Key;
+					int intNewKey = (int)objButton.Tag;
 					ButtonCollection visibleButtons = new ButtonCollection();
 					ItemCollection newButtons = new ItemCollection();
 					foreach (ActionBarButtonEventArgs objSub in objButton.SubActions)

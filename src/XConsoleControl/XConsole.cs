@@ -96,17 +96,143 @@ namespace XConsoleControl
 namespace XConsoleControl
 {
     /// <summary>
-    /// The console control a host puts on its form.
+    /// The console control a host puts on its form: the navigation bar of the host's buttons over
+    /// the page of the chosen button.
     /// </summary>
     [ComVisible(true)]
     [Guid("5E0C7A3B-8F21-4D6A-9B3E-1C2D3E4F5A06")]
     [ClassInterface(ClassInterfaceType.AutoDispatch)]
     public class XConsole : UserControl
     {
+        private NavigationBar navigationBar;
+        private NavigationBarButtons navigationBarButtons;
+        private NavigationBarButton currentButton;
+        private NavigationBarButton previousButton;
+        private Control currentPage;
+
+        public XConsole()
+        {
+            navigationBar = new NavigationBar();
+            navigationBar.Dock = DockStyle.Top;
+            navigationBar.SelectNavigationBarButton += NavigationBar_SelectNavigationBarButton;
+            Controls.Add(navigationBar);
+            navigationBarButtons = new NavigationBarButtons();
+        }
+
+        /// <summary>
+        /// The one Settings and the one Strings of the control.
+        /// </summary>
+        public Settings Settings
+        {
+            get { return ResourceHolder.Settings; }
+        }
+
+        public Strings Strings
+        {
+            get { return ResourceHolder.Strings; }
+        }
+
+        /// <summary>
+        /// The host's navigation bar buttons; RefreshNavigationBar shows what the host added.
+        /// </summary>
+        public NavigationBarButtons NavigationBarButtons
+        {
+            get { return navigationBarButtons; }
+            set
+            {
+                navigationBarButtons = value;
+                RefreshNavigationBar();
+            }
+        }
+
+        /// <summary>
+        /// The button whose page is shown; null before the first choice.
+        /// </summary>
+        public NavigationBarButton CurrentNavigationBarButton
+        {
+            get { return currentButton; }
+        }
+
         /// <summary>
         /// The strip of open accounts; null when there is none.
         /// </summary>
         public Tabs Tabs { get; set; }
+
+        /// <summary>
+        /// Builds the navigation bar again from NavigationBarButtons: the buttons without a parent
+        /// on the main bar, each one's children on its sub bar.
+        /// </summary>
+        public void RefreshNavigationBar()
+        {
+            ButtonCollection objMain = new ButtonCollection();
+            foreach (NavigationBarButton objButton in navigationBarButtons)
+            {
+                if (objButton.ParentId != 0 || objButton.IsHidden) continue;
+                ActionBarButtonEventArgs objBarButton = CreateBarButton(objButton);
+                foreach (NavigationBarButton objChild in navigationBarButtons)
+                {
+                    if (objChild.ParentId != objButton.Id || objChild.IsHidden) continue;
+                    if (objBarButton.TheElementsbarButton == null)
+                        objBarButton.TheElementsbarButton = new ButtonCollection();
+                    objBarButton.TheElementsbarButton.Add(CreateBarButton(objChild));
+                }
+                objMain.Add(objBarButton);
+            }
+            navigationBar.Buttons = objMain;
+        }
+
+        private ActionBarButtonEventArgs CreateBarButton(NavigationBarButton objButton)
+        {
+            ActionBarButtonEventArgs objBarButton = new ActionBarButtonEventArgs();
+            objBarButton.Tag = objButton;
+            objBarButton.Text = objButton.Name;
+            objBarButton.Image = objButton.Image;
+            objBarButton.BadgeText = objButton.ShowBadgeValue ? objButton.BadgeValue : null;
+            objBarButton.Width = objButton.FixedWidth;
+            objBarButton.Selected = objButton == currentButton;
+            return objBarButton;
+        }
+
+        private void NavigationBar_SelectNavigationBarButton(object sender, ItemEventArgs args)
+        {
+            ActionBarButtonEventArgs objBarButton = sender as ActionBarButtonEventArgs;
+            if (objBarButton != null)
+                SelectNavigationBarButton((NavigationBarButton)objBarButton.Tag);
+        }
+
+        /// <summary>
+        /// Shows the page of the button (PageCom.Page, or Page) in the page area.
+        /// </summary>
+        public void SelectNavigationBarButton(NavigationBarButton button)
+        {
+            if (button == currentButton) return;
+            previousButton = currentButton;
+            currentButton = button;
+            Control objPage = button.PageCom != null ? button.PageCom.Page : button.Page;
+            if (currentPage != null && currentPage != objPage)
+            {
+                currentPage.Visible = false;
+            }
+            currentPage = objPage;
+            if (objPage != null)
+            {
+                objPage.Dock = DockStyle.Fill;
+                if (objPage.Parent != this)
+                    Controls.Add(objPage);
+                objPage.Visible = true;
+                objPage.BringToFront();
+            }
+            RefreshNavigationBar();
+        }
+
+        /// <summary>
+        /// Returns to the button chosen before the current one; nothing happens when there is none.
+        /// </summary>
+        public void SelectPreviousNavigationBarButton()
+        {
+            if (previousButton != null)
+                SelectNavigationBarButton(previousButton);
+        }
 
         /// <summary>
         /// Placeholders until the console issue.
@@ -114,10 +240,6 @@ namespace XConsoleControl
         public NavigationListItem NavigationListCurrentItem
         {
             get { return null; }
-        }
-
-        public void SelectPreviousNavigationBarButton()
-        {
         }
 
         public void HiddenConsoleNavigationBar()

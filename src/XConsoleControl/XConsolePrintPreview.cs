@@ -88,9 +88,58 @@ namespace XConsoleControl {
 		}
 
 		/// <summary>
-		/// Placeholder until the console issue.
+		/// The host's actions without a parent as bar buttons, with the action's id in Tag. An
+		/// action that other actions name as ParentId opens them through ShowSubActions.
+		/// </summary>
+		internal ButtonCollection CreateActionButtons(ActionBarButtons actions) {
+			ButtonCollection buttons = new ButtonCollection();
+			if (actions == null) {
+				return buttons;
+			}
+			foreach (ActionBarButton action in actions) {
+				if (action.ParentId == 0) {
+					ActionBarButtonEventArgs button = CreateActionButton(action);
+					foreach (ActionBarButton child in actions) {
+						if (child.ParentId == action.Id) {
+							button.Command = "ShowSubActions";
+						}
+					}
+					buttons.Add(button);
+				}
+			}
+			return buttons;
+		}
+
+		private static ActionBarButtonEventArgs CreateActionButton(ActionBarButton action) {
+			ActionBarButtonEventArgs button = new ActionBarButtonEventArgs();
+			button.Tag = action.Id;
+			button.Text = action.Text;
+			button.ToolTipText = action.ToolTipText;
+			button.Image = action.Image;
+			button.Visible = action.Visible;
+			button.Enabled = action.Enabled;
+			button.Selected = action.Checked;
+			return button;
+		}
+
+		/// <summary>
+		/// Opens the children of the clicked action as a menu under it; choosing one is a click of
+		/// that child on the host bar, which reaches the page's CaptionBarClickButton.
 		/// </summary>
 		internal void FillSubActions(object button, ActionMenuHost host, ActionBarButtons actions) {
+			ActionBarButtonEventArgs parent = button as ActionBarButtonEventArgs;
+			ContextMenu menu = new ContextMenu();
+			foreach (ActionBarButton action in actions) {
+				if (action.ParentId == (int)parent.Tag && action.Visible) {
+					ActionBarButtonEventArgs child = CreateActionButton(action);
+					MenuItem item = new MenuItem(action.Text, delegate { host.CallCommand(child); });
+					item.Enabled = action.Enabled;
+					item.Checked = action.Checked;
+					menu.MenuItems.Add(item);
+				}
+			}
+			cm = menu;
+			host.ShowMenu(menu, parent.Left, parent.Top, parent.Height, LeftRightAlignment.Left);
 		}
 	}
 }
@@ -313,7 +362,7 @@ namespace XConsoleControl {
 		private void CaptionBarClickButton(object sender, object button) {
 			ActionBarButtonEventArgs actionButton = button as ActionBarButtonEventArgs;
 			if (actionButton != null) {
-				OnActionBarButtonClick((int)actionButton.Action);
+				OnActionBarButtonClick((int)actionButton.Tag);
 			}
 		}
 
