@@ -727,16 +727,7 @@ namespace XConsoleControl
                 HideNavigationBar(this, e);
         }
         #endregion
-        #region  AccountPage layout (placeholders until the account page issues)
-        private void SetInFullLayout()
-        {
-        }
-        private void SetInCompactLayout()
-        {
-        }
-        private void ShowRelatedData(int relatedDataId)
-        {
-        }
+        #region  AccountPage recently viewed (placeholders until the account page issue)
         private void menLastUsed_MeasureItem(object sender, MeasureItemEventArgs e)
         {
         }
@@ -747,9 +738,6 @@ namespace XConsoleControl
         {
         }
         private void ShowSpecialBar(bool visible, bool animate)
-        {
-        }
-        private void CreateMenuData()
         {
         }
         #endregion
