@@ -50,4 +50,17 @@ internal class ActionBar : ActionMenuHost
     public void DisableSelectionNotFitted()
     {
     }
+
+    /// <summary>
+    /// The action bar colour of Settings, where the host has set one.
+    /// </summary>
+    public override System.Drawing.Color BackColor
+    {
+        get
+        {
+            System.Drawing.Color objColor = ResourceHolder.Settings.ActionBarBkColor;
+            return objColor.IsEmpty ? base.BackColor : objColor;
+        }
+        set { base.BackColor = value; }
+    }
 }

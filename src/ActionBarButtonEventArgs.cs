@@ -197,4 +197,14 @@ internal partial class ActionBarButtonEventArgs : ICloneable
         }
         return objCopy;
     }
+
+    /// <summary>
+    /// A width the bar's layout keeps; 0 lets the layout compute it.
+    /// </summary>
+    internal int FixedWidth { get; set; }
+
+    /// <summary>
+    /// The background of the button while it is selected; empty keeps the bar's.
+    /// </summary>
+    internal Color BackColor { get { return backColor; } set { backColor = value; } }
 }

@@ -465,7 +465,7 @@ internal class ActionMenuHost : ViewerBase
 
     /// <summary>
     /// Sets each shown button's Left, Top, Width and Height: one row under the caption and header,
-    /// left to right, after the back arrow and its history.
+    /// left to right, after the back arrow and its history. A button's FixedWidth is kept.
     /// </summary>
     internal void LayoutButtons(Graphics g)
     {
@@ -494,13 +494,13 @@ internal class ActionMenuHost : ViewerBase
             foreach (ActionBarButtonEventArgs objButton in ShownButtons)
             {
                 if (!objButton.Visible) continue;
-                int intWidth = ButtonWidth;
+                int intWidth = objButton.FixedWidth > 0 ? objButton.FixedWidth : ButtonWidth;
                 if (intWidth <= 0)
                 {
                     intWidth = 16;
                     if (ButtonImage(objButton) != null) intWidth += 20;
-                    if (ShowsText(objButton)) intWidth += (int)g.MeasureString(objButton.Text, objFont).Width;
-                    if (!string.IsNullOrEmpty(objButton.BadgeText)) intWidth += (int)g.MeasureString(objButton.BadgeText, objFont).Width + 8;
+                    if (ShowsText(objButton)) intWidth += TextRenderer.MeasureText(objButton.Text, objFont).Width;
+                    if (!string.IsNullOrEmpty(objButton.BadgeText)) intWidth += TextRenderer.MeasureText(objButton.BadgeText, objFont).Width + 8;
                 }
                 SetBounds(objButton, intLeft, intTop, intWidth, intHeight);
                 intLeft += intWidth + ButtonSpacing;
@@ -631,7 +631,7 @@ internal class ActionMenuHost : ViewerBase
         Color objColor = Color.Empty;
         if (objButton.IsPressed) objColor = Or(SelectionColor, ControlPaint.Dark(BackColor, 0.1f));
         else if (objButton.IsHovered) objColor = Or(HoverColor, ControlPaint.Light(BackColor));
-        else if (objButton.Selected) objColor = Or(SelectionColor, ControlPaint.LightLight(BackColor));
+        else if (objButton.Selected) objColor = Or(objButton.BackColor, Or(SelectionColor, ControlPaint.LightLight(BackColor)));
         if (objColor.IsEmpty) return;
         using (SolidBrush objBrush = new SolidBrush(objColor))
             g.FillRectangle(objBrush, objButton.Left, objButton.Top, objButton.Width, objButton.Height);
@@ -785,14 +785,15 @@ internal class ActionMenuHost : ViewerBase
     internal ContextMenu Menu { get; private set; }
 
     /// <summary>
-    /// Opens the menu under a button: at its left edge, or ending at its right edge. A bar that
-    /// is not shown opens none.
+    /// Opens the menu under a button, from its left edge. A bar that is not shown opens none.
+    /// align is not passed on: Mono moves a Left aligned menu left by the bar's width, off the
+    /// bar, where Windows moves it by the menu's.
     /// </summary>
     internal void ShowMenu(ContextMenu menu, int left, int top, int height, LeftRightAlignment align)
     {
         Menu = menu;
         if (Visible)
-            menu.Show(this, new Point(left, top + height), align);
+            menu.Show(this, new Point(left, top + height));
     }
 
     /// <summary>

@@ -17,6 +17,15 @@ using XConsoleControl;
 			Settings	= new Settings();
 			Strings		= new Strings();
 		}
+
+		/// <summary>
+		/// The text of a label: the host's Strings text, or else its UiResourceKeys text, as in
+		/// GetText(ResourceHolder.Strings.Quit, UiResourceKeys.Quit).
+		/// </summary>
+		internal static string GetText(string text, string key)
+		{
+			return string.IsNullOrEmpty(text) ? key : text;
+		}
 	}
 
 	#endregion

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 internal partial class NavigationBar : System.Windows.Forms.UserControl {
@@ -25,16 +26,21 @@ internal partial class NavigationBar : System.Windows.Forms.UserControl {
 		eb_sub_actionbar = new ActionMenuHost ();
 		eb_sub_actionbar.Dock = DockStyle.Fill;
 		eb_sub_actionbar.Visible = false;
+		eb_sub_actionbar.BackArrowVisible = true;
 		Controls.Add (eb_main_actionbar);
 		Controls.Add (eb_sub_actionbar);
 		Height = 36;
 	}
 
 	/// <summary>
-	/// The buttons of the main bar.
+	/// The buttons of the main bar, and the quit button after them.
 	/// </summary>
 	internal ButtonCollection Buttons {
 		set {
+			ActionBarButtonEventArgs quit = new ActionBarButtonEventArgs ();
+			quit.Text = ResourceHolder.GetText (ResourceHolder.Strings.Quit, UiResourceKeys.Quit);
+			quit.Command = "ActionQuit";
+			value.Add (quit);
 			eb_main_actionbar.Buttons = value;
 			eb_main_actionbar.Invalidate ();
 		}
@@ -85,6 +91,9 @@ internal partial class NavigationBar : System.Windows.Forms.UserControl {
 						}
 					}
 
+					ItemCollection history = new ItemCollection ();
+					history.Add (new NavigationGroupItem { Text = new_button.Text });
+					eb_sub_actionbar.VisibleHistory = history;
 					eb_sub_actionbar.SubActionElementsBarButton = button_clicked_main;
 					eb_sub_actionbar.Invalidate ();
 				} else {
@@ -113,11 +122,35 @@ internal partial class NavigationBar : System.Windows.Forms.UserControl {
 	}
 
 	/// <summary>
+	/// The back arrow of the sub bar: leaves it without choosing a button.
+	/// </summary>
+	private void ExitSubButtonsMode(object sender) {
+		if (HideBackButton != null) {
+			HideBackButton (this, new EventArgs ());
+		}
+
+		ReturnToNavigation ();
+	}
+
+	/// <summary>
 	/// Leaves the sub bar and shows the main bar again.
 	/// </summary>
 	private void ReturnToNavigation() {
 		inShowOptionsMode = false;
 		eb_sub_actionbar.Hide ();
 		eb_main_actionbar.Show ();
+	}
+
+	/// <summary>
+	/// The navigation bar colour of Settings, where the host has set one; the bars show it.
+	/// </summary>
+	public override Color BackColor {
+		get {
+			Color color = ResourceHolder.Settings.NavigationBarBkColor;
+			return color.IsEmpty ? base.BackColor : color;
+		}
+		set {
+			base.BackColor = value;
+		}
 	}
 }

@@ -18,6 +18,10 @@ namespace XConsoleExample
             Height = 700;
             console = new XConsole();
             console.Dock = DockStyle.Fill;
+            console.QuitClick += delegate { Print("QuitClick"); Close(); };
+            console.Settings.NavigationBarBkColor = System.Drawing.Color.Gainsboro;
+            console.Strings.SearchFor = "Search";
+            console.Strings.ActionRefresh = "Refresh";
             Controls.Add(console);
 
             NavigationBarButtons buttons = new NavigationBarButtons();

@@ -9,11 +9,18 @@ namespace XConsoleControl
 namespace XConsoleControl 
 {
 	/// <summary>
-	/// Navigation list events; the sender is the list that raised them.
+	/// Navigation list events; XConsole raises them with the navigation bar button whose list it
+	/// is as the sender. ItemChange tells that the current item moved to item.
 	/// </summary>
 	public delegate void ItemSelectEventHandler(object sender, NavigationListItem item);
 	public delegate void ItemExpandEventHandler(object sender, NavigationListItem item);
+	public delegate void ItemChangeEventHandler(object sender, NavigationListItem item);
 	public delegate void SearchSeekEventHandler(object sender, string searchText);
 	public delegate void RefreshClickEventHandler(object sender);
 	public delegate void SelectFilterEventHandler(object sender, string filterCode);
+
+	/// <summary>
+	/// items is filled with the list of the button for the filter and search text.
+	/// </summary>
+	public delegate void NavigationListPopulateEventHandler(NavigationListItems items, NavigationBarButton button, string filterCode, string searchText);
 }

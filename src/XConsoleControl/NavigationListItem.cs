@@ -99,9 +99,9 @@ namespace XConsoleControl
         public NavigationListItems Subitems { get; set; }
 
         /// <summary>
-        /// Read-only; reports whether the item can be expanded.
+        /// Read-only; reports whether the item can be expanded: it has sub-items.
         /// </summary>
-        internal bool IsExpandable { get; }
+        internal bool IsExpandable { get { return Subitems != null && Subitems.Count > 0; } }
 
         /// <summary>
         /// The file the item's picture is saved to; null or empty when it has none.

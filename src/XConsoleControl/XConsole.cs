@@ -109,14 +109,65 @@ namespace XConsoleControl
         private NavigationBarButton currentButton;
         private NavigationBarButton previousButton;
         private Control currentPage;
+        private FilterPage filterPage;
 
+        /// <summary>
+        /// The navigation bar over the list (docked left, when the button has one) and the page.
+        /// </summary>
         public XConsole()
         {
             navigationBar = new NavigationBar();
             navigationBar.Dock = DockStyle.Top;
             navigationBar.SelectNavigationBarButton += NavigationBar_SelectNavigationBarButton;
+            navigationBar.QuitClicked += delegate { if (QuitClick != null) QuitClick(this, EventArgs.Empty); };
+            filterPage = new FilterPage();
+            filterPage.Dock = DockStyle.Left;
+            filterPage.Visible = false;
+            filterPage.ItemSelect += delegate (object sender, NavigationListItem item) { if (NavigationListItemSelect != null) NavigationListItemSelect(currentButton, item); };
+            filterPage.ItemExpand += delegate (object sender, NavigationListItem item) { if (NavigationListItemExpand != null) NavigationListItemExpand(currentButton, item); };
+            filterPage.ItemChanged += delegate (object sender, NavigationListItem item) { if (NavigationListItemChange != null) NavigationListItemChange(currentButton, item); };
+            filterPage.CheckBoxClicked += delegate (object sender, NavigationListItem item) { if (NavigationListCheckBoxClick != null) NavigationListCheckBoxClick(currentButton, item); };
+            filterPage.SearchSeek += FilterPage_SearchSeek;
+            filterPage.SelectFilter += FilterPage_SelectFilter;
+            filterPage.RefreshClick += FilterPage_RefreshClick;
+            filterPage.ActionBarPopulate += delegate { if (NavigationListToolBarPopulate != null) NavigationListToolBarPopulate(); };
+            filterPage.ActionBarButtonClick += delegate (int actionId) { if (NavigationListToolBarButtonClick != null) NavigationListToolBarButtonClick(actionId); };
+            // The bar is docked first, over the whole width, as it is behind the list.
+            Controls.Add(filterPage);
             Controls.Add(navigationBar);
             navigationBarButtons = new NavigationBarButtons();
+        }
+
+        /// <summary>
+        /// The list of a button with a ListWidth: the host fills it on NavigationListPopulate
+        /// (raised when the list is shown, its filter or search changes, or it is refreshed) and
+        /// hears the user's choices with the button as the sender.
+        /// </summary>
+        public event NavigationListPopulateEventHandler NavigationListPopulate;
+        public event ItemSelectEventHandler NavigationListItemSelect;
+        public event ItemExpandEventHandler NavigationListItemExpand;
+        public event ItemChangeEventHandler NavigationListItemChange;
+        public event CheckBoxClickedEventHandler NavigationListCheckBoxClick;
+        public event SearchSeekEventHandler NavigationListSearch;
+        public event SelectFilterEventHandler NavigationListFilterSelect;
+        public event RefreshClickEventHandler NavigationListRefresh;
+
+        /// <summary>
+        /// The list's tool bar: the host fills NavigationListActions when NavigationListToolBarPopulate
+        /// is raised, and hears a click on one as NavigationListToolBarButtonClick(id).
+        /// </summary>
+        public event ActionBarPopulateEventHandler NavigationListToolBarPopulate;
+        public event ActionBarButtonClickEventHandler NavigationListToolBarButtonClick;
+
+        /// <summary>
+        /// The quit button of the navigation bar was clicked.
+        /// </summary>
+        public event EventHandler QuitClick;
+
+        public ActionBarButtons NavigationListActions
+        {
+            get { return filterPage.Actions; }
+            set { filterPage.Actions = value; }
         }
 
         /// <summary>
@@ -188,8 +239,9 @@ namespace XConsoleControl
             objBarButton.Text = objButton.Name;
             objBarButton.Image = objButton.Image;
             objBarButton.BadgeText = objButton.ShowBadgeValue ? objButton.BadgeValue : null;
-            objBarButton.Width = objButton.FixedWidth;
-            objBarButton.Selected = objButton == currentButton;
+            objBarButton.FixedWidth = objButton.FixedWidth;
+            objBarButton.BackColor = objButton.BkColor;
+            objBarButton.Selected = objButton == currentButton || (currentButton != null && currentButton.ParentId == objButton.Id && objButton.Id != 0);
             return objBarButton;
         }
 
@@ -201,7 +253,8 @@ namespace XConsoleControl
         }
 
         /// <summary>
-        /// Shows the page of the button (PageCom.Page, or Page) in the page area.
+        /// Shows the page of the button (PageCom.Page, or Page) in the page area, and its list
+        /// beside it when it has a ListWidth.
         /// </summary>
         public void SelectNavigationBarButton(NavigationBarButton button)
         {
@@ -222,6 +275,13 @@ namespace XConsoleControl
                 objPage.Visible = true;
                 objPage.BringToFront();
             }
+            filterPage.Visible = button.ListWidth > 0;
+            if (button.ListWidth > 0)
+            {
+                filterPage.Width = button.ListWidth;
+                filterPage.ShowList(button);
+                PopulateNavigationList();
+            }
             RefreshNavigationBar();
         }
 
@@ -235,27 +295,109 @@ namespace XConsoleControl
         }
 
         /// <summary>
-        /// Placeholders until the console issue.
+        /// The current item of the list; null when none is current or the button has no list.
         /// </summary>
         public NavigationListItem NavigationListCurrentItem
         {
-            get { return null; }
+            get { return HasNavigationList() ? filterPage.CurrentItem : null; }
         }
 
+        /// <summary>
+        /// Hides and shows the navigation bar; the list and the page take its room.
+        /// </summary>
         public void HiddenConsoleNavigationBar()
         {
+            navigationBar.Visible = false;
         }
 
         public void VisibleConsoleNavigationBar()
         {
+            navigationBar.Visible = true;
         }
 
+        /// <summary>
+        /// Asks the host for the list's items again (NavigationListPopulate).
+        /// </summary>
         public void RefreshNavigationList()
         {
+            if (HasNavigationList())
+                PopulateNavigationList();
         }
 
+        /// <summary>
+        /// Makes the shown item with the code current; none is current when no item has it.
+        /// </summary>
         public void SelectNavigationListItemByCode(string itemCode)
         {
+            if (HasNavigationList())
+                filterPage.SelectItemByCode(itemCode);
+        }
+
+        /// <summary>
+        /// Makes the next or the previous item of the list current, as the user would (the host
+        /// hears NavigationListItemChange); nothing happens past either end.
+        /// </summary>
+        internal void SelectNextNavigationListItem()
+        {
+            if (HasNavigationList())
+                filterPage.MoveCurrentItem(1);
+        }
+
+        internal void SelectPreviousNavigationListItem()
+        {
+            if (HasNavigationList())
+                filterPage.MoveCurrentItem(-1);
+        }
+
+        private bool HasNavigationList()
+        {
+            return currentButton != null && currentButton.ListWidth > 0;
+        }
+
+        /// <summary>
+        /// Hands the host an empty list to fill for the button, its filter and its search, and
+        /// shows what it put in, in the button's colours (ListDarkColor).
+        /// </summary>
+        private void PopulateNavigationList()
+        {
+            NavigationListItems objItems = new NavigationListItems();
+            if (NavigationListPopulate != null)
+                NavigationListPopulate(objItems, currentButton, currentButton.CurrentFilterCode, currentButton.CurrentSearchText);
+            SetDarkColor(objItems, currentButton.ListDarkColor);
+            filterPage.NavigationItems = objItems;
+        }
+
+        private static void SetDarkColor(NavigationListItems objItems, bool booDark)
+        {
+            foreach (NavigationListItem objItem in objItems)
+            {
+                objItem.IsDarkColor = booDark;
+                if (objItem.Subitems != null)
+                    SetDarkColor(objItem.Subitems, booDark);
+            }
+        }
+
+        private void FilterPage_SearchSeek(object sender, string searchText)
+        {
+            currentButton.CurrentSearchText = searchText;
+            if (NavigationListSearch != null)
+                NavigationListSearch(currentButton, searchText);
+            PopulateNavigationList();
+        }
+
+        private void FilterPage_SelectFilter(object sender, string filterCode)
+        {
+            currentButton.CurrentFilterCode = filterCode;
+            if (NavigationListFilterSelect != null)
+                NavigationListFilterSelect(currentButton, filterCode);
+            PopulateNavigationList();
+        }
+
+        private void FilterPage_RefreshClick(object sender)
+        {
+            if (NavigationListRefresh != null)
+                NavigationListRefresh(currentButton);
+            PopulateNavigationList();
         }
     }
 }
