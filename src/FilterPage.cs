@@ -280,7 +280,6 @@ internal partial class FilterPage : BaseControl
     {
         MenuItem mItem = sender as MenuItem;
         SetCurrentFilter(mItem.Name);
-        brwFilter.SelectedItem = GetCurrentFilter();
     }
 
     private void brwFilter_ItemChange(object sender, NavigationListItem item)

@@ -139,38 +139,6 @@ namespace XConsoleControl
         }
 
         /// <summary>
-        /// The list of a button with a ListWidth: the host fills it on NavigationListPopulate
-        /// (raised when the list is shown, its filter or search changes, or it is refreshed) and
-        /// hears the user's choices with the button as the sender.
-        /// </summary>
-        public event NavigationListPopulateEventHandler NavigationListPopulate;
-        public event ItemSelectEventHandler NavigationListItemSelect;
-        public event ItemExpandEventHandler NavigationListItemExpand;
-        public event ItemChangeEventHandler NavigationListItemChange;
-        public event CheckBoxClickedEventHandler NavigationListCheckBoxClick;
-        public event SearchSeekEventHandler NavigationListSearch;
-        public event SelectFilterEventHandler NavigationListFilterSelect;
-        public event RefreshClickEventHandler NavigationListRefresh;
-
-        /// <summary>
-        /// The list's tool bar: the host fills NavigationListActions when NavigationListToolBarPopulate
-        /// is raised, and hears a click on one as NavigationListToolBarButtonClick(id).
-        /// </summary>
-        public event ActionBarPopulateEventHandler NavigationListToolBarPopulate;
-        public event ActionBarButtonClickEventHandler NavigationListToolBarButtonClick;
-
-        /// <summary>
-        /// The quit button of the navigation bar was clicked.
-        /// </summary>
-        public event EventHandler QuitClick;
-
-        public ActionBarButtons NavigationListActions
-        {
-            get { return filterPage.Actions; }
-            set { filterPage.Actions = value; }
-        }
-
-        /// <summary>
         /// The one Settings and the one Strings of the control.
         /// </summary>
         public Settings Settings
@@ -398,6 +366,38 @@ namespace XConsoleControl
             if (NavigationListRefresh != null)
                 NavigationListRefresh(currentButton);
             PopulateNavigationList();
+        }
+
+        /// <summary>
+        /// The list of a button with a ListWidth: the host fills it on NavigationListPopulate
+        /// (raised when the list is shown, its filter or search changes, or it is refreshed) and
+        /// hears the user's choices with the button as the sender.
+        /// </summary>
+        public event NavigationListPopulateEventHandler NavigationListPopulate;
+        public event ItemSelectEventHandler NavigationListItemSelect;
+        public event ItemExpandEventHandler NavigationListItemExpand;
+        public event ItemChangeEventHandler NavigationListItemChange;
+        public event CheckBoxClickedEventHandler NavigationListCheckBoxClick;
+        public event SearchSeekEventHandler NavigationListSearch;
+        public event SelectFilterEventHandler NavigationListFilterSelect;
+        public event RefreshClickEventHandler NavigationListRefresh;
+
+        /// <summary>
+        /// The list's tool bar: the host fills NavigationListActions when NavigationListToolBarPopulate
+        /// is raised, and hears a click on one as NavigationListToolBarButtonClick(id).
+        /// </summary>
+        public event ActionBarPopulateEventHandler NavigationListToolBarPopulate;
+        public event ActionBarButtonClickEventHandler NavigationListToolBarButtonClick;
+
+        /// <summary>
+        /// The quit button of the navigation bar was clicked.
+        /// </summary>
+        public event EventHandler QuitClick;
+
+        public ActionBarButtons NavigationListActions
+        {
+            get { return filterPage.Actions; }
+            set { filterPage.Actions = value; }
         }
     }
 }
