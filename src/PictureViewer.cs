@@ -163,6 +163,63 @@ internal class AccountTabBar : UserControl
 	private bool booCalendarSelected;
 	public ActionMenuHost AccountBar { get => objAccountBar; }
 	public ActionMenuHost RecentBar { get => objRecentBar; }
+
+	/// <summary>
+	/// The account tabs fill the strip, or the recently viewed accounts in their place; the
+	/// buttons on the right open the recently viewed ones and close all, or lead back to the tabs.
+	/// </summary>
+	public AccountTabBar()
+	{
+		XConsoleControl.Strings objStrings = ResourceHolder.Strings;
+		objAccountBar = new ActionMenuHost();
+		objAccountBar.Dock = DockStyle.Fill;
+		objRecentBar = new ActionMenuHost();
+		objRecentBar.Dock = DockStyle.Fill;
+		objRecentBar.Visible = false;
+		objCaptionBar = new ActionMenuHost();
+		objCaptionBar.Dock = DockStyle.Right;
+		objCaptionBar.Width = 240;
+		objCaptionBar.Buttons.Add(new ActionBarButtonEventArgs { Text = objStrings.RecentlyViewed ?? UiResourceKeys.RecentlyViewed, Command = "ShowRecentlyViewed" });
+		objCaptionBar.Buttons.Add(new ActionBarButtonEventArgs { Text = objStrings.TipCloseAll ?? UiResourceKeys.TipCloseAll, Command = "CloseAll" });
+		objCaptionBar.Buttons.Add(new ActionBarButtonEventArgs { Text = objStrings.Tabs ?? UiResourceKeys.Tabs, Command = "BackRecentlyViewed", Visible = false });
+		Controls.Add(objAccountBar);
+		Controls.Add(objRecentBar);
+		Controls.Add(objCaptionBar);
+	}
+
+	/// <summary>
+	/// Shows the recently viewed accounts instead of the tabs, or the tabs again.
+	/// </summary>
+	public bool RecentlyViewedVisible
+	{
+		set
+		{
+			booShowRecentlyViewed = value;
+			objRecentBar.Visible = value;
+			objAccountBar.Visible = !value;
+			objCaptionBar.Buttons[0].Visible = !value;
+			objCaptionBar.Buttons[1].Visible = !value;
+			objCaptionBar.Buttons[2].Visible = value;
+			objCaptionBar.Invalidate();
+		}
+	}
+
+	/// <summary>
+	/// A tab, or a recently viewed account, was clicked: the button travels as the sender.
+	/// </summary>
+	private void CaptionBarClickButton(object sender, object button)
+	{
+		if (sender == objAccountBar && SelectAccountTab != null)
+			SelectAccountTab(button, null);
+		if (sender == objRecentBar && SelectRecentlyViewedTab != null)
+			SelectRecentlyViewedTab(button, null);
+	}
+
+	private void CloseTab(object sender)
+	{
+		if (CloseAccountTab != null)
+			CloseAccountTab(sender, null);
+	}
 	private void CloseAll(object sender)
 	{
 		// These tab events are raised with null arguments, so handlers must not read e.

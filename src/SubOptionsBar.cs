@@ -8,6 +8,13 @@ internal class SubOptionsBar : System.Windows.Forms.UserControl {
 	private ActionMenuHost sub_options_actionbar;
 	private bool inSubOptionsMode;
 
+	public SubOptionsBar() {
+		sub_options_actionbar = new ActionMenuHost ();
+		sub_options_actionbar.Dock = DockStyle.Fill;
+		Controls.Add (sub_options_actionbar);
+		Height = 30;
+	}
+
 	public ActionMenuHost SubOptionsButton {
 		get {
 			return sub_options_actionbar;

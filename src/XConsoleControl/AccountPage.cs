@@ -86,6 +86,53 @@ namespace XConsoleControl
 
         private EventHandler navBarShowExternalEvent;
         private EventHandler navBarHideExternalEvent;
+
+        /// <summary>
+        /// Creates the open and history account lists, the caption bar with the page's buttons, the
+        /// tool bar of the host's actions, the special bar of its options and the actions menu.
+        /// </summary>
+        public AccountPage()
+        {
+            Strings strings = ResourceHolder.Strings;
+            accounts = new Accounts();
+            history = new Accounts();
+            maxRecViewed = 10;
+            interFaceControl = new ActionBar();
+            interFaceControl.Dock = DockStyle.Top;
+            interFaceControl.CaptionBarVisible = true;
+            interFaceControl.CaptionBold = true;
+            interFaceControl.Height = 58;
+            interFaceControl.Buttons.Add(CreateCaptionButton(strings.TipSearch ?? UiResourceKeys.TipSearch, "ActionSearch"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(strings.TipNew ?? UiResourceKeys.TipNew, "ActionNew"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(strings.TipEdit ?? UiResourceKeys.TipEdit, "ActionEdit"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(strings.TipDelete ?? UiResourceKeys.TipDelete, "ActionDelete"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(strings.InfoDetails ?? UiResourceKeys.InfoDetails, "ActionInfo"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(strings.TipClose ?? UiResourceKeys.TipClose, "ActionCancel"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(strings.RecentlyViewed ?? UiResourceKeys.RecentlyViewed, "ActionRecentlyViewed"));
+            interFaceControl.Buttons.Add(CreateCaptionButton("...", "ShowMenuActions"));
+            interFaceControl.Buttons.Add(CreateCaptionButton("\u00bb", "ShowActionBar"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(strings.Modules ?? UiResourceKeys.Modules, "HideNavBar"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(strings.Modules ?? UiResourceKeys.Modules, "ShowNavBar"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(strings.Expand ?? UiResourceKeys.Expand, "ActionLayout"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(strings.Quit ?? UiResourceKeys.Quit, "ActionClose"));
+            CaptionButton("ShowNavBar").Visible = false;
+            CaptionButton("ShowNavBar").Selected = true;
+            CaptionButton("ActionClose").Visible = false;
+            interFaceControl.MouseDown += new MouseEventHandler(interFaceControl_MouseDown);
+            menuHost = new ActionMenuHost();
+            menuHost.Dock = DockStyle.Top;
+            menuHost.Height = 30;
+            menuHost.Visible = false;
+            navControl = new SubOptionsBar();
+            navControl.Visible = false;
+            navControl.CaptionBarButtonClick += new ItemEventHandler(navControl_CaptionBarButtonClick);
+            menActions = new System.Windows.Forms.ContextMenu();
+            Controls.Add(navControl);
+            Controls.Add(menuHost);
+            Controls.Add(interFaceControl);
+            RefreshCaption();
+            InitializeDataView();
+        }
         #endregion
         #region  AccountPage events
         /// <summary>
@@ -262,6 +309,7 @@ namespace XConsoleControl
                 if (showTabs && consol.Tabs == null)
                 {
                     consol.Tabs = new XConsoleControl.Tabs();
+                    consol.Tabs.Page = this;
                 }
                 if (consol.Tabs != null)
                     consol.Tabs.Visible = showTabs;
@@ -288,6 +336,9 @@ namespace XConsoleControl
             set
             {
                 hideNav = value;
+                CaptionButton("HideNavBar").Visible = !hideNav;
+                CaptionButton("ShowNavBar").Visible = hideNav;
+                interFaceControl.Invalidate();
                 XConsole consol;
                 consol = this.Parent as XConsole;
                 // When the page has no XConsole parent the value is only remembered and the
@@ -306,7 +357,12 @@ namespace XConsoleControl
         public bool HideNew
         {
             get { return hideNew; }
-            set { hideNew = value; }
+            set
+            {
+                hideNew = value;
+                CaptionButton("ActionNew").Visible = !hideNew;
+                interFaceControl.Invalidate();
+            }
         }
 
         /// <summary>
@@ -315,7 +371,31 @@ namespace XConsoleControl
         public bool HideSearch
         {
             get { return hideSearch; }
-            set { hideSearch = value; }
+            set
+            {
+                hideSearch = value;
+                CaptionButton("ActionSearch").Visible = !hideSearch;
+                interFaceControl.Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// Full screen hides the caption band and the tool bar; the caption's buttons stay, so the
+        /// layout button leads back.
+        /// </summary>
+        public new bool FullScreen
+        {
+            get { return fullScreen; }
+            set
+            {
+                fullScreen = value;
+                interFaceControl.CaptionBarVisible = !fullScreen;
+                interFaceControl.Height = fullScreen ? 30 : 58;
+                CaptionButton("ActionLayout").Text = fullScreen ? ResourceHolder.Strings.Collapse ?? UiResourceKeys.Collapse : ResourceHolder.Strings.Expand ?? UiResourceKeys.Expand;
+                CaptionButton("ActionLayout").Selected = fullScreen;
+                menuHost.Visible = !fullScreen && menuHost.Buttons.Count > 0;
+                interFaceControl.Invalidate();
+            }
         }
 
         /// <summary>
@@ -345,7 +425,12 @@ namespace XConsoleControl
         /// </summary>
         public Account CurrentAccount
         {
-            set { currarn = value; }
+            set
+            {
+                currarn = value;
+                RefreshCaption();
+                ShowAccountData();
+            }
             get { return currarn; }
         }
 
@@ -483,9 +568,17 @@ namespace XConsoleControl
         {
             OnEditClick(currarn);
         }
+        private void ActionDelete(Object sender)
+        {
+            OnDeleteClick(currarn);
+        }
+        private void ActionInfo(Object sender)
+        {
+            OnInfoClick(currarn);
+        }
         private void ActionCancel(Object sender)
         {
-            OnCloseOpenedAccount(currarn, true);
+            CloseAccount(currarn, true);
         }
         /// <summary>
         /// The search is activated only if no SearchClick handler set cancel to true.
@@ -556,9 +649,8 @@ namespace XConsoleControl
                 mItem.DrawItem += new System.Windows.Forms.DrawItemEventHandler(menLastUsed_DrawItem);
                 mItem.Click += new EventHandler(SelectRecentlyViewed);
                 posi += 1;
-                // A divider goes under every item but the last in the list; when the cap cuts the
-                // list short, the last shown item still gets a divider.
-                if (posi < recents.Count)
+                // A divider goes under every item but the last one shown.
+                if (posi < Math.Min(recents.Count, maxRecViewed))
                 {
                     selItem.DividerBottom = true;
                 }
@@ -568,14 +660,16 @@ namespace XConsoleControl
             // recents.Count.
             shownRecents = posi;
             btn = sender as ActionBarButtonEventArgs;
-            interFaceControl.ShowMenu(men, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Left);
+            interFaceControl.ShowMenu(men, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Right);
         }
         private void ShowNavBar(Object sender)
         {
+            HideNav = false;
             OnShowNavigationBar(EventArgs.Empty);
         }
         private void HideNavBar(Object sender)
         {
+            HideNav = true;
             OnHideNavigationBar(EventArgs.Empty);
         }
         private void ShowMenuActions(Object sender)
@@ -588,15 +682,68 @@ namespace XConsoleControl
         {
             ActionBarButtonEventArgs btn;
             btn = sender as ActionBarButtonEventArgs;
-            // The bar is placed horizontally at the button and vertically at the last recorded
-            // mouse position.
-            navControl.Location = new Point(btn.Left, mouseTop);
+            // The bar opens under the button.
+            navControl.Location = new Point(btn.Left, btn.Top + btn.Height);
             ShowSpecialBar(true, true);
         }
 
         private void ShowSubActions(object button)
         {
             base.FillSubActions(button, menuHost, this.actions);
+        }
+
+        /// <summary>
+        /// A press on the caption bar closes an open special bar.
+        /// </summary>
+        private void interFaceControl_MouseDown(object sender, MouseEventArgs e)
+        {
+            navControl.Visible = false;
+        }
+
+        /// <summary>
+        /// Choosing an option closes the special bar; the option's id reaches the host.
+        /// </summary>
+        private void navControl_CaptionBarButtonClick(object sender, ItemEventArgs args)
+        {
+            ActionBarButtonEventArgs btn;
+            btn = sender as ActionBarButtonEventArgs;
+            ShowSpecialBar(false, false);
+            OnOptionBarButtonClick((int)btn.Tag);
+        }
+
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            ShowInConsole();
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            ShowInConsole();
+        }
+
+        /// <summary>
+        /// The console's tab strip and navigation bar follow the page: shown, the page fills its
+        /// tool bar again and applies ShowTabs and HideNav; hidden, it hides the strip and gives
+        /// the navigation bar back.
+        /// </summary>
+        private void ShowInConsole()
+        {
+            XConsole consol;
+            consol = this.Parent as XConsole;
+            if (consol == null) return;
+            if (Visible)
+            {
+                RefreshToolBar();
+                ShowTabs = showTabs;
+                if (hideNav) HideNav = true;
+            }
+            else
+            {
+                if (consol.Tabs != null) consol.Tabs.Visible = false;
+                if (hideNav) consol.VisibleConsoleNavigationBar();
+            }
         }
 
         /// <summary>
@@ -685,6 +832,148 @@ namespace XConsoleControl
             menuHost.ShowMenu(menData, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Right);
         }
         #endregion
+        #region  AccountPage accounts
+        /// <summary>
+        /// Finds the open account with this code; null when none is open.
+        /// </summary>
+        public Account FindAccount(string code)
+        {
+            return accounts.FirstOrDefault(p => p.Code == code);
+        }
+
+        /// <summary>
+        /// Opens the account and adds it to the history; an account whose code is open already is
+        /// only selected. Outside MultiTabMode the account takes the place of the current one
+        /// instead of opening a new tab. Answers whether it opened the account.
+        /// </summary>
+        public bool OpenAccount(Account item, bool select = true)
+        {
+            Account opened;
+            opened = FindAccount(item.Code);
+            if (opened != null)
+            {
+                if (select) CurrentAccount = opened;
+                return false;
+            }
+            if (!multiTab && currarn != null)
+            {
+                CloseAccount(currarn, false);
+            }
+            accounts.Add(item);
+            // The history holds each account once, the latest opened first.
+            opened = history.FirstOrDefault(p => p.Code == item.Code);
+            if (opened != null) history.Remove(opened);
+            history.Insert(0, item);
+            OnHistoryAdd(item);
+            if (select) CurrentAccount = item;
+            OnAddAccount(item, select);
+            return true;
+        }
+
+        /// <summary>
+        /// Closes the open account with the item's code, the current one when item is null. When
+        /// it was current, the account after it (or the last one) becomes current if selectNext,
+        /// else none.
+        /// </summary>
+        public void CloseAccount(Account item = null, bool selectNext = true)
+        {
+            Account opened;
+            int index;
+            opened = item == null ? currarn : FindAccount(item.Code);
+            if (opened == null) return;
+            index = accounts.IndexOf(opened);
+            accounts.RemoveAt(index);
+            if (opened == currarn)
+            {
+                CurrentAccount = selectNext && accounts.Count > 0 ? accounts[Math.Min(index, accounts.Count - 1)] : null;
+            }
+            OnCloseOpenedAccount(opened, selectNext);
+        }
+
+        public void CloseAllAccounts()
+        {
+            accounts.Clear();
+            CurrentAccount = null;
+            OnCloseAllOpenedAccounts(EventArgs.Empty);
+        }
+
+        private static ActionBarButtonEventArgs CreateCaptionButton(string text, string command)
+        {
+            ActionBarButtonEventArgs btn;
+            btn = new ActionBarButtonEventArgs();
+            btn.Text = text;
+            btn.ToolTipText = text;
+            btn.Command = command;
+            return btn;
+        }
+
+        private ActionBarButtonEventArgs CaptionButton(string command)
+        {
+            return interFaceControl.Buttons.First(p => p.Command == command);
+        }
+
+        /// <summary>
+        /// The caption shows the current account, the buttons acting on it are enabled only when
+        /// there is one, and the console's tab strip marks its tab.
+        /// </summary>
+        private void RefreshCaption()
+        {
+            XConsole consol;
+            interFaceControl.CaptionText = currarn == null ? "" : currarn.Name;
+            interFaceControl.CaptionSubText = currarn == null ? "" : currarn.Code;
+            CaptionButton("ActionEdit").Enabled = currarn != null;
+            CaptionButton("ActionDelete").Enabled = currarn != null;
+            CaptionButton("ActionInfo").Enabled = currarn != null;
+            CaptionButton("ActionCancel").Enabled = currarn != null;
+            interFaceControl.Invalidate();
+            consol = this.Parent as XConsole;
+            if (consol != null && consol.Tabs != null)
+                consol.Tabs.RefreshTabs();
+        }
+
+        /// <summary>
+        /// The host fills Actions (AccountToolBarPopulate), then the tool bar and the actions menu
+        /// show them; the Close button follows EnableClose.
+        /// </summary>
+        private void RefreshToolBar()
+        {
+            System.Windows.Forms.MenuItem mItem;
+            OnToolBarPopulate();
+            menuHost.Buttons = CreateActionButtons(actions);
+            menuHost.Visible = !fullScreen && menuHost.Buttons.Count > 0;
+            menuHost.Invalidate();
+            menActions.MenuItems.Clear();
+            if (actions != null)
+            {
+                foreach (ActionBarButton curr in actions)
+                {
+                    if (curr.ParentId != 0 || !curr.Visible) continue;
+                    mItem = CreateActionMenuItem(curr);
+                    // The children of an action open from its item.
+                    foreach (ActionBarButton child in actions)
+                    {
+                        if (child.ParentId == curr.Id && child.Visible)
+                            mItem.MenuItems.Add(CreateActionMenuItem(child));
+                    }
+                    menActions.MenuItems.Add(mItem);
+                }
+            }
+            CaptionButton("ShowMenuActions").Visible = menActions.MenuItems.Count > 0;
+            CaptionButton("ActionClose").Visible = enableClose;
+            interFaceControl.Invalidate();
+        }
+
+        private System.Windows.Forms.MenuItem CreateActionMenuItem(ActionBarButton action)
+        {
+            System.Windows.Forms.MenuItem mItem;
+            int actionId;
+            actionId = action.Id;
+            mItem = new System.Windows.Forms.MenuItem(action.Text, delegate { OnActionBarButtonClick(actionId); });
+            mItem.Enabled = action.Enabled;
+            mItem.Checked = action.Checked;
+            return mItem;
+        }
+        #endregion
         #region  AccountPage raisers
         private void OnActionBarButtonClick(int actionId)
         {
@@ -700,6 +989,50 @@ namespace XConsoleControl
         {
             if (EditClick != null)
                 EditClick(account);
+        }
+        private void OnDeleteClick(Account account)
+        {
+            if (DeleteClick != null)
+                DeleteClick(account);
+        }
+        private void OnInfoClick(Account account)
+        {
+            if (InfoClick != null)
+                InfoClick(account);
+        }
+        private void OnHistoryAdd(Account account)
+        {
+            if (HistoryAdd != null)
+                HistoryAdd(account);
+        }
+        private void OnToolBarPopulate()
+        {
+            if (AccountToolBarPopulate != null)
+                AccountToolBarPopulate();
+        }
+        private void OnOptionBarPopulate()
+        {
+            if (AccountOptionBarPopulate != null)
+                AccountOptionBarPopulate();
+        }
+        private void OnOptionBarButtonClick(int actionId)
+        {
+            if (AccountOptionBarButtonClick != null)
+                AccountOptionBarButtonClick(actionId);
+        }
+        private void OnAddAccount(Account account, bool select)
+        {
+            AddAccountEventArgs args;
+            args = new AddAccountEventArgs();
+            args.Account = account;
+            args.Select = select;
+            if (AddAccount != null)
+                AddAccount(this, args);
+        }
+        private void OnCloseAllOpenedAccounts(EventArgs e)
+        {
+            if (CloseAllOpenedAccounts != null)
+                CloseAllOpenedAccounts(this, e);
         }
         private void OnCloseOpenedAccount(Account account, bool selectNext)
         {
@@ -727,18 +1060,75 @@ namespace XConsoleControl
                 HideNavigationBar(this, e);
         }
         #endregion
-        #region  AccountPage recently viewed (placeholders until the account page issue)
+        #region  AccountPage recently viewed
+        /// <summary>
+        /// A recently viewed item is measured and drawn as the other owner-drawn menus, with the
+        /// account's extra values beside its name.
+        /// </summary>
         private void menLastUsed_MeasureItem(object sender, MeasureItemEventArgs e)
         {
+            interFaceControl.menSelectCommon_MeasureItem(sender, e);
+            e.ItemWidth += TextRenderer.MeasureText(RecentlyViewedValues(sender), SystemFonts.MenuFont).Width + 8;
         }
+
+        /// <summary>
+        /// The extra values are drawn in colour when the account's ColorEnable is set, else grey.
+        /// </summary>
         private void menLastUsed_DrawItem(object sender, DrawItemEventArgs e)
         {
+            ChartStyle selItem;
+            interFaceControl.menSelectCommon_DrawItem(sender, e);
+            selItem = (sender as System.Windows.Forms.MenuItem).Tag as ChartStyle;
+            TextRenderer.DrawText(e.Graphics, RecentlyViewedValues(sender), SystemFonts.MenuFont, new Rectangle(e.Bounds.Left, e.Bounds.Top + 4, e.Bounds.Width - 8, e.Bounds.Height - 8), selItem.ColorEnable ? SystemColors.HotTrack : SystemColors.GrayText, TextFormatFlags.Right | TextFormatFlags.Top);
         }
+
+        private static string RecentlyViewedValues(object sender)
+        {
+            ChartStyle selItem;
+            System.Collections.Generic.List<object> values;
+            selItem = (sender as System.Windows.Forms.MenuItem).Tag as ChartStyle;
+            values = selItem.Values as System.Collections.Generic.List<object>;
+            if (!selItem.ValuesVisible || values == null) return "";
+            return string.Join("  ", values);
+        }
+
+        /// <summary>
+        /// Opens the recently viewed account whose code the item carries.
+        /// </summary>
         private void SelectRecentlyViewed(object sender, EventArgs e)
         {
+            System.Windows.Forms.MenuItem mItem;
+            Account selItem;
+            mItem = sender as System.Windows.Forms.MenuItem;
+            selItem = recents.FirstOrDefault(p => p.Code == mItem.Name);
+            if (selItem != null)
+                OpenAccount(selItem, true);
         }
+
+        /// <summary>
+        /// Shows or hides the special bar of the host's Options at navControl's place. The host
+        /// fills Options (AccountOptionBarPopulate) the first time it is shown. No animation here.
+        /// </summary>
         private void ShowSpecialBar(bool visible, bool animate)
         {
+            ActionMenuHost optBar;
+            optBar = navControl.SubOptionsButton;
+            if (visible && !madeOptions)
+            {
+                OnOptionBarPopulate();
+                optBar.Buttons = CreateActionButtons(buttonsForOptMenu);
+                madeOptions = true;
+            }
+            if (visible)
+            {
+                navControl.Width = 16;
+                using (Graphics g = optBar.CreateGraphics())
+                    optBar.LayoutButtons(g);
+                foreach (ActionBarButtonEventArgs curr in optBar.Buttons)
+                    navControl.Width = Math.Max(navControl.Width, curr.Left + curr.Width);
+                navControl.BringToFront();
+            }
+            navControl.Visible = visible;
         }
         #endregion
     }

@@ -154,9 +154,22 @@ namespace XConsoleControl
         }
 
         /// <summary>
-        /// The strip of open accounts; null when there is none.
+        /// The strip of open accounts, shown under the navigation bar; null when there is none.
         /// </summary>
-        public Tabs Tabs { get; set; }
+        public Tabs Tabs
+        {
+            get { return tabs; }
+            set
+            {
+                if (tabs != null) Controls.Remove(tabs);
+                tabs = value;
+                if (tabs == null) return;
+                tabs.Dock = DockStyle.Top;
+                Controls.Add(tabs);
+                Controls.SetChildIndex(tabs, Controls.GetChildIndex(navigationBar));
+            }
+        }
+        private Tabs tabs;
 
         /// <summary>
         /// Builds the navigation bar again from NavigationBarButtons: the buttons without a parent

@@ -1,0 +1,101 @@
+using System.Linq;
+using System.Windows.Forms;
+using XConsoleControl;
+using Xunit;
+
+public class AccountPageTests
+{
+    private static ActionBarButtonEventArgs CaptionButton(AccountPage page, string command)
+    {
+        return Ui.Field<ActionBar>(page, "interFaceControl").Buttons.First(p => p.Command == command);
+    }
+
+    private static void ClickCaption(AccountPage page, string command)
+    {
+        Ui.Click(Ui.Field<ActionBar>(page, "interFaceControl"), CaptionButton(page, command));
+    }
+
+    [Fact]
+    public void ClosingTheChosenTabsAccountMakesTheOtherCurrent()
+    {
+        Form form = new Form();
+        XConsole console = new XConsole { Width = 900, Height = 500 };
+        form.Controls.Add(console);
+        AccountPageCom pageCom = new AccountPageCom { MultiTabMode = true };
+        NavigationBarButton button = new NavigationBarButton { Id = 200, Name = "Accounts", PageCom = pageCom };
+        console.NavigationBarButtons = new NavigationBarButtons { button };
+        console.SelectNavigationBarButton(button);
+        pageCom.ShowTabs = true;
+        Account anna = new Account { Code = "A1", Name = "Anna" };
+        Account bob = new Account { Code = "B2", Name = "Bob" };
+
+        Assert.True(pageCom.OpenAccount(anna));
+        Assert.True(pageCom.OpenAccount(bob));
+        ActionMenuHost tabBar = Ui.Field<AccountTabBar>(console.Tabs, "objTabBar").AccountBar;
+        Ui.Click(tabBar, tabBar.Buttons.First(p => p.Tag == anna && p.Command == null));
+        Assert.Same(anna, pageCom.CurrentAccount);
+        ClickCaption((AccountPage)pageCom.Page, "ActionCancel");
+
+        Assert.Equal(new[] { bob }, pageCom.Accounts);
+        Assert.Same(bob, pageCom.CurrentAccount);
+        Assert.Equal(1, console.Tabs.Count);
+    }
+
+    [Fact]
+    public void AnOpenCodeIsFoundAndNotOpenedTwiceAndAClosedOneIsNotFound()
+    {
+        AccountPage page = new AccountPage { MultiTabMode = true };
+        Account anna = new Account { Code = "A1", Name = "Anna" };
+        page.OpenAccount(anna);
+        page.OpenAccount(new Account { Code = "B2", Name = "Bob" });
+
+        Assert.False(page.OpenAccount(new Account { Code = "A1", Name = "Anna again" }));
+        Assert.Same(anna, page.FindAccount("A1"));
+        Assert.Same(anna, page.CurrentAccount);
+        Assert.Equal(2, page.Accounts.Count);
+
+        page.CloseAccount(new Account { Code = "A1" });
+        Assert.Null(page.FindAccount("A1"));
+        Assert.Contains(anna, page.HistoryAccounts);
+    }
+
+    [Fact]
+    public void RecentlyViewedListsTheLatestUpToTheCapAndReopensTheChosenOne()
+    {
+        Form form = new Form();
+        AccountPage page = new AccountPage { MaxRecentlyViewed = 2 };
+        form.Controls.Add(page);
+        Account anna = new Account { Code = "A1", Name = "Anna" };
+        Account bob = new Account { Code = "B2", Name = "Bob" };
+        page.OpenAccount(anna);
+        page.OpenAccount(bob);
+        page.OpenAccount(new Account { Code = "C3", Name = "Carl" });
+
+        ClickCaption(page, "ActionRecentlyViewed");
+        Menu.MenuItemCollection items = Ui.Field<ActionBar>(page, "interFaceControl").Menu.MenuItems;
+
+        Assert.Equal(new[] { "C3", "B2" }, items.Cast<MenuItem>().Select(p => p.Name));
+        Assert.False(((ChartStyle)items[1].Tag).DividerBottom);
+        items[1].PerformClick();
+        Assert.Same(bob, page.CurrentAccount);
+        Assert.Equal(new[] { bob }, page.Accounts);
+    }
+
+    [Fact]
+    public void SearchIsActivatedOnlyWhenTheHostDoesNotCancelIt()
+    {
+        Form form = new Form();
+        AccountPage page = new AccountPage();
+        form.Controls.Add(page);
+        bool cancel = true;
+        int activated = 0;
+        page.SearchClick += (ref bool c) => c = cancel;
+        page.SearchActivate += (sender, e) => activated++;
+
+        ClickCaption(page, "ActionSearch");
+        Assert.Equal(0, activated);
+        cancel = false;
+        ClickCaption(page, "ActionSearch");
+        Assert.Equal(1, activated);
+    }
+}
