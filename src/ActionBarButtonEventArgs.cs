@@ -197,4 +197,14 @@ internal partial class ActionBarButtonEventArgs : ICloneable
         }
         return objCopy;
     }
+
+    /// <summary>
+    /// The colours and least height of a command button in a grouped bar; empty colours and 0
+    /// keep the bar's own.
+    /// </summary>
+    internal Color BackColor { get { return backColor; } set { backColor = value; } }
+
+    internal Color ForeColor { get { return foreColor; } set { foreColor = value; } }
+
+    internal int MinimumHeight { get; set; }
 }

@@ -469,6 +469,11 @@ internal class ActionMenuHost : ViewerBase
     /// </summary>
     internal void LayoutButtons(Graphics g)
     {
+        if (Grouped)
+        {
+            LayoutGroups(g);
+            return;
+        }
         int intLeft = PaddingLeft;
         int intTop = CaptionHeight + HeaderHeight;
         int intHeight = ButtonHeight > 0 ? ButtonHeight : Math.Max(Height - intTop, 24);
@@ -544,6 +549,12 @@ internal class ActionMenuHost : ViewerBase
     {
         Graphics g = e.Graphics;
         LayoutButtons(g);
+        if (Grouped)
+        {
+            PaintGroups(g);
+            base.OnPaint(e);
+            return;
+        }
         Settings objSettings = ResourceHolder.Settings;
         Color objBack = BackColor;
         int intCaption = CaptionHeight;
@@ -652,6 +663,7 @@ internal class ActionMenuHost : ViewerBase
     private void DrawButton(Graphics g, ActionBarButtonEventArgs objButton, Font objFont)
     {
         DrawButtonBack(g, objButton);
+        DrawAccentColor(g, objButton);
         int intLeft = objButton.Left + 8;
         Image objImage = ButtonImage(objButton);
         if (objImage != null)
@@ -877,4 +889,198 @@ internal class ActionMenuHost : ViewerBase
     }
 
     #endregion Menus
+
+    #region Grouped layout
+
+    private const int GroupHeaderHeight = 28;
+    private const int TileWidth = 88;
+    private const int TileHeight = 72;
+    private const int TileSpacing = 4;
+
+    /// <summary>
+    /// The commands as a list (ListStyle) or as tiles of icons.
+    /// </summary>
+    public bool ListStyle { set; private get; }
+
+    /// <summary>
+    /// The gradient laid over the background, from clear at the top to GradientAlpha at the
+    /// bottom; the background layer (BackColor at BackgroundAlpha) lies over BackgroundImage.
+    /// </summary>
+    public Color GradientColor { set; private get; }
+
+    public byte GradientAlpha { set; private get; }
+
+    /// <summary>
+    /// A bar whose History holds groups lays its buttons out in them.
+    /// </summary>
+    private bool Grouped
+    {
+        get { return History != null && History.Count > 0; }
+    }
+
+    /// <summary>
+    /// The groups shown now: VisibleHistory while the back arrow is shown, else the groups of
+    /// History that open from no button.
+    /// </summary>
+    private ItemCollection ShownGroups()
+    {
+        if (BackArrowVisible && VisibleHistory != null)
+            return VisibleHistory;
+        ItemCollection objGroups = new ItemCollection();
+        foreach (NavigationGroupItem objGroup in History)
+        {
+            if (objGroup.ParentKey == 0)
+                objGroups.Add(objGroup);
+        }
+        return objGroups;
+    }
+
+    /// <summary>
+    /// Groups go down a column of ButtonWidth, a group with NewColumn starts the next column; each
+    /// group's header is followed by its buttons (Group = the group's Key): one per line in a
+    /// list, else tiles side by side. A button in no shown group gets no area.
+    /// </summary>
+    private void LayoutGroups(Graphics g)
+    {
+        int intColumnWidth = ButtonWidth > 0 ? ButtonWidth : 220;
+        int intLeft = PaddingLeft + 8;
+        int intTop = 8;
+        foreach (ActionBarButtonEventArgs objButton in ShownButtons)
+            SetBounds(objButton, 0, 0, 0, 0);
+        if (BackArrowVisible)
+        {
+            SetBounds(backButton, intLeft, intTop, BackArrowWidth, GroupHeaderHeight);
+            intTop += GroupHeaderHeight;
+        }
+        int intColumnTop = intTop;
+        bool booFirst = true;
+        foreach (NavigationGroupItem objGroup in ShownGroups())
+        {
+            if (objGroup.NewColumn && !booFirst)
+            {
+                intLeft += intColumnWidth + 16;
+                intTop = intColumnTop;
+            }
+            booFirst = false;
+            objGroup.Left = intLeft;
+            objGroup.Top = intTop;
+            objGroup.Width = intColumnWidth;
+            objGroup.Height = GroupHeaderHeight;
+            intTop += GroupHeaderHeight;
+            int intX = intLeft;
+            int intRowHeight = 0;
+            foreach (ActionBarButtonEventArgs objButton in ShownButtons)
+            {
+                if (!objButton.Visible || objButton.Group != objGroup.Key) continue;
+                if (ListStyle)
+                {
+                    int intHeight = Math.Max(objButton.MinimumHeight, ButtonHeight > 0 ? ButtonHeight : 28);
+                    SetBounds(objButton, intLeft, intTop, intColumnWidth, intHeight);
+                    intTop += intHeight + ButtonSpacing;
+                }
+                else
+                {
+                    if (intX > intLeft && intX + TileWidth > intLeft + intColumnWidth)
+                    {
+                        intX = intLeft;
+                        intTop += intRowHeight + TileSpacing;
+                        intRowHeight = 0;
+                    }
+                    int intHeight = Math.Max(objButton.MinimumHeight, TileHeight);
+                    SetBounds(objButton, intX, intTop, TileWidth, intHeight);
+                    intX += TileWidth + TileSpacing;
+                    intRowHeight = Math.Max(intRowHeight, intHeight);
+                }
+            }
+            intTop += intRowHeight + 8;
+        }
+    }
+
+    private void PaintGroups(Graphics g)
+    {
+        using (SolidBrush objBrush = new SolidBrush(Color.FromArgb(BackgroundAlpha, BackColor)))
+            g.FillRectangle(objBrush, ClientRectangle);
+        if (!GradientColor.IsEmpty)
+        {
+            using (LinearGradientBrush objBrush = new LinearGradientBrush(ClientRectangle, Color.FromArgb(0, GradientColor), Color.FromArgb(GradientAlpha, GradientColor), LinearGradientMode.Vertical))
+                g.FillRectangle(objBrush, ClientRectangle);
+        }
+        using (Font objFont = CreateFont(FontSize(), FontStyle.Regular))
+        using (Font objBold = CreateFont(FontSize() + 1, FontStyle.Bold))
+        {
+            if (BackArrowVisible)
+            {
+                DrawButtonBack(g, backButton);
+                DrawArrow(g, backButton);
+            }
+            foreach (NavigationGroupItem objGroup in ShownGroups())
+            {
+                int intLeft = objGroup.Left;
+                Image objImage = objGroup.Image == null ? null : objGroup.Image.GetImage();
+                if (objImage != null)
+                {
+                    g.DrawImage(objImage, intLeft, objGroup.Top + (objGroup.Height - 16) / 2, 16, 16);
+                    intLeft += 20;
+                }
+                TextRenderer.DrawText(g, objGroup.Text ?? "", objBold, new Rectangle(intLeft, objGroup.Top, objGroup.Left + objGroup.Width - intLeft, objGroup.Height), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            }
+            foreach (ActionBarButtonEventArgs objButton in ShownButtons)
+            {
+                if (objButton.Visible && objButton.Width > 0)
+                    DrawGroupButton(g, objButton, objFont);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A command in its own colours: in a list a small image before the text and a mark when it
+    /// opens sub-commands, as a tile a large image over the text.
+    /// </summary>
+    private void DrawGroupButton(Graphics g, ActionBarButtonEventArgs objButton, Font objFont)
+    {
+        Rectangle objBounds = new Rectangle(objButton.Left, objButton.Top, objButton.Width, objButton.Height);
+        if (!objButton.BackColor.IsEmpty)
+        {
+            using (SolidBrush objBrush = new SolidBrush(objButton.BackColor))
+                g.FillRectangle(objBrush, objBounds);
+        }
+        DrawButtonBack(g, objButton);
+        Color objText = objButton.Enabled ? Or(objButton.ForeColor, ForeColor) : SystemColors.GrayText;
+        Image objImage = ButtonImage(objButton);
+        if (ListStyle)
+        {
+            int intLeft = objBounds.Left + 8;
+            if (objImage != null)
+            {
+                g.DrawImage(objImage, intLeft, objBounds.Top + (objBounds.Height - 16) / 2, 16, 16);
+                intLeft += 22;
+            }
+            TextRenderer.DrawText(g, objButton.Text ?? "", objFont, new Rectangle(intLeft, objBounds.Top, objBounds.Right - intLeft - 16, objBounds.Height), objText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            if (objButton.HasSubActions)
+                TextRenderer.DrawText(g, ">", objFont, new Rectangle(objBounds.Right - 16, objBounds.Top, 12, objBounds.Height), objText, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+        }
+        else
+        {
+            Rectangle objTextBounds = objBounds;
+            if (objImage != null)
+            {
+                g.DrawImage(objImage, objBounds.Left + (objBounds.Width - 32) / 2, objBounds.Top + 6, 32, 32);
+                objTextBounds = new Rectangle(objBounds.Left, objBounds.Top + 40, objBounds.Width, objBounds.Height - 40);
+            }
+            objTextBounds.Inflate(-2, 0);
+            TextRenderer.DrawText(g, objButton.Text ?? "", objFont, objTextBounds, objText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak | TextFormatFlags.EndEllipsis);
+        }
+    }
+
+    /// <summary>
+    /// An accent colour button (its Ico a boxed Color) shows the colour.
+    /// </summary>
+    private static void DrawAccentColor(Graphics g, ActionBarButtonEventArgs objButton)
+    {
+        if (!(objButton.Ico is Color)) return;
+        using (SolidBrush objBrush = new SolidBrush((Color)objButton.Ico))
+            g.FillRectangle(objBrush, objButton.Left + 2, objButton.Top + (objButton.Height - 12) / 2, objButton.Width - 4, 12);
+    }
+
+    #endregion Grouped layout
 }

@@ -64,4 +64,16 @@ internal partial class NavigationGroupItem : ICloneable
     {
         return MemberwiseClone();
     }
+
+    /// <summary>
+    /// A group of a grouped bar: its header's position from the last layout, its image, and
+    /// whether it starts a new column.
+    /// </summary>
+    public int Left { get; set; }
+
+    public int Top { get; set; }
+
+    public bool NewColumn { get; set; }
+
+    public XConsoleControl.ImageView Image { get; set; }
 }

@@ -12,106 +12,124 @@ namespace XConsoleControl
 	public class StartPageCom : BasePageCom, IStartPage
 	{
 		/// <summary>
+		/// Creates the page that every value set here reaches.
+		/// </summary>
+		public StartPageCom()
+		{
+			page = new StartPage();
+		}
+
+		/// <summary>
+		/// A click on a command: the page's CommandBarButtonClick, with the command's id.
+		/// </summary>
+		public event CommandBarButtonClickEventHandler CommandBarButtonClick
+		{
+			add { ((StartPage)page).CommandBarButtonClick += value; }
+			remove { ((StartPage)page).CommandBarButtonClick -= value; }
+		}
+
+		/// <summary>
 		/// The groups list.
 		/// </summary>
-		public ButtonGroups Groups { set; get; }
+		public ButtonGroups Groups { set => ((StartPage)page).Groups = value; get => ((StartPage)page).Groups; }
 
 		/// <summary>
 		/// The commands list.
 		/// </summary>
-		public CommandBarButtons Commands { set; get; }
+		public CommandBarButtons Commands { set => ((StartPage)page).Commands = value; get => ((StartPage)page).Commands; }
 
 		/// <summary>
 		/// The main action bar buttons list.
 		/// </summary>
-		public ActionBarButtons Actions { get; set; }
+		public ActionBarButtons Actions { get => page.Actions; set => page.Actions = value; }
 
 		/// <summary>
 		/// The background image.
 		/// </summary>
-		public ImageView BkImage { set; get; }
+		public ImageView BkImage { set => ((StartPage)page).BkImage = value; get => ((StartPage)page).BkImage; }
 
 		/// <summary>
-		/// Defines the background color.
+		/// Defines the background color. The ...RGB values are Win32 COLORREF values (0x00BBGGRR).
 		/// </summary>
-		public int BkColorRGB { get; set; }
+		public int BkColorRGB { get => ColorTranslator.ToWin32(((StartPage)page).BkColor); set => ((StartPage)page).BkColor = ColorTranslator.FromWin32(value); }
 
 		/// <summary>
 		/// Defines the gradient color.
 		/// </summary>
-		public int GradientColorRGB { get; set; }
+		public int GradientColorRGB { get => ColorTranslator.ToWin32(((StartPage)page).GradientColor); set => ((StartPage)page).GradientColor = ColorTranslator.FromWin32(value); }
 
 		/// <summary>
 		/// Defines the select color.
 		/// </summary>
-		public int SelectColorRGB { set; get; }
+		public int SelectColorRGB { set => ((StartPage)page).SelectColor = ColorTranslator.FromWin32(value); }
 
 		/// <summary>
 		/// Defines the text color.
 		/// </summary>
-		public int TextColorRGB { set; get; }
+		public int TextColorRGB { set => ((StartPage)page).TextColor = ColorTranslator.FromWin32(value); }
 
 		/// <summary>
 		/// Defines gradient  transparency.
 		/// </summary>
-		public byte AlphaGradient { set; get; }
+		public byte AlphaGradient { set => ((StartPage)page).AlphaGradient = value; }
 
 		/// <summary>
 		/// Defines layer transparency.
 		/// </summary>
-		public byte AlphaValue { set; get; }
+		public byte AlphaValue { set => ((StartPage)page).AlphaValue = value; }
 
 		/// <summary>
 		/// The column width in pixel.
 		/// </summary>
-		public int ColumnWidth { set; get; }
+		public int ColumnWidth { set => ((StartPage)page).ColumnWidth = value; }
 
 		/// <summary>
 		/// The font size in pixel.
 		/// </summary>
-		public int FontSize { set; get; }
+		public int FontSize { set => ((StartPage)page).FontSize = value; }
 
 		/// <summary>
 		/// The caption bar title.
 		/// </summary>
-		public string Title { set; get; }
+		public string Title { set => ((StartPage)page).Title = value; }
 
 		/// <summary>
 		/// The list of items displayed in the Subtitle bar.
 		/// </summary>
-		public HeaderBarItems Subtitle { set; get; }
+		public HeaderBarItems Subtitle { set => ((StartPage)page).Subtitle = value; }
 
 		/// <summary>
 		/// The optional image on the left of the title.
 		/// </summary>
-		public ImageView TitleImage { set; get; }
+		public ImageView TitleImage { set => ((StartPage)page).TitleImage = value; get => ((StartPage)page).TitleImage; }
 
 		/// <summary>
 		/// The background design to apply.
 		/// </summary>
-		public int BackgroundDesign { set; get; }
+		public int BackgroundDesign { set => ((StartPage)page).BackgroundDesign = value; get => ((StartPage)page).BackgroundDesign; }
 
 		/// <summary>
 		/// If True, shows the grouped commands as a list, 
 		/// otherwise shows as groups of icons.
 		/// </summary>
-		public bool ListStyle { get; set; }
+		public bool ListStyle { get => ((StartPage)page).ListStyle; set => ((StartPage)page).ListStyle = value; }
 
 		/// <summary>
 		/// If True, the "Close" button will be shown in the main toolbar.
 		/// </summary>
-		public bool EnableClose { get; set; }
+		public new bool EnableClose { get => page.EnableClose; set => page.EnableClose = value; }
 
 		/// <summary>
 		/// If True, the toolbar, the caption bar and the statusbar are hidden.
 		/// </summary>
-		public bool FullScreen { get; set; }
+		public new bool FullScreen { get => page.FullScreen; set => page.FullScreen = value; }
 
 		/// <summary>
-		/// Placeholder until the start page issue.
+		/// Builds the page's bars again from the values set.
 		/// </summary>
 		public void RefreshCommandBar()
 		{
+			((StartPage)page).RefreshCommandBar();
 		}
 	}
 
@@ -134,6 +152,27 @@ namespace XConsoleControl
 		private int intColumnWidth;
 		private int intFontSize;
 		private string strTitle;
+
+		/// <summary>
+		/// The accent colours the tool bar offers (SelectAccentColor).
+		/// </summary>
+		private static readonly Color[] AccentColors = { Color.SteelBlue, Color.SeaGreen, Color.Firebrick, Color.DarkOrange, Color.MediumPurple };
+
+		/// <summary>
+		/// The caption bar (title, title image, subtitle and tool bar) over the command bar.
+		/// </summary>
+		public StartPage()
+		{
+			objCommandBarMain = new ActionMenuHost();
+			objCommandBarMain.Dock = DockStyle.Fill;
+			objCaptionBar = new ActionBar();
+			objCaptionBar.Dock = DockStyle.Top;
+			objCaptionBar.CaptionBarVisible = true;
+			objCaptionBar.CaptionBold = true;
+			Controls.Add(objCommandBarMain);
+			Controls.Add(objCaptionBar);
+			RefreshCommandBar();
+		}
 
 		/// <summary>
 		/// Defines layer transparency .
@@ -284,6 +323,96 @@ namespace XConsoleControl
 			}
 		}
 
+		/// <summary>
+		/// Builds the bars from the values the host set: the caption and tool bar, then the
+		/// groups (History) and the commands without a parent (Buttons), each with the commands
+		/// that name it as ParentId as its SubActions.
+		/// </summary>
+		public void RefreshCommandBar()
+		{
+			objCaptionBar.CaptionText = strTitle;
+			objCaptionBar.CaptionImage = TitleImage;
+			objCaptionBar.HeaderBarVisible = objSubtitle != null;
+			objCaptionBar.HeaderBarItems = objSubtitle;
+			objCaptionBar.Height = (objSubtitle != null ? 50 : 28) + 32;
+			ButtonCollection objTools = CreateActionButtons(actions);
+			foreach (Color objColor in AccentColors)
+				objTools.Add(new ActionBarButtonEventArgs { Ico = objColor, Command = "SelectAccentColor" });
+			if (enableClose)
+				objTools.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.Strings.TipClose ?? UiResourceKeys.TipClose, Command = "ActionClose" });
+			objTools.Add(new ActionBarButtonEventArgs { Text = "\u2922", Command = "ActionLayout" });
+			objCaptionBar.Buttons = objTools;
+			objCaptionBar.Invalidate();
+
+			objCommandBarMain.BackColor = colorBkColor;
+			objCommandBarMain.ForeColor = colorTextColor;
+			objCommandBarMain.HoverColor = colorSelectColor;
+			objCommandBarMain.SelectionColor = colorSelectColor;
+			objCommandBarMain.BackgroundAlpha = byteAlphaValue;
+			objCommandBarMain.GradientColor = colorGradientColor;
+			objCommandBarMain.GradientAlpha = byteAlphaGradient;
+			objCommandBarMain.BackgroundImage = BkImage == null ? null : BkImage.GetImage();
+			objCommandBarMain.BackgroundImageLayout = ImageLayout.Stretch;
+			objCommandBarMain.ButtonWidth = intColumnWidth;
+			objCommandBarMain.CaptionFontSize = intFontSize;
+			objCommandBarMain.ListStyle = ListStyle;
+			ItemCollection objGroups = new ItemCollection();
+			if (Groups != null)
+			{
+				foreach (ButtonGroup objGroup in Groups)
+					objGroups.Add(new NavigationGroupItem { Text = objGroup.Text, Key = objGroup.Id, ParentKey = objGroup.ButtonId, NewColumn = objGroup.NewColumn, Image = objGroup.Image });
+			}
+			ButtonCollection objButtons = new ButtonCollection();
+			if (Commands != null)
+			{
+				foreach (CommandBarButton objCommand in Commands)
+				{
+					if (objCommand.ParentId != 0) continue;
+					ActionBarButtonEventArgs objButton = CreateCommandButton(objCommand, objCommand.GroupId);
+					// The sub-commands go in the group of the history item their parent opens.
+					foreach (CommandBarButton objChild in Commands)
+					{
+						if (objChild.ParentId != objCommand.Id) continue;
+						if (objButton.SubActions == null)
+							objButton.SubActions = new ButtonCollection();
+						objButton.SubActions.Add(CreateCommandButton(objChild, objCommand.Id));
+						objButton.HasSubActions = true;
+					}
+					objButtons.Add(objButton);
+				}
+			}
+			objCommandBarMain.History = objGroups;
+			objCommandBarMain.Buttons = objButtons;
+			RestoreMainButtons();
+		}
+
+		private static ActionBarButtonEventArgs CreateCommandButton(CommandBarButton objCommand, int intGroup)
+		{
+			ActionBarButtonEventArgs objButton = new ActionBarButtonEventArgs();
+			objButton.Tag = objCommand.Id;
+			objButton.Group = intGroup;
+			objButton.Text = objCommand.Text;
+			objButton.Image = objCommand.Image;
+			objButton.BackColor = objCommand.BkColor;
+			objButton.ForeColor = objCommand.TextColor;
+			objButton.MinimumHeight = objCommand.MinimumHeight;
+			return objButton;
+		}
+
+		/// <summary>
+		/// The values the host set before the page is first shown reach its bars.
+		/// </summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			RefreshCommandBar();
+			base.OnLoad(e);
+		}
+
+		private void ShowSubActions(object button)
+		{
+			FillSubActions(button, objCaptionBar, actions);
+		}
+
 		private void ActionClose(object sender)
 		{
 			XConsole objParent = Parent as XConsole;
@@ -322,10 +451,14 @@ namespace XConsoleControl
 		}
 
 		/// <summary>
-		/// Placeholder until the start page issue.
+		/// Leaves sub-command mode: the main groups and commands show again.
 		/// </summary>
 		private void RestoreMainButtons()
 		{
+			objCommandBarMain.BackArrowVisible = false;
+			objCommandBarMain.VisibleHistory = null;
+			objCommandBarMain.VisibleButtons = null;
+			objCommandBarMain.Invalidate();
 		}
 	}
 }

@@ -257,5 +257,21 @@ namespace XConsoleControl
         public void SelectNavigationListItemByCode(string itemCode)
         {
         }
+
+        /// <summary>
+        /// A start page's accent colour choice repaints the bars in the new colour.
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            StartPage objStartPage = e.Control as StartPage;
+            if (objStartPage != null)
+                objStartPage.ColorChanged += StartPage_ColorChanged;
+        }
+
+        private void StartPage_ColorChanged(object sender, EventArgs e)
+        {
+            Invalidate(true);
+        }
     }
 }
