@@ -204,7 +204,12 @@ internal partial class ActionBarButtonEventArgs : ICloneable
     internal int FixedWidth { get; set; }
 
     /// <summary>
-    /// The background of the button while it is selected; empty keeps the bar's.
+    /// The button's colours (on a navigation bar the background while it is selected) and its
+    /// least height in a grouped bar; empty colours and 0 keep the bar's own.
     /// </summary>
     internal Color BackColor { get { return backColor; } set { backColor = value; } }
+
+    internal Color ForeColor { get { return foreColor; } set { foreColor = value; } }
+
+    internal int MinimumHeight { get; set; }
 }

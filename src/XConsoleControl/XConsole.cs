@@ -412,5 +412,21 @@ namespace XConsoleControl
             get { return filterPage.Actions; }
             set { filterPage.Actions = value; }
         }
+
+        /// <summary>
+        /// A start page's accent colour choice repaints the bars in the new colour.
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            StartPage objStartPage = e.Control as StartPage;
+            if (objStartPage != null)
+                objStartPage.ColorChanged += StartPage_ColorChanged;
+        }
+
+        private void StartPage_ColorChanged(object sender, EventArgs e)
+        {
+            Invalidate(true);
+        }
     }
 }
