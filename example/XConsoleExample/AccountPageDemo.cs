@@ -28,7 +28,6 @@ namespace XConsoleExample
             strings.TipEdit = "Edit";
             strings.TipDelete = "Delete";
             strings.InfoDetails = "Info";
-            strings.TipClose = "Close account";
             strings.TipCloseAll = "Close all";
             strings.RecentlyViewed = "Recently viewed";
             strings.Tabs = "Tabs";
