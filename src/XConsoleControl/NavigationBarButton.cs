@@ -455,6 +455,11 @@ namespace XConsoleControl
 		/// but you can change it if you want.
 		/// </summary>
 		public string CurrentLanguageName { get => currentLanguageName; set => currentLanguageName = value; }
+
+		/// <summary>
+		/// The console that owns these settings: the XConsole made last.
+		/// </summary>
+		internal XConsole Parent { get => parent; set => parent = value; }
 	}
 
 	/// <summary>

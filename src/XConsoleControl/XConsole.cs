@@ -117,6 +117,7 @@ namespace XConsoleControl
             navigationBar.SelectNavigationBarButton += NavigationBar_SelectNavigationBarButton;
             Controls.Add(navigationBar);
             navigationBarButtons = new NavigationBarButtons();
+            ResourceHolder.Settings.Parent = this;
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
@@ -43,6 +44,10 @@ namespace XConsoleControl {
 namespace XConsoleControl {
 	[ComVisible(true), Guid("E8CF2350-A921-4a3f-A100-90DF6A9301AA"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces(typeof(IPrintPreviewPageEvents))]
 	public class PrintPreviewPageCom : BasePageCom, IPrintPreviewPage {
+		public PrintPreviewPageCom() {
+			page = new PrintPreviewPage();
+		}
+
 		/// <summary>
 		/// Redeclared with new so the COM class interface for this type exposes the member
 		/// directly. The behaviour is the same as the base member.
@@ -66,9 +71,64 @@ namespace XConsoleControl {
 		}
 
 		/// <summary>
-		/// Placeholder until the print preview issue.
+		/// Prints the schedule of the calendars from dateFrom to dateTo: the time rows from timeFrom
+		/// to timeTo in timeScale minutes; calendarGrouping 0 by date, 1 by resource (ScheduleGrouping);
+		/// format 0 a day a page, 1 a week (seven days from dateFrom) a page; orientation 0 portrait,
+		/// 1 landscape; todoList beside it when drawTodo. With preview the page shows it and becomes
+		/// the current page of its console (or of the XConsole made last, before it was ever shown)
+		/// through the navigation bar button that holds this page, so Close returns to the page the
+		/// preview was asked from. Without preview it goes to printerName (the default printer when
+		/// empty), copies times, after the print dialog when showPrintDialog.
 		/// </summary>
 		public void PrintCalendar(Calendars calendars, Appointments appointments, NavigationListItems todoList, DateTime dateFrom, DateTime dateTo, string timeFrom, string timeTo, int timeScale, int calendarGrouping = 0, int format = 0, int orientation = 0, int copies = 1, bool preview = false, bool showPrintDialog = true, bool drawTodo = false, bool drawPhoto = false, bool drawColors = true, string printerName = "", string footerText = "", string footerNote = "", string fontName = "", int fontSize = 8) {
+			SchedulePrintDocument document = new SchedulePrintDocument();
+			document.CalendarSource = calendars;
+			document.AppointmentSource = appointments;
+			document.NavigationSource = todoList;
+			document.StartDate = dateFrom;
+			document.EndDate = dateTo;
+			document.TimeFrom = timeFrom;
+			document.TimeTo = timeTo;
+			document.TimeScale = timeScale;
+			document.Grouping = (ScheduleGrouping)calendarGrouping;
+			document.GroupSize = format == 1 ? 7 : 1;
+			document.ShowNavigation = drawTodo;
+			document.DrawPhoto = drawPhoto;
+			document.DrawColors = drawColors;
+			document.FooterText = footerText;
+			document.FooterNote = footerNote;
+			document.FontName = fontName;
+			document.FontSize = fontSize;
+			if (printerName != "") {
+				document.PrinterName = printerName;
+			}
+			document.PrinterSettings.Copies = (short)copies;
+			document.DefaultPageSettings.Landscape = orientation == 1;
+
+			if (preview) {
+				XConsole xconsole = page.Parent as XConsole ?? ResourceHolder.Settings.Parent;
+				((PrintPreviewPage)page).Document = document;
+				if (xconsole != null) {
+					foreach (NavigationBarButton button in xconsole.NavigationBarButtons) {
+						if (button.PageCom == this) {
+							xconsole.SelectNavigationBarButton(button);
+						}
+					}
+				}
+				return;
+			}
+			if (showPrintDialog) {
+				System.Windows.Forms.PrintDialog printDialog = new System.Windows.Forms.PrintDialog();
+				printDialog.Document = document;
+				if (printDialog.ShowDialog() != DialogResult.OK) {
+					return;
+				}
+			}
+			try {
+				document.Print();
+			} catch (InvalidPrinterException) {
+				// No printer is installed: there is nothing to print to.
+			}
 		}
 	}
 }
@@ -178,6 +238,37 @@ namespace XConsoleControl {
 		private PrintPreviewControl printPreview;
 		private BasePage previousPage;
 
+		private Image[] pageImages;
+
+		/// <summary>
+		/// The tool bar: previous and next page and print, which act once there is a document, and on
+		/// its right the layout and Close (shown when EnableClose).
+		/// </summary>
+		public PrintPreviewPage() {
+			SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+			printPreview = new PrintPreviewControl();
+			printPreview.Dock = DockStyle.Fill;
+			printPreview.AutoZoom = true;
+			Controls.Add(printPreview);
+
+			print_preview_page_clear_filter_action = new ActionBar();
+			print_preview_page_clear_filter_action.Dock = DockStyle.Top;
+			print_preview_page_clear_filter_action.Size = new Size(400, 60);
+			print_preview_page_clear_filter_action.CaptionBarVisible = true;
+			print_preview_page_clear_filter_action.CaptionText = ResourceHolder.Strings.PrintPreview ?? UiResourceKeys.PrintPreview;
+			print_preview_page_clear_filter_action.Buttons.Add(new ActionBarButtonEventArgs { Text = "Previous", Command = "SkipPrevious", Enabled = false });
+			print_preview_page_clear_filter_action.Buttons.Add(new ActionBarButtonEventArgs { Text = "Next", Command = "SkipNext", Enabled = false });
+			print_preview_page_clear_filter_action.Buttons.Add(new ActionBarButtonEventArgs { Text = "Print", Command = "Print", Enabled = false });
+
+			print_preview_page_layout_action = new ActionBar();
+			print_preview_page_layout_action.Bounds = new Rectangle(240, 28, 160, 32);
+			print_preview_page_layout_action.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			print_preview_page_layout_action.Buttons.Add(new ActionBarButtonEventArgs { Text = "Layout", Command = "ActionLayout" });
+			print_preview_page_layout_action.Buttons.Add(new ActionBarButtonEventArgs { Text = "Close", ToolTipText = ResourceHolder.Strings.TipClose ?? UiResourceKeys.TipClose, Command = "ActionClose", Visible = false });
+			print_preview_page_clear_filter_action.Controls.Add(print_preview_page_layout_action);
+			Controls.Add(print_preview_page_clear_filter_action);
+		}
+
 		internal BasePage SourcePage {
 			set {
 				previousPage = value;
@@ -193,6 +284,8 @@ namespace XConsoleControl {
 			set {
 				printPreview.Document = value;
 				printPreview.StartPage = 0;
+				pageImages = null;
+				UpdatePreviewControl();
 			}
 		}
 
@@ -207,6 +300,7 @@ namespace XConsoleControl {
 
 		private void ActionLayout(object sender) {
 			FullScreen = !fullScreen;
+			UpdatePreviewControl();
 		}
 
 		/// <summary>
@@ -220,7 +314,11 @@ namespace XConsoleControl {
 			DialogResult result = printDialog.ShowDialog();
 
 			if (result == DialogResult.OK) {
-				printDialog.Document.Print();
+				try {
+					printDialog.Document.Print();
+				} catch (InvalidPrinterException) {
+					// No printer is installed: there is nothing to print to.
+				}
 			}
 		}
 
@@ -245,9 +343,49 @@ namespace XConsoleControl {
 		}
 
 		/// <summary>
-		/// Placeholder until the print preview issue.
+		/// Brings the page to its state: the caption bar hidden in full screen, Close shown when
+		/// EnableClose, and the document's current page. Where a printer is installed the preview
+		/// control shows it; where none is, the control cannot print the preview, so the page draws
+		/// the pages on bitmaps once and shows the current one itself.
 		/// </summary>
 		private void UpdatePreviewControl() {
+			print_preview_page_clear_filter_action.CaptionBarVisible = !fullScreen;
+			print_preview_page_clear_filter_action.Height = fullScreen ? 32 : 60;
+			print_preview_page_layout_action.Top = fullScreen ? 0 : 28;
+			print_preview_page_layout_action.Buttons[1].Visible = enableClose;
+			print_preview_page_clear_filter_action.Invalidate();
+			print_preview_page_layout_action.Invalidate();
+			PagedPrintDocument document = printPreview.Document as PagedPrintDocument;
+			if (document == null) {
+				return;
+			}
+			foreach (ActionBarButtonEventArgs button in print_preview_page_clear_filter_action.Buttons) {
+				button.Enabled = true;
+			}
+			bool printerInstalled = document.PrinterSettings.IsValid;
+			printPreview.Visible = printerInstalled;
+			if (!printerInstalled && pageImages == null) {
+				pageImages = document.DrawPages();
+			}
+			Invalidate();
+		}
+
+		/// <summary>
+		/// Where no printer is installed: the current page, as large as fits, under the tool bar.
+		/// </summary>
+		protected override void OnPaint(PaintEventArgs e) {
+			base.OnPaint(e);
+			if (pageImages == null || printPreview.StartPage >= pageImages.Length) {
+				return;
+			}
+			Image image = pageImages[printPreview.StartPage];
+			Rectangle area = new Rectangle(0, print_preview_page_clear_filter_action.Bottom, Width, Height - print_preview_page_clear_filter_action.Bottom);
+			e.Graphics.FillRectangle(SystemBrushes.AppWorkspace, area);
+			float scale = Math.Min((area.Width - 20f) / image.Width, (area.Height - 20f) / image.Height);
+			Size size = new Size((int)(image.Width * scale), (int)(image.Height * scale));
+			Rectangle target = new Rectangle(area.Left + (area.Width - size.Width) / 2, area.Top + 10, size.Width, size.Height);
+			e.Graphics.DrawImage(image, target);
+			e.Graphics.DrawRectangle(Pens.Black, target);
 		}
 	}
 }
