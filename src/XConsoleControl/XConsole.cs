@@ -136,6 +136,7 @@ namespace XConsoleControl
             Controls.Add(filterPage);
             Controls.Add(navigationBar);
             navigationBarButtons = new NavigationBarButtons();
+            ResourceHolder.Settings.Parent = this;
         }
 
         /// <summary>
