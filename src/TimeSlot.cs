@@ -22,4 +22,9 @@ class TimeSlot
     public int Hour { get; set; }
 
     public int Minute { get; set; }
+
+    /// <summary>
+    /// The day of the slot.
+    /// </summary>
+    internal DateTime Date { get { return date; } set { date = value; } }
 }

@@ -169,6 +169,11 @@ namespace XConsoleControl
         /// values give 0.
         /// </summary>
         internal int VisibleHeight { get { return RowSpan - RowIndex; } } 
+        /// <summary>
+        /// The number of lanes the appointment's column is split into where appointments overlap;
+        /// ZOrder is the lane it is drawn in.
+        /// </summary>
+        internal int Lanes { get; set; }
 
         /// <summary>
         /// Gets or sets the background color of the appointment as an RGB value.
