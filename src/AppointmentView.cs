@@ -298,7 +298,7 @@ class AppointmentView : ScrollGridView
     {
         base.OnMouseUp(e);
         int intColumn, intRow, intColumnFrom, intRowFrom;
-        if (isDragging && SlotAt(e.Location, out intColumn, out intRow) && SlotAt(location.Value, out intColumnFrom, out intRowFrom))
+        if (isDragging && SlotAt(e.Location, out intColumn, out intRow) && SlotAt(location.Value, out intColumnFrom, out intRowFrom) && (intColumn != intColumnFrom || intRow != intRowFrom))
             Page.MoveAppointment(appointment, intColumnFrom, intRowFrom, intColumn, intRow);
         isDragging = false;
         appointment = null;
