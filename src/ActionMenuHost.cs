@@ -785,14 +785,14 @@ internal class ActionMenuHost : ViewerBase
     internal ContextMenu Menu { get; private set; }
 
     /// <summary>
-    /// Opens the menu under a button: at its left edge, or ending at its right edge. A bar that
-    /// is not shown opens none.
+    /// Opens the menu under a button, starting at the point given. A bar that is not shown opens
+    /// none. The alignment is not passed on: Mono puts a left-aligned menu off the screen.
     /// </summary>
     internal void ShowMenu(ContextMenu menu, int left, int top, int height, LeftRightAlignment align)
     {
         Menu = menu;
         if (Visible)
-            menu.Show(this, new Point(left, top + height), align);
+            menu.Show(this, new Point(left, top + height), LeftRightAlignment.Right);
     }
 
     /// <summary>

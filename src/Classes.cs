@@ -47,6 +47,24 @@ internal class DateGroup
 	RelatedData			m_RelatedData;
 	DateTime			m_Date;
 	List<DateRow>		m_Rows;
+
+	public DateGroup(DateTime date)
+	{
+		m_Date = date;
+		m_Rows = new List<DateRow>();
+	}
+
+	public DateTime Date => m_Date;
+
+	/// <summary>
+	/// One DateRow for each section that has rows on this date.
+	/// </summary>
+	public List<DateRow> Rows => m_Rows;
+
+	/// <summary>
+	/// The rows of one section on this date; null when the section has none.
+	/// </summary>
+	public DateRow this[RelatedData relatedData] => m_Rows.Find(p => p.RelatedData == relatedData);
 }
 
 #endregion
@@ -60,6 +78,17 @@ internal class DateRow
 	RelatedData		m_RelatedData;
 	DateTime		m_Date;
 	DataViewRows	m_Rows;
+
+	public DateRow(RelatedData relatedData, DateTime date)
+	{
+		m_RelatedData = relatedData;
+		m_Date = date;
+		m_Rows = new DataViewRows();
+	}
+
+	public RelatedData RelatedData => m_RelatedData;
+
+	public DataViewRows Rows => m_Rows;
 }
 
 #endregion

@@ -19,6 +19,19 @@ internal class GridPanel : UserControl
 	private int intContentWidth;
 	private int intContentHeight;
 	public int ContentWidth => intContentWidth;
+
+	/// <summary>
+	/// The panel of the account's data: the timeline fills it, the overview goes over it.
+	/// </summary>
+	public GridPanel()
+	{
+		objTimeline = new TimelineView();
+		objTimeline.Dock = DockStyle.Fill;
+		Controls.Add(objTimeline);
+	}
+
+	internal TimelineView Timeline => objTimeline;
+
 	/// <summary>
 	/// Raising the event does nothing when no handler is attached.
 	/// </summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using XConsoleControl;
 
@@ -17,16 +18,103 @@ internal partial class InfoView : System.Windows.Forms.UserControl {
 	private int tabCount;
 	private int lastMouseDownRowIndex;
 
+	/// <summary>
+	/// The tab bar over the cells, with the expand or collapse button on its right.
+	/// </summary>
+	public InfoView() {
+		quNavigationCaptionBar_ActionBar = new ActionMenuHost ();
+		quNavigationCaptionBar_ActionBar.Dock = DockStyle.Top;
+		quNavigationCaptionBar_ActionBar.Height = 28;
+		directNavigation = new ActionMenuHost ();
+		directNavigation.Dock = DockStyle.Right;
+		directNavigation.Width = 90;
+		directNavigation.Buttons.Add (new ActionBarButtonEventArgs ());
+		quNavigationCaptionBar_ActionBar.Controls.Add (directNavigation);
+		infoViewControl = new InfoViewControl ();
+		infoViewControl.Dock = DockStyle.Fill;
+		infoViewControl.InfoViewCellClick += infoViewControl_InfoViewCellClick;
+		infoViewControl.InfoViewCellEndEdit += infoViewControl_InfoViewCellEndEdit;
+		Controls.Add (infoViewControl);
+		Controls.Add (quNavigationCaptionBar_ActionBar);
+		Expanded = false;
+	}
+
 	public int TabCount {
 		get { return tabCount; }
 	}
 
+	/// <summary>
+	/// New rows show under the tabs again, in the current tab while the tabs still hold it.
+	/// </summary>
 	public InfoViewRows Rows {
-		set { infoViewControl.Rows = value; }
+		set {
+			infoViewControl.Rows = value;
+			ShowTabs (value);
+		}
 	}
 
 	public InfoViewTabs Tabs {
 		set { infoViewTabs = value; }
+	}
+
+	/// <summary>
+	/// The tab whose rows are shown.
+	/// </summary>
+	internal InfoViewTab CurrentTab {
+		get { return infoViewControl.CurrentTab; }
+		set {
+			infoViewControl.CurrentTab = value;
+			foreach (ActionBarButtonEventArgs button in quNavigationCaptionBar_ActionBar.Buttons) {
+				button.Selected = button.Tag == value;
+			}
+			quNavigationCaptionBar_ActionBar.Invalidate ();
+		}
+	}
+
+	/// <summary>
+	/// Expanded shows the cells under the tabs, with a collapse button; collapsed only the tabs,
+	/// with an expand button.
+	/// </summary>
+	internal bool Expanded {
+		set {
+			quNavigationCaptionBarInfoTabsMode = value;
+			ActionBarButtonEventArgs button = directNavigation.Buttons[0];
+			string text = value ? ResourceHolder.Strings.Collapse : ResourceHolder.Strings.Expand;
+			button.Text = string.IsNullOrEmpty (text) ? (value ? UiResourceKeys.Collapse : UiResourceKeys.Expand) : text;
+			button.Command = value ? "CollapseInfo" : "ExpandInfo";
+			directNavigation.Invalidate ();
+		}
+	}
+
+	/// <summary>
+	/// The height of the view when collapsed: its tab bar.
+	/// </summary>
+	internal int CollapsedHeight {
+		get { return quNavigationCaptionBar_ActionBar.Height; }
+	}
+
+	/// <summary>
+	/// A button for each tab: its caption, its image and, when it draws one, a badge with the
+	/// number of its rows.
+	/// </summary>
+	private void ShowTabs(InfoViewRows rows) {
+		ButtonCollection buttons = new ButtonCollection ();
+		tabCount = 0;
+		if (infoViewTabs != null) {
+			foreach (InfoViewTab tab in infoViewTabs) {
+				ActionBarButtonEventArgs button = new ActionBarButtonEventArgs ();
+				button.Text = tab.Caption;
+				button.Image = tab.Image;
+				button.Tag = tab;
+				if (tab.DrawBadge) {
+					button.BadgeText = rows.Count (p => p.TabId == tab.Id).ToString ();
+				}
+				buttons.Add (button);
+				tabCount++;
+			}
+		}
+		quNavigationCaptionBar_ActionBar.Buttons = buttons;
+		CurrentTab = infoViewTabs != null && infoViewTabs.Contains (CurrentTab) ? CurrentTab : infoViewTabs?.FirstOrDefault ();
 	}
 
 	/// <summary>
@@ -54,6 +142,18 @@ internal partial class InfoView : System.Windows.Forms.UserControl {
 
 	private void CollapseInfo(object sender) {
 		this.OnInfoViewCollapse();
+	}
+
+	private void infoViewControl_InfoViewCellClick(InfoViewCell cell) {
+		if (InfoViewCellClick != null) {
+			InfoViewCellClick (cell);
+		}
+	}
+
+	private void infoViewControl_InfoViewCellEndEdit(InfoViewCell cell) {
+		if (InfoViewCellEndEdit != null) {
+			InfoViewCellEndEdit (cell);
+		}
 	}
 
 	private void OnInfoViewExpand() {

@@ -5,5 +5,8 @@ using System.Windows.Forms;
 /// </summary>
 class TimelineView : TimelineControlBase
 {
-    public XConsoleControl.TimelineLayout Layout { get; set; }
+    /// <summary>
+    /// Standard gives each section column its own width; Wide has them share the view's width.
+    /// </summary>
+    public XConsoleControl.TimelineLayout Layout { get => layout; set => layout = value; }
 }

@@ -100,7 +100,7 @@ namespace XConsoleControl
         /// <summary>
         /// <para>Sets the default timeline filter.</para>
         /// </summary>
-        public int DefaultRelatedData { set; private get; }
+        public int DefaultRelatedData { set; internal get; }
 
         /// <summary>
         /// <para>Gets or sets an image view of the client.</para>
