@@ -41,6 +41,7 @@ namespace XConsoleExample
             accountPage.ShowTabs = true;
             accountPage.EnableClose = true;
             accountPage.MaxRecentlyViewed = 3;
+            AddAccountData(accountPage);
             accountPage.SearchClick += AccountPage_SearchClick;
             accountPage.NewClick += () => Print("NewClick");
             accountPage.EditClick += item => Print("EditClick " + item.Code);

@@ -40,6 +40,7 @@ namespace XConsoleExample
         partial void AddStartPage(NavigationBarButtons buttons);
         partial void AddNavigationList(NavigationBarButtons buttons);
         partial void AddAccountPage(NavigationBarButtons buttons);
+        partial void AddAccountData(AccountPageCom page);
         partial void AddCalendarPage(NavigationBarButtons buttons);
         partial void AddPicturePage(NavigationBarButtons buttons);
         partial void AddPrintPreviewPage(NavigationBarButtons buttons);

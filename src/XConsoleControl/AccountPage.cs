@@ -89,7 +89,8 @@ namespace XConsoleControl
 
         /// <summary>
         /// Creates the open and history account lists, the caption bar with the page's buttons, the
-        /// tool bar of the host's actions, the special bar of its options and the actions menu.
+        /// special bar of its options and the actions menu; InitializeDataView adds the data view
+        /// under its header bar, which also holds the host's actions.
         /// </summary>
         public AccountPage()
         {
@@ -119,16 +120,11 @@ namespace XConsoleControl
             CaptionButton("ShowNavBar").Selected = true;
             CaptionButton("ActionClose").Visible = false;
             interFaceControl.MouseDown += new MouseEventHandler(interFaceControl_MouseDown);
-            menuHost = new ActionMenuHost();
-            menuHost.Dock = DockStyle.Top;
-            menuHost.Height = 30;
-            menuHost.Visible = false;
             navControl = new SubOptionsBar();
             navControl.Visible = false;
             navControl.CaptionBarButtonClick += new ItemEventHandler(navControl_CaptionBarButtonClick);
             menActions = new System.Windows.Forms.ContextMenu();
             Controls.Add(navControl);
-            Controls.Add(menuHost);
             Controls.Add(interFaceControl);
             RefreshCaption();
             InitializeDataView();
@@ -393,7 +389,7 @@ namespace XConsoleControl
                 interFaceControl.Height = fullScreen ? 30 : 58;
                 CaptionButton("ActionLayout").Text = fullScreen ? ResourceHolder.Strings.Collapse ?? UiResourceKeys.Collapse : ResourceHolder.Strings.Expand ?? UiResourceKeys.Expand;
                 CaptionButton("ActionLayout").Selected = fullScreen;
-                menuHost.Visible = !fullScreen && menuHost.Buttons.Count > 0;
+                menuHost.Visible = !fullScreen;
                 interFaceControl.Invalidate();
             }
         }
@@ -939,8 +935,10 @@ namespace XConsoleControl
         {
             System.Windows.Forms.MenuItem mItem;
             OnToolBarPopulate();
-            menuHost.Buttons = CreateActionButtons(actions);
-            menuHost.Visible = !fullScreen && menuHost.Buttons.Count > 0;
+            ButtonCollection objButtons = new ButtonCollection { timelineButton, overviewButton, viewButton, visibleButton, dataButton };
+            foreach (ActionBarButtonEventArgs objAction in CreateActionButtons(actions))
+                objButtons.Add(objAction);
+            menuHost.Buttons = objButtons;
             menuHost.Invalidate();
             menActions.MenuItems.Clear();
             if (actions != null)
