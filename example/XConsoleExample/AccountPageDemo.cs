@@ -52,16 +52,6 @@ namespace XConsoleExample
             accountPage.AccountToolBarButtonClick += actionId => Print("AccountToolBarButtonClick " + actionId);
             accountPage.AccountOptionBarPopulate += AccountPage_AccountOptionBarPopulate;
             accountPage.AccountOptionBarButtonClick += actionId => Print("AccountOptionBarButtonClick " + actionId);
-            accountPage.DataViewPopulate += (rows, item) => Print("DataViewPopulate " + item.Code);
-            accountPage.DataViewRowSelect += row => Print("DataViewRowSelect");
-            accountPage.DataViewTipActivate += row => Print("DataViewTipActivate");
-            accountPage.DataViewColumnResize += (relatedDataId, oldWidth, newWidth) => Print("DataViewColumnResize " + relatedDataId + " " + oldWidth + " -> " + newWidth);
-            accountPage.DataViewColumnMove += (relatedDataId, oldIndex, newIndex) => Print("DataViewColumnMove " + relatedDataId + " " + oldIndex + " -> " + newIndex);
-            accountPage.HeaderBarPopulate += (items, item, fontSize) => Print("HeaderBarPopulate " + item.Code);
-            accountPage.InfoViewPopulate += (rows, item) => Print("InfoViewPopulate " + item.Code);
-            accountPage.InfoViewCellClick += cell => Print("InfoViewCellClick");
-            accountPage.InfoViewCellEndEdit += cell => Print("InfoViewCellEndEdit");
-            accountPage.RelatedDataEnable += (relatedDataId, enabled) => Print("RelatedDataEnable " + relatedDataId + " " + enabled);
             buttons.Add(new NavigationBarButton { Id = 200, Name = "Accounts", PageCom = accountPage });
         }
 
