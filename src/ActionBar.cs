@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -29,25 +30,72 @@ internal class ActionBar : ActionMenuHost
     public int? PreferredHeight { get; set; }
 
     /// <summary>
-    /// Placeholders until the picture issue.
+    /// Dark colours (light text on a dark back) or the usual ones.
     /// </summary>
-    public bool DarkColor { set; private get; }
+    public bool DarkColor
+    {
+        set
+        {
+            BackColor = value ? Color.FromArgb(45, 45, 48) : SystemColors.Control;
+            ForeColor = value ? Color.WhiteSmoke : SystemColors.ControlText;
+        }
+    }
 
+    /// <summary>
+    /// The value shown in the edit box at the right end of the bar; empty shows no box.
+    /// </summary>
     public string SideBarEditText { set; private get; }
 
-    public int SortGroup { get; private set; }
+    /// <summary>
+    /// The group of the bar's first button; the groups SetSortGroup shows and hides are counted
+    /// from it.
+    /// </summary>
+    public int SortGroup
+    {
+        get { return Buttons.Count > 0 ? Buttons[0].Group : 0; }
+    }
 
     #endregion Properties
 
+    private const int SideBarWidth = 60;
+
     public void SetVisible(int index, bool visible)
     {
+        Buttons[index].Visible = visible;
     }
 
+    /// <summary>
+    /// Shows or hides every button of the group.
+    /// </summary>
     public void SetSortGroup(int group, bool visible)
     {
+        foreach (ActionBarButtonEventArgs objButton in Buttons)
+        {
+            if (objButton.Group == group)
+                objButton.Visible = visible;
+        }
     }
 
+    /// <summary>
+    /// Lays the buttons out and disables those that do not fit beside the edit box, enabling the
+    /// others.
+    /// </summary>
     public void DisableSelectionNotFitted()
     {
+        using (Graphics g = CreateGraphics())
+            LayoutButtons(g);
+        int intRight = string.IsNullOrEmpty(SideBarEditText) ? Width : Width - SideBarWidth;
+        foreach (ActionBarButtonEventArgs objButton in Buttons)
+            objButton.Enabled = objButton.Left + objButton.Width <= intRight;
+    }
+
+    protected override void OnPaint(PaintEventArgs e)
+    {
+        base.OnPaint(e);
+        if (string.IsNullOrEmpty(SideBarEditText)) return;
+        Rectangle objBox = new Rectangle(Width - SideBarWidth + 4, 4, SideBarWidth - 8, Height - 8);
+        e.Graphics.FillRectangle(SystemBrushes.Window, objBox);
+        e.Graphics.DrawRectangle(SystemPens.ControlDark, objBox);
+        TextRenderer.DrawText(e.Graphics, SideBarEditText, Font, objBox, SystemColors.WindowText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
     }
 }

@@ -791,7 +791,12 @@ internal class ActionMenuHost : ViewerBase
     internal void ShowMenu(ContextMenu menu, int left, int top, int height, LeftRightAlignment align)
     {
         Menu = menu;
-        if (Visible)
+        if (!Visible) return;
+        // Show with Left puts the menu left of the point (Mono: by the bar's width, off the
+        // screen), so a menu at the button's left edge is shown without an alignment.
+        if (align == LeftRightAlignment.Left)
+            menu.Show(this, new Point(left, top + height));
+        else
             menu.Show(this, new Point(left, top + height), align);
     }
 

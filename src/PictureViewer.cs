@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Resources;
 using System.Windows.Forms;
 using XConsoleControl;
@@ -43,6 +45,41 @@ internal partial class PictureViewer : ViewerBase
 	private Image objBackgroundImage;
 	private NavigationListItem objListItem;
 	private InterpolationMode interpolationMode;
+	private bool booIncludeHorizontalScrollBar;
+	private bool booFitImage;
+	private bool booShowImageInfo;
+	private float fltZoomPercentage;
+
+	public PictureViewer()
+	{
+		SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+		fltZoomPercentage = 100f;
+		ContrastPercentage = 1M;
+		intSmallChange = 20;
+		interpolationMode = InterpolationMode.HighQualityBicubic;
+		objTitleBar = new ActionBar();
+		objTitleBar.HeaderBarVisible = true;
+		objTitleBar.HeaderBold = true;
+		objTitleBar.Dock = DockStyle.Top;
+		objTitleBar.Height = 22;
+		objTitleBar.Visible = false;
+		objToolBar = new ActionBar();
+		objToolBar.Dock = DockStyle.Bottom;
+		objToolBar.Height = 28;
+		objToolBar.Buttons.Add(new ActionBarButtonEventArgs { Text = "<", ToolTipText = "Previous", Command = "ActionPrevious" });
+		objToolBar.Buttons.Add(new ActionBarButtonEventArgs { Text = ">", ToolTipText = "Next", Command = "ActionNext" });
+		objHScrollBar = new HScrollBar();
+		objVScrollBar = new VScrollBar();
+		objHScrollBar.SmallChange = intSmallChange;
+		objVScrollBar.SmallChange = intSmallChange;
+		objHScrollBar.ValueChanged += ScrollBar_ValueChanged;
+		objVScrollBar.ValueChanged += ScrollBar_ValueChanged;
+		FileNameLabel = "";
+		Controls.Add(objTitleBar);
+		Controls.Add(objToolBar);
+		Controls.Add(objHScrollBar);
+		Controls.Add(objVScrollBar);
+	}
 
 	public string FileNameLabel
 	{
@@ -89,6 +126,7 @@ internal partial class PictureViewer : ViewerBase
 			{
 				objTitleBar.DarkColor = false;
 			}
+			LoadPicture();
 		}
 	}
 
@@ -114,30 +152,278 @@ internal partial class PictureViewer : ViewerBase
 			SelectPrevious(this, EventArgs.Empty);
 	}
 
-	#region Placeholders until the picture issue
+	#region Picture
 
+	/// <summary>
+	/// Brightness added to each colour, from -1 to 1; 0 leaves the picture as it is.
+	/// </summary>
 	public decimal BrightnessPercentage { get; private set; }
 
+	/// <summary>
+	/// Contrast factor around the middle grey; 1 leaves the picture as it is.
+	/// </summary>
 	public decimal ContrastPercentage { get; private set; }
+
+	/// <summary>
+	/// If True the picture is scaled to fill the area, keeping its proportions.
+	/// </summary>
+	public bool FitImage
+	{
+		get { return booFitImage; }
+		set
+		{
+			booFitImage = value;
+			LayoutPicture();
+		}
+	}
+
+	/// <summary>
+	/// If True the title bar shows the item's title and the picture's size and zoom.
+	/// </summary>
+	public bool ShowImageInfo
+	{
+		get { return booShowImageInfo; }
+		set
+		{
+			booShowImageInfo = value;
+			objTitleBar.Visible = value;
+			LayoutPicture();
+		}
+	}
+
+	/// <summary>
+	/// The zoom used while the picture is not fitted; 100 shows it at its own size.
+	/// </summary>
+	public float ZoomPercentage
+	{
+		get { return fltZoomPercentage; }
+		set
+		{
+			fltZoomPercentage = value;
+			LayoutPicture();
+		}
+	}
 
 	public void ChangeBrightness(decimal delta)
 	{
+		BrightnessPercentage += delta;
+		Invalidate();
 	}
 
 	public void ChangeContrast(decimal delta)
 	{
+		ContrastPercentage += delta;
+		Invalidate();
 	}
 
 	public void Rotate(RotateFlipType type)
 	{
+		if (objBackgroundImage == null) return;
+		objBackgroundImage.RotateFlip(type);
+		LayoutPicture();
 	}
 
+	/// <summary>
+	/// Zooming starts from the shown size and ends the fitting.
+	/// </summary>
 	public void ZoomIn()
 	{
+		fltZoomPercentage = Math.Min(ShownPercentage() * 1.25f, 1000f);
+		FitImage = false;
 	}
 
 	public void ZoomOut()
 	{
+		fltZoomPercentage = Math.Max(ShownPercentage() / 1.25f, 5f);
+		FitImage = false;
+	}
+
+	/// <summary>
+	/// Shows no picture.
+	/// </summary>
+	internal void CloseImage()
+	{
+		if (objBackgroundImage != null) objBackgroundImage.Dispose();
+		objBackgroundImage = null;
+		objListItem = null;
+		LayoutPicture();
+	}
+
+	/// <summary>
+	/// A copy of the picture as it is shown (turned, with its brightness and contrast) at its own
+	/// size; null when there is no picture.
+	/// </summary>
+	internal Image CreateEditedImage()
+	{
+		if (objBackgroundImage == null) return null;
+		Bitmap objEdited = new Bitmap(objBackgroundImage.Width, objBackgroundImage.Height);
+		using (Graphics g = Graphics.FromImage(objEdited))
+		using (ImageAttributes objAttributes = CreateImageAttributes())
+			g.DrawImage(objBackgroundImage, new Rectangle(0, 0, objEdited.Width, objEdited.Height), 0, 0, objEdited.Width, objEdited.Height, GraphicsUnit.Pixel, objAttributes);
+		return objEdited;
+	}
+
+	/// <summary>
+	/// The item's master picture, or its own image when the master is a placeholder; a file that
+	/// is missing shows nothing. The picture is copied so the file stays free to be saved over.
+	/// </summary>
+	private void LoadPicture()
+	{
+		if (objBackgroundImage != null) objBackgroundImage.Dispose();
+		objBackgroundImage = null;
+		strBackgroundImageFileName = objListItem.MasterIsPlaceholder ? null : objListItem.MasterReferences;
+		if (!string.IsNullOrEmpty(strBackgroundImageFileName))
+		{
+			if (File.Exists(strBackgroundImageFileName))
+			{
+				using (Image objFile = Image.FromFile(strBackgroundImageFileName))
+					objBackgroundImage = new Bitmap(objFile);
+			}
+		}
+		else if (objListItem.Image != null && objListItem.Image.GetImage() != null)
+		{
+			objBackgroundImage = new Bitmap(objListItem.Image.GetImage());
+		}
+		BrightnessPercentage = 0M;
+		ContrastPercentage = 1M;
+		objHScrollBar.Value = 0;
+		objVScrollBar.Value = 0;
+		LayoutPicture();
+	}
+
+	/// <summary>
+	/// The colour matrix of the brightness and contrast: each colour is scaled by the contrast
+	/// around the middle grey, then the brightness is added.
+	/// </summary>
+	private ImageAttributes CreateImageAttributes()
+	{
+		float fltContrast = (float)ContrastPercentage;
+		float fltOffset = (1f - fltContrast) / 2f + (float)BrightnessPercentage;
+		ColorMatrix objMatrix = new ColorMatrix(new float[][] {
+			new float[] { fltContrast, 0, 0, 0, 0 },
+			new float[] { 0, fltContrast, 0, 0, 0 },
+			new float[] { 0, 0, fltContrast, 0, 0 },
+			new float[] { 0, 0, 0, 1, 0 },
+			new float[] { fltOffset, fltOffset, fltOffset, 0, 1 } });
+		ImageAttributes objAttributes = new ImageAttributes();
+		objAttributes.SetColorMatrix(objMatrix);
+		return objAttributes;
+	}
+
+	/// <summary>
+	/// The area between the title bar and the tool bar, without the scroll bars.
+	/// </summary>
+	private Rectangle PictureArea()
+	{
+		int intTop = booShowImageInfo ? objTitleBar.Height : 0;
+		int intWidth = Width - (booIncludeVerticalScrollBar ? objVScrollBar.Width : 0);
+		int intHeight = Height - objToolBar.Height - intTop - (booIncludeHorizontalScrollBar ? objHScrollBar.Height : 0);
+		return new Rectangle(0, intTop, Math.Max(intWidth, 0), Math.Max(intHeight, 0));
+	}
+
+	/// <summary>
+	/// The zoom the picture is shown at: the one that fits it in the area, or ZoomPercentage.
+	/// </summary>
+	private float ShownPercentage()
+	{
+		if (!booFitImage || objBackgroundImage == null) return fltZoomPercentage;
+		Rectangle objArea = PictureArea();
+		return 100f * Math.Min(objArea.Width / (float)objBackgroundImage.Width, objArea.Height / (float)objBackgroundImage.Height);
+	}
+
+	private Size ShownSize()
+	{
+		float fltScale = ShownPercentage() / 100f;
+		return new Size((int)(objBackgroundImage.Width * fltScale), (int)(objBackgroundImage.Height * fltScale));
+	}
+
+	/// <summary>
+	/// Shows the scroll bars the shown picture needs, sets their ranges and the title bar's text,
+	/// and repaints.
+	/// </summary>
+	private void LayoutPicture()
+	{
+		booIncludeHorizontalScrollBar = false;
+		booIncludeVerticalScrollBar = false;
+		if (objBackgroundImage != null && !booFitImage)
+		{
+			Size objShown = ShownSize();
+			Rectangle objArea = PictureArea();
+			booIncludeHorizontalScrollBar = objShown.Width > objArea.Width;
+			booIncludeVerticalScrollBar = objShown.Height > objArea.Height;
+			if (booIncludeHorizontalScrollBar != booIncludeVerticalScrollBar)
+			{
+				// One scroll bar takes room from the other direction.
+				booIncludeHorizontalScrollBar = objShown.Width > PictureArea().Width;
+				booIncludeVerticalScrollBar = objShown.Height > PictureArea().Height;
+			}
+		}
+		if (booIncludeHorizontalScrollBar && booIncludeVerticalScrollBar)
+			FileNameLabel = "Both";
+		else if (booIncludeHorizontalScrollBar)
+			FileNameLabel = "Horizontal";
+		else if (booIncludeVerticalScrollBar)
+			FileNameLabel = "Vertical";
+		else
+			FileNameLabel = "";
+		Rectangle objPicture = PictureArea();
+		objHScrollBar.SetBounds(0, objPicture.Bottom, objPicture.Width, objHScrollBar.Height);
+		objVScrollBar.SetBounds(objPicture.Right, objPicture.Top, objVScrollBar.Width, objPicture.Height);
+		if (objBackgroundImage != null)
+		{
+			Size objShown = ShownSize();
+			SetRange(objHScrollBar, objShown.Width, objPicture.Width);
+			SetRange(objVScrollBar, objShown.Height, objPicture.Height);
+		}
+		if (objListItem != null && objBackgroundImage != null)
+		{
+			objTitleBar.HeaderText = objListItem.Title;
+			objTitleBar.HeaderBarItems = new HeaderBarItems { new HeaderBarItem { Text = objBackgroundImage.Width + " x " + objBackgroundImage.Height + "   " + Math.Round(ShownPercentage()) + " %" } };
+		}
+		else
+		{
+			objTitleBar.HeaderText = objListItem == null ? "" : objListItem.Title;
+			objTitleBar.HeaderBarItems = null;
+		}
+		objTitleBar.Invalidate();
+		Invalidate();
+	}
+
+	private static void SetRange(ScrollBar objScrollBar, int intShown, int intArea)
+	{
+		objScrollBar.Maximum = Math.Max(intShown - 1, 0);
+		objScrollBar.LargeChange = Math.Max(intArea, 1);
+		objScrollBar.Value = Math.Max(Math.Min(objScrollBar.Value, intShown - intArea), 0);
+	}
+
+	private void ScrollBar_ValueChanged(object sender, EventArgs e)
+	{
+		Invalidate();
+	}
+
+	protected override void OnResize(EventArgs e)
+	{
+		base.OnResize(e);
+		LayoutPicture();
+	}
+
+	/// <summary>
+	/// The picture in the middle of the area when it is smaller, else scrolled.
+	/// </summary>
+	protected override void OnPaint(PaintEventArgs e)
+	{
+		base.OnPaint(e);
+		if (objBackgroundImage == null) return;
+		Rectangle objArea = PictureArea();
+		Size objShown = ShownSize();
+		int intLeft = objShown.Width < objArea.Width ? objArea.Left + (objArea.Width - objShown.Width) / 2 : objArea.Left - (booIncludeHorizontalScrollBar ? objHScrollBar.Value : 0);
+		int intTop = objShown.Height < objArea.Height ? objArea.Top + (objArea.Height - objShown.Height) / 2 : objArea.Top - (booIncludeVerticalScrollBar ? objVScrollBar.Value : 0);
+		Graphics g = e.Graphics;
+		g.SetClip(objArea);
+		g.InterpolationMode = interpolationMode;
+		using (ImageAttributes objAttributes = CreateImageAttributes())
+			g.DrawImage(objBackgroundImage, new Rectangle(intLeft, intTop, objShown.Width, objShown.Height), 0, 0, objBackgroundImage.Width, objBackgroundImage.Height, GraphicsUnit.Pixel, objAttributes);
+		g.ResetClip();
 	}
 
 	#endregion

@@ -11,53 +11,107 @@ namespace XConsoleControl
 	[ComVisible(true), ClassInterface(ClassInterfaceType.None), Guid("7CBB4632-80BD-4937-9524-14347224B495"), ComSourceInterfaces(typeof(IPicturePageEvents))]
 	public class PicturePageCom : BasePageCom, IPicturePage
 	{
+		public event ActionBarPopulateEventHandler PictureToolBarPopulate;
+		public event ActionBarButtonClickEventHandler PictureToolBarButtonClick;
+
+		/// <summary>
+		/// Creates its page; the page's tool bar events reach the host as events of this class.
+		/// </summary>
+		public PicturePageCom()
+		{
+			PicturePage objPage = new PicturePage();
+			objPage.PictureToolBarPopulate += delegate
+			{
+				if (PictureToolBarPopulate != null)
+					PictureToolBarPopulate();
+			};
+			objPage.PictureToolBarButtonClick += delegate (int actionId)
+			{
+				if (PictureToolBarButtonClick != null)
+					PictureToolBarButtonClick(actionId);
+			};
+			page = objPage;
+		}
+
 		/// <summary>
 		/// The main action bar buttons list.
 		/// </summary>
-		public ActionBarButtons Actions { get; set; }
+		public ActionBarButtons Actions
+		{
+			get { return page.Actions; }
+			set { page.Actions = value; }
+		}
 
 		/// <summary>
 		/// If True, the "Close" button will be shown in the main toolbar.
 		/// </summary>
-		public bool EnableClose { get; set; }
+		public new bool EnableClose
+		{
+			get { return ((PicturePage)page).EnableClose; }
+			set { ((PicturePage)page).EnableClose = value; }
+		}
 
 		/// <summary>
-		/// If True, the toolbar, the caption bar and the statusbar are hidden.
+		/// If True, the toolbar keeps only its layout and close buttons and the edit bar is hidden.
 		/// </summary>
-		public bool FullScreen { get; set; }
+		public new bool FullScreen
+		{
+			get { return ((PicturePage)page).FullScreen; }
+			set { ((PicturePage)page).FullScreen = value; }
+		}
 
 		/// <summary>
-		/// If True the picture will enlarge during zoom operation.
+		/// If True the picture is scaled to fill the page, keeping its proportions.
 		/// </summary>
-		public bool FitImage { get; set; }
+		public bool FitImage
+		{
+			get { return ((PicturePage)page).FitImage; }
+			set { ((PicturePage)page).FitImage = value; }
+		}
 
 		/// <summary>
 		/// Show the title and info about the picture on the top.
 		/// </summary>
-		public bool ShowImageInfo { get; set; }
+		public bool ShowImageInfo
+		{
+			get { return ((PicturePage)page).ShowImageInfo; }
+			set { ((PicturePage)page).ShowImageInfo = value; }
+		}
 
 		/// <summary>
 		/// The zoom percentage.
 		/// </summary>
-		public float ZoomPercentage { get; set; }
+		public float ZoomPercentage
+		{
+			get { return ((PicturePage)page).ZoomPercentage; }
+			set { ((PicturePage)page).ZoomPercentage = value; }
+		}
 
 		/// <summary>
-		/// Placeholders until the picture issue.
+		/// Shows the picture of the console's current list item again, from its file.
 		/// </summary>
 		public void RefreshImage()
 		{
+			((PicturePage)page).RefreshImage();
 		}
 
 		public void CloseImage()
 		{
+			((PicturePage)page).CloseImage();
 		}
 
+		/// <summary>
+		/// Saves the shown picture; the file name's extension chooses the format (bmp, gif, jpg or
+		/// jpeg, tif or tiff, else png).
+		/// </summary>
 		public void SaveImage(string filename)
 		{
+			((PicturePage)page).SaveImage(filename);
 		}
 
 		public void CopyImageToClipboard()
 		{
+			((PicturePage)page).CopyImageToClipboard();
 		}
 	}
 
@@ -85,11 +139,94 @@ namespace XConsoleControl
 		private bool booBrightness;
 		private bool booContrast;
 
-		public bool FitImage { get; set; }
+		/// <summary>
+		/// Creates the tool bar, the edit bar with its brightness and contrast groups, the options
+		/// menu and the viewer.
+		/// </summary>
+		public PicturePage()
+		{
+			intActionBarHeight = 30;
+			objViewBox = new PictureViewer();
+			objViewBox.Dock = DockStyle.Fill;
+			objViewBox.SelectNext += objViewBox_SelectNext;
+			objViewBox.SelectPrevious += objViewBox_SelectPrevious;
 
-		public bool ShowImageInfo { get; set; }
+			objCommandBar = new ActionBar();
+			objCommandBar.Dock = DockStyle.Top;
+			objCommandBar.Height = intActionBarHeight;
+			objCommandBar.Visible = false;
+			string strBrightness = ResourceHolder.Strings.Brightness ?? UiResourceKeys.Brightness;
+			string strContrast = ResourceHolder.Strings.Contrast ?? UiResourceKeys.Contrast;
+			objCommandBar.Buttons.Add(CreateButton(strBrightness, "ActionBrightness", 0));
+			objCommandBar.Buttons.Add(CreateButton(strContrast, "ActionContrast", 0));
+			objCommandBar.Buttons.Add(CreateButton(strBrightness, "ActionBrightness", 2));
+			objCommandBar.Buttons.Add(CreateButton("-", "ActionMinus", 2));
+			objCommandBar.Buttons.Add(CreateButton("+", "ActionPlus", 2));
+			objCommandBar.Buttons.Add(CreateButton(strContrast, "ActionContrast", 3));
+			objCommandBar.Buttons.Add(CreateButton("-", "ActionMinus", 3));
+			objCommandBar.Buttons.Add(CreateButton("+", "ActionPlus", 3));
+			objCommandBar.Buttons.Add(CreateButton("Close", "ActionEditClose", 0));
+			objCommandBar.SetSortGroup(2, false);
+			objCommandBar.SetSortGroup(3, false);
+			objCommandBar.Buttons[2].Selected = true;
+			objCommandBar.Buttons[5].Selected = true;
 
-		public float ZoomPercentage { get; set; }
+			objSubCommandBar = new ActionBar();
+			objSubCommandBar.Dock = DockStyle.Top;
+			objSubCommandBar.Height = intActionBarHeight;
+
+			objSubCommandBarMenu = new ContextMenu();
+			objSubCommandBarMenu.MenuItems.Add(CreateMenuItem(strFitImage, ResourceHolder.Strings.FitImage ?? UiResourceKeys.FitImage, menFitImage_Click));
+			objSubCommandBarMenu.MenuItems.Add(CreateMenuItem(strShowTitle, ResourceHolder.Strings.ShowImageInfo ?? UiResourceKeys.ShowImageInfo, menShowTitle_Click));
+
+			Controls.Add(objViewBox);
+			Controls.Add(objCommandBar);
+			Controls.Add(objSubCommandBar);
+			RefreshToolBar();
+		}
+
+		/// <summary>
+		/// EnableClose and FullScreen build the tool bar again.
+		/// </summary>
+		public new bool EnableClose
+		{
+			get { return enableClose; }
+			set
+			{
+				enableClose = value;
+				RefreshToolBar();
+			}
+		}
+
+		public new bool FullScreen
+		{
+			get { return fullScreen; }
+			set
+			{
+				fullScreen = value;
+				if (fullScreen)
+					objCommandBar.Visible = false;
+				RefreshToolBar();
+			}
+		}
+
+		public bool FitImage
+		{
+			get { return objViewBox.FitImage; }
+			set { objViewBox.FitImage = value; }
+		}
+
+		public bool ShowImageInfo
+		{
+			get { return objViewBox.ShowImageInfo; }
+			set { objViewBox.ShowImageInfo = value; }
+		}
+
+		public float ZoomPercentage
+		{
+			get { return objViewBox.ZoomPercentage; }
+			set { objViewBox.ZoomPercentage = value; }
+		}
 
 		private void CaptionBarClickButton(object sender, object button)
 		{
@@ -229,9 +366,9 @@ namespace XConsoleControl
 			}
 			else if (booContrast)
 			{
-				// The lower contrast limit is -2.0, which is shown as "-300" because of the -100
-				// display offset.
-				if (objViewBox.ContrastPercentage > -2.0M)
+				// The lower contrast limit is 0.0 (a flat grey), which is shown as "-100" because of
+				// the -100 display offset, as brightness runs from "-100" to "100".
+				if (objViewBox.ContrastPercentage > 0.0M)
 				{
 					objViewBox.ChangeContrast(-0.01M);
 					objCommandBar.SideBarEditText = Convert.ToString(Convert.ToInt32(objViewBox.ContrastPercentage * 100M) - 100);
@@ -280,19 +417,144 @@ namespace XConsoleControl
 				PictureToolBarButtonClick(intActionId);
 		}
 
-		/// <summary>
-		/// Placeholders until the picture issue.
-		/// </summary>
 		private void ShowCommandBar()
 		{
+			objCommandBar.Visible = !objCommandBar.Visible;
 		}
 
+		/// <summary>
+		/// Saves the shown picture, turned and with its brightness and contrast, in the format the
+		/// extension names.
+		/// </summary>
 		internal void SaveImage(string strFileName)
 		{
+			using (Image objImage = objViewBox.CreateEditedImage())
+			{
+				if (objImage != null)
+					objImage.Save(strFileName, ImageFormatOf(strFileName));
+			}
 		}
 
+		/// <summary>
+		/// Asks the host for the tool bar's actions, builds the bar, and shows the picture of the
+		/// console's current list item; an open brightness or contrast editor closes.
+		/// </summary>
 		internal void RefreshImage()
 		{
+			if (PictureToolBarPopulate != null)
+				PictureToolBarPopulate();
+			RefreshToolBar();
+			XConsole objParent = Parent as XConsole;
+			NavigationListItem objItem = objParent == null ? null : objParent.NavigationListCurrentItem;
+			if (objItem != null)
+				objViewBox.SelectedItem = objItem;
+			else
+				objViewBox.CloseImage();
+			if (booBrightness)
+				ActionBrightness(this);
+			if (booContrast)
+				ActionContrast(this);
+		}
+
+		internal void CloseImage()
+		{
+			objViewBox.CloseImage();
+		}
+
+		internal void CopyImageToClipboard()
+		{
+			Image objImage = objViewBox.CreateEditedImage();
+			if (objImage != null)
+				Clipboard.SetImage(objImage);
+		}
+
+		internal static System.Drawing.Imaging.ImageFormat ImageFormatOf(string strFileName)
+		{
+			switch (System.IO.Path.GetExtension(strFileName).ToLowerInvariant())
+			{
+				case ".bmp":
+					return System.Drawing.Imaging.ImageFormat.Bmp;
+				case ".gif":
+					return System.Drawing.Imaging.ImageFormat.Gif;
+				case ".jpg":
+				case ".jpeg":
+					return System.Drawing.Imaging.ImageFormat.Jpeg;
+				case ".tif":
+				case ".tiff":
+					return System.Drawing.Imaging.ImageFormat.Tiff;
+				default:
+					return System.Drawing.Imaging.ImageFormat.Png;
+			}
+		}
+
+		/// <summary>
+		/// The host's actions, then the picture commands, layout and Close; in full screen only
+		/// layout and Close.
+		/// </summary>
+		private void RefreshToolBar()
+		{
+			ButtonCollection objButtons = fullScreen ? new ButtonCollection() : CreateActionButtons(actions);
+			if (!fullScreen)
+			{
+				objButtons.Add(CreateButton("Zoom out", "ActionZoomOut", 0));
+				objButtons.Add(CreateButton("Zoom in", "ActionZoomIn", 0));
+				objButtons.Add(CreateButton("Rotate left", "ActionRotateLeft", 0));
+				objButtons.Add(CreateButton("Rotate right", "ActionRotateRight", 0));
+				objButtons.Add(CreateButton("Edit", "ActionEditShow", 0));
+				objButtons.Add(CreateButton("Save", "ActionSave", 0));
+				objButtons.Add(CreateButton("Options", "ShowOptions", 0));
+			}
+			objButtons.Add(CreateButton("Layout", "ActionLayout", 0));
+			if (enableClose)
+			{
+				ActionBarButtonEventArgs objClose = CreateButton("Close", "ActionClose", 0);
+				objClose.ToolTipText = ResourceHolder.Strings.TipClose ?? UiResourceKeys.TipClose;
+				objButtons.Add(objClose);
+			}
+			objSubCommandBar.Buttons = objButtons;
+			objSubCommandBar.Invalidate();
+		}
+
+		private static ActionBarButtonEventArgs CreateButton(string strText, string strCommand, int intGroup)
+		{
+			ActionBarButtonEventArgs objButton = new ActionBarButtonEventArgs();
+			objButton.Text = strText;
+			objButton.Command = strCommand;
+			objButton.Group = intGroup;
+			return objButton;
+		}
+
+		private MenuItem CreateMenuItem(string strName, string strText, EventHandler objClick)
+		{
+			MenuItem objItem = new MenuItem(strText, objClick);
+			objItem.Name = strName;
+			objItem.OwnerDraw = true;
+			objItem.Tag = new ChartStyle { MainText = strText, IconWidth = 16, IconHeight = 16 };
+			objItem.MeasureItem += objSubCommandBar.menSelectCommon_MeasureItem;
+			objItem.DrawItem += objSubCommandBar.menSelectCommon_DrawItem;
+			return objItem;
+		}
+
+		private void menFitImage_Click(object sender, EventArgs e)
+		{
+			FitImage = !FitImage;
+		}
+
+		private void menShowTitle_Click(object sender, EventArgs e)
+		{
+			ShowImageInfo = !ShowImageInfo;
+		}
+
+		private void objViewBox_SelectNext(object sender, EventArgs e)
+		{
+			XConsole objParent = Parent as XConsole;
+			objParent.SelectNextNavigationListItem();
+		}
+
+		private void objViewBox_SelectPrevious(object sender, EventArgs e)
+		{
+			XConsole objParent = Parent as XConsole;
+			objParent.SelectPreviousNavigationListItem();
 		}
 
 		private void ShowOptions(object sender)

@@ -221,6 +221,7 @@ namespace XConsoleControl
                     Controls.Add(objPage);
                 objPage.Visible = true;
                 objPage.BringToFront();
+                NavigationListItemChanged();
             }
             RefreshNavigationBar();
         }
@@ -239,7 +240,13 @@ namespace XConsoleControl
         /// </summary>
         public NavigationListItem NavigationListCurrentItem
         {
-            get { return null; }
+            get
+            {
+                if (navigationListItems == null || navigationListIndex >= navigationListItems.Count) return null;
+                NavigationListItem objItem = navigationListItems[navigationListIndex];
+                objItem.IsDarkColor = currentButton != null && currentButton.ListDarkColor;
+                return objItem;
+            }
         }
 
         public void HiddenConsoleNavigationBar()
@@ -257,5 +264,55 @@ namespace XConsoleControl
         public void SelectNavigationListItemByCode(string itemCode)
         {
         }
+
+        #region Picture page hooks
+
+        private NavigationListItems navigationListItems;
+        private int navigationListIndex;
+
+        /// <summary>
+        /// Stand-in until the console issue fills the navigation list from its populate event: the
+        /// list's items, the first one current.
+        /// </summary>
+        public NavigationListItems NavigationListItems
+        {
+            get { return navigationListItems; }
+            set
+            {
+                navigationListItems = value;
+                navigationListIndex = 0;
+                NavigationListItemChanged();
+            }
+        }
+
+        /// <summary>
+        /// The item after (before) the current one becomes current; at the end of the list
+        /// nothing changes.
+        /// </summary>
+        internal void SelectNextNavigationListItem()
+        {
+            if (navigationListItems == null || navigationListIndex >= navigationListItems.Count - 1) return;
+            navigationListIndex++;
+            NavigationListItemChanged();
+        }
+
+        internal void SelectPreviousNavigationListItem()
+        {
+            if (navigationListIndex <= 0) return;
+            navigationListIndex--;
+            NavigationListItemChanged();
+        }
+
+        /// <summary>
+        /// Tells the shown picture page that it was docked or that the current list item changed.
+        /// </summary>
+        private void NavigationListItemChanged()
+        {
+            PicturePage objPicturePage = currentPage as PicturePage;
+            if (objPicturePage != null)
+                objPicturePage.RefreshImage();
+        }
+
+        #endregion
     }
 }
