@@ -49,6 +49,7 @@ namespace XConsoleExample
         private void Console_NavigationListPopulate(NavigationListItems items, NavigationBarButton button, string filterCode, string searchText)
         {
             Print("NavigationListPopulate " + button.Name + " filter=" + filterCode + " search=\"" + searchText + "\"");
+            if (button.Id != 10) return;
             string[][] contacts = {
                 new[] { "C1", "CUS", "Adler Tools", "Berlin", "1,200.00", "open" },
                 new[] { "C2", "CUS", "Brook & Sons", "Leeds", "80.50", "paid" },

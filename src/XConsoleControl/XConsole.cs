@@ -125,7 +125,7 @@ namespace XConsoleControl
             filterPage.Visible = false;
             filterPage.ItemSelect += delegate (object sender, NavigationListItem item) { if (NavigationListItemSelect != null) NavigationListItemSelect(currentButton, item); };
             filterPage.ItemExpand += delegate (object sender, NavigationListItem item) { if (NavigationListItemExpand != null) NavigationListItemExpand(currentButton, item); };
-            filterPage.ItemChanged += delegate (object sender, NavigationListItem item) { if (NavigationListItemChange != null) NavigationListItemChange(currentButton, item); };
+            filterPage.ItemChanged += delegate (object sender, NavigationListItem item) { if (NavigationListItemChange != null) NavigationListItemChange(currentButton, item); NavigationListItemChanged(); };
             filterPage.CheckBoxClicked += delegate (object sender, NavigationListItem item) { if (NavigationListCheckBoxClick != null) NavigationListCheckBoxClick(currentButton, item); };
             filterPage.SearchSeek += FilterPage_SearchSeek;
             filterPage.SelectFilter += FilterPage_SelectFilter;
@@ -256,6 +256,7 @@ namespace XConsoleControl
                     Controls.Add(objPage);
                 objPage.Visible = true;
                 objPage.BringToFront();
+                NavigationListItemChanged();
             }
             filterPage.Visible = button.ListWidth > 0;
             if (button.ListWidth > 0)
@@ -429,5 +430,19 @@ namespace XConsoleControl
         {
             Invalidate(true);
         }
+
+        #region Picture page hooks
+
+        /// <summary>
+        /// Tells the shown picture page that it was docked or that the current list item changed.
+        /// </summary>
+        private void NavigationListItemChanged()
+        {
+            PicturePage objPicturePage = currentPage as PicturePage;
+            if (objPicturePage != null)
+                objPicturePage.RefreshImage();
+        }
+
+        #endregion
     }
 }

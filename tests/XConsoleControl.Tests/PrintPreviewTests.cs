@@ -8,15 +8,9 @@ using XConsoleControl;
 using Xunit;
 
 /// <summary>
-/// PrintCalendar finds its console through the one Settings (the XConsole made last), so these
-/// tests run apart from the others, which make consoles of their own.
+/// PrintCalendar finds its console through the one Settings (the XConsole made last); the tests
+/// run one at a time (Ui.cs).
 /// </summary>
-[CollectionDefinition("PrintPreview", DisableParallelization = true)]
-public class PrintPreviewCollection
-{
-}
-
-[Collection("PrintPreview")]
 public class PrintPreviewTests
 {
     private static readonly DateTime Monday = new DateTime(2025, 6, 2);

@@ -1,6 +1,9 @@
 using System.Reflection;
 using System.Windows.Forms;
 
+// Windows Forms under Mono keeps one state for every control: the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// Drives the controls as a user does: a press and release of the left button at a point.
 /// </summary>
