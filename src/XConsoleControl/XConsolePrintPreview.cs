@@ -139,7 +139,7 @@ namespace XConsoleControl {
 				}
 			}
 			cm = menu;
-			host.ShowMenu(menu, parent.Left, parent.Top, parent.Height, LeftRightAlignment.Left);
+			host.ShowMenu(menu, parent.Left, parent.Top, parent.Height, LeftRightAlignment.Right);
 		}
 	}
 }
@@ -258,6 +258,38 @@ namespace XConsoleControl {
 	/// </summary>
 	[ComVisible(true), Guid("AA969987-8409-4d39-858B-7CE097396639"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces(typeof(IAccountPageEvents))]
 	public class QuestionnairePageCom : BasePageCom, IQuestionnairePage {
+		public QuestionnairePageCom() {
+			page = new QuestionnairePage();
+		}
+
+		/// <summary>
+		/// The page's events, heard by the host as events of this class.
+		/// </summary>
+		public event QuestionEventHandler QuestionSwitch {
+			add { ((QuestionnairePage)page).QuestionSwitch += value; }
+			remove { ((QuestionnairePage)page).QuestionSwitch -= value; }
+		}
+
+		public event QuestionEventHandler QuestionEndEdit {
+			add { ((QuestionnairePage)page).QuestionEndEdit += value; }
+			remove { ((QuestionnairePage)page).QuestionEndEdit -= value; }
+		}
+
+		public event QuestionTabSelectEventHandler QuestionTabSelect {
+			add { ((QuestionnairePage)page).QuestionTabSelect += value; }
+			remove { ((QuestionnairePage)page).QuestionTabSelect -= value; }
+		}
+
+		public event ActionBarPopulateEventHandler QuestionnaireToolBarPopulate {
+			add { ((QuestionnairePage)page).QuestionnaireToolBarPopulate += value; }
+			remove { ((QuestionnairePage)page).QuestionnaireToolBarPopulate -= value; }
+		}
+
+		public event ActionBarButtonClickEventHandler QuestionnaireToolBarButtonClick {
+			add { ((QuestionnairePage)page).QuestionnaireToolBarButtonClick += value; }
+			remove { ((QuestionnairePage)page).QuestionnaireToolBarButtonClick -= value; }
+		}
+
 		/// <summary>
 		/// Casts page to QuestionnairePage. The wrapped page must be of that type, or
 		/// InvalidCastException is thrown.
@@ -309,13 +341,12 @@ namespace XConsoleControl {
 			}
 		}
 
-		/// <summary>
-		/// Placeholders until the questionnaire issue.
-		/// </summary>
 		public void SelectQuestionTab(string tabId) {
+			((QuestionnairePage)page).SelectQuestionTab(tabId);
 		}
 
 		public void RepaintQuestions() {
+			((QuestionnairePage)page).RepaintQuestions();
 		}
 	}
 }
@@ -381,8 +412,13 @@ namespace XConsoleControl {
 			xconsole.SelectPreviousNavigationBarButton();
 		}
 
+		/// <summary>
+		/// The layout button shows FullScreen as its selected state.
+		/// </summary>
 		private void ActionLayout(object sender) {
 			FullScreen = !fullScreen;
+			((ActionBarButtonEventArgs)sender).Selected = fullScreen;
+			queNavigationCaptionBar_ActionBar.Invalidate();
 		}
 
 		private void ShowSubActions(object button) {
@@ -407,12 +443,35 @@ namespace XConsoleControl {
 		}
 
 		/// <summary>
-		/// Placeholders until the questionnaire issue.
+		/// Marks the tab's button, tells the host, which gives that tab's Questions, and shows them.
 		/// </summary>
 		private void SelectQuestionTab(string tabId, int buttonId) {
+			currentQuestionTabId = tabId;
+			foreach (ActionBarButtonEventArgs tabButton in queNavigationCaptionBar_ActionBar.Buttons) {
+				if (tabButton.Command == "SelectTab") {
+					tabButton.Selected = tabButton.Id == buttonId;
+				}
+			}
+			queNavigationCaptionBar_ActionBar.Invalidate();
+			if (QuestionTabSelect != null) {
+				QuestionTabSelect(tabId);
+			}
+			RepaintQuestions();
 		}
 
+		/// <summary>
+		/// Fills the tabs menu with every tab, the current one checked; choosing one is a click of
+		/// its tab button.
+		/// </summary>
 		private void backgroundQuestionTabs() {
+			questionTabsContextMenu = new ContextMenu();
+			foreach (ActionBarButtonEventArgs tabButton in queNavigationCaptionBar_ActionBar.Buttons) {
+				if (tabButton.Command == "SelectTab") {
+					MenuItem item = new MenuItem(tabButton.Text, delegate { queNavigationCaptionBar_ActionBar.CallCommand(tabButton); });
+					item.Checked = tabButton.Selected;
+					questionTabsContextMenu.MenuItems.Add(item);
+				}
+			}
 		}
 	}
 }
