@@ -36,11 +36,12 @@ namespace XConsoleExample
         {
             Print("NavigationListToolBarPopulate");
             ActionBarButtons actions = new ActionBarButtons();
+            console.NavigationListActions = actions;
+            if (console.CurrentNavigationBarButton.Id != 10) return;
             actions.Add(new ActionBarButton { Id = 1, Text = "New", Visible = true, Enabled = true });
             actions.Add(new ActionBarButton { Id = 2, Text = "Export", Visible = true, Enabled = true });
             actions.Add(new ActionBarButton { Id = 3, ParentId = 2, Text = "CSV", Visible = true, Enabled = true });
             actions.Add(new ActionBarButton { Id = 4, ParentId = 2, Text = "vCard", Visible = true, Enabled = true });
-            console.NavigationListActions = actions;
         }
 
         /// <summary>

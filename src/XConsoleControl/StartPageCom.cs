@@ -332,9 +332,10 @@ namespace XConsoleControl
 		{
 			objCaptionBar.CaptionText = strTitle;
 			objCaptionBar.CaptionImage = TitleImage;
-			objCaptionBar.HeaderBarVisible = objSubtitle != null;
+			objCaptionBar.CaptionBarVisible = !fullScreen;
+			objCaptionBar.HeaderBarVisible = objSubtitle != null && !fullScreen;
 			objCaptionBar.HeaderBarItems = objSubtitle;
-			objCaptionBar.Height = (objSubtitle != null ? 50 : 28) + 32;
+			objCaptionBar.Height = (fullScreen ? 0 : (objSubtitle != null ? 50 : 28)) + 32;
 			ButtonCollection objTools = CreateActionButtons(actions);
 			foreach (Color objColor in AccentColors)
 				objTools.Add(new ActionBarButtonEventArgs { Ico = objColor, Command = "SelectAccentColor" });
@@ -419,9 +420,13 @@ namespace XConsoleControl
 			objParent.SelectPreviousNavigationBarButton();
 		}
 
+		/// <summary>
+		/// Full screen hides the caption and the subtitle; the tool bar stays, to come back.
+		/// </summary>
 		private void ActionLayout(object sender)
 		{
 			FullScreen = !fullScreen;
+			RefreshCommandBar();
 		}
 
 		private void ExitSubButtonsMode(object sender)
