@@ -545,16 +545,20 @@ namespace XConsoleControl
 			ShowImageInfo = !ShowImageInfo;
 		}
 
+		/// <summary>
+		/// The viewer's next and previous reach XConsole as the page's SelectNextPicture and
+		/// SelectPreviousPicture, which select the list item after or before the current one.
+		/// </summary>
 		private void objViewBox_SelectNext(object sender, EventArgs e)
 		{
-			XConsole objParent = Parent as XConsole;
-			objParent.SelectNextNavigationListItem();
+			if (SelectNextPicture != null)
+				SelectNextPicture(this, e);
 		}
 
 		private void objViewBox_SelectPrevious(object sender, EventArgs e)
 		{
-			XConsole objParent = Parent as XConsole;
-			objParent.SelectPreviousNavigationListItem();
+			if (SelectPreviousPicture != null)
+				SelectPreviousPicture(this, e);
 		}
 
 		private void ShowOptions(object sender)

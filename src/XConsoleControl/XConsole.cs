@@ -416,7 +416,8 @@ namespace XConsoleControl
         }
 
         /// <summary>
-        /// A start page's accent colour choice repaints the bars in the new colour.
+        /// A start page's accent colour choice repaints the bars in the new colour; a picture
+        /// page's next and previous select the list item after or before the current one.
         /// </summary>
         protected override void OnControlAdded(ControlEventArgs e)
         {
@@ -424,6 +425,12 @@ namespace XConsoleControl
             StartPage objStartPage = e.Control as StartPage;
             if (objStartPage != null)
                 objStartPage.ColorChanged += StartPage_ColorChanged;
+            PicturePage objPicturePage = e.Control as PicturePage;
+            if (objPicturePage != null)
+            {
+                objPicturePage.SelectNextPicture += delegate { SelectNextNavigationListItem(); };
+                objPicturePage.SelectPreviousPicture += delegate { SelectPreviousNavigationListItem(); };
+            }
         }
 
         private void StartPage_ColorChanged(object sender, EventArgs e)
