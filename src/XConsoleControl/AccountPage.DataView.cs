@@ -29,16 +29,16 @@ namespace XConsoleControl
             menuHost.Height = 50;
             menuHost.HeaderBarVisible = true;
             Strings strings = ResourceHolder.Strings;
-            timelineButton = new ActionBarButtonEventArgs { Text = LabelText(strings.Timeline, UiResourceKeys.Timeline), Command = "SelectTimeline" };
-            overviewButton = new ActionBarButtonEventArgs { Text = LabelText(strings.Summary, UiResourceKeys.Summary), Command = "SelectOverview" };
+            timelineButton = new ActionBarButtonEventArgs { Text = ResourceHolder.GetText(strings.Timeline, UiResourceKeys.Timeline), Command = "SelectTimeline" };
+            overviewButton = new ActionBarButtonEventArgs { Text = ResourceHolder.GetText(strings.Summary, UiResourceKeys.Summary), Command = "SelectOverview" };
             viewButton = new ActionBarButtonEventArgs { Command = "ShowMenuView" };
-            visibleButton = new ActionBarButtonEventArgs { Text = LabelText(strings.Filter, UiResourceKeys.Filter), Command = "ShowMenuVisible" };
+            visibleButton = new ActionBarButtonEventArgs { Text = ResourceHolder.GetText(strings.Filter, UiResourceKeys.Filter), Command = "ShowMenuVisible" };
             dataButton = new ActionBarButtonEventArgs { Command = "ShowMenuData" };
             menuHost.Buttons = new ButtonCollection { timelineButton, overviewButton, viewButton, visibleButton, dataButton };
             menView = new ContextMenu();
-            menView.MenuItems.Add(CreateMenuItem(Ascending, LabelText(strings.SortAscending, UiResourceKeys.SortAscending), null, 0, SelectViewItem));
-            menView.MenuItems.Add(CreateMenuItem(Descending, LabelText(strings.SortDescending, UiResourceKeys.SortDescending), null, 0, SelectViewItem));
-            menView.MenuItems.Add(CreateMenuItem(Chart, LabelText(strings.Chart, UiResourceKeys.Chart), null, 0, SelectViewItem));
+            menView.MenuItems.Add(CreateMenuItem(Ascending, ResourceHolder.GetText(strings.SortAscending, UiResourceKeys.SortAscending), null, 0, SelectViewItem));
+            menView.MenuItems.Add(CreateMenuItem(Descending, ResourceHolder.GetText(strings.SortDescending, UiResourceKeys.SortDescending), null, 0, SelectViewItem));
+            menView.MenuItems.Add(CreateMenuItem(Chart, ResourceHolder.GetText(strings.Chart, UiResourceKeys.Chart), null, 0, SelectViewItem));
             menVisible = new ContextMenu();
             menData = new ContextMenu();
 
@@ -252,8 +252,8 @@ namespace XConsoleControl
         private void ShowBarButtons()
         {
             RelatedData current = relatedDataItems == null ? null : relatedDataItems.FirstOrDefault(p => p.Id == relDataId && p.Enabled);
-            viewButton.Text = sortAscen ? LabelText(ResourceHolder.Strings.SortAscending, UiResourceKeys.SortAscending) : LabelText(ResourceHolder.Strings.SortDescending, UiResourceKeys.SortDescending);
-            dataButton.Text = current == null ? LabelText(ResourceHolder.Strings.Items, UiResourceKeys.Items) : current.Caption;
+            viewButton.Text = sortAscen ? ResourceHolder.GetText(ResourceHolder.Strings.SortAscending, UiResourceKeys.SortAscending) : ResourceHolder.GetText(ResourceHolder.Strings.SortDescending, UiResourceKeys.SortDescending);
+            dataButton.Text = current == null ? ResourceHolder.GetText(ResourceHolder.Strings.Items, UiResourceKeys.Items) : current.Caption;
             menuHost.Invalidate();
         }
 
@@ -286,13 +286,6 @@ namespace XConsoleControl
             return mItem;
         }
 
-        /// <summary>
-        /// A label the host's Strings leave empty shows its key.
-        /// </summary>
-        private static string LabelText(string text, string key)
-        {
-            return string.IsNullOrEmpty(text) ? key : text;
-        }
         #endregion
         #region  AccountPage data view events management
         private void SelectViewItem(object sender, EventArgs e)

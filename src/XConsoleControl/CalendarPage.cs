@@ -181,8 +181,7 @@ namespace XConsoleControl
 		/// </summary>
 		private static string Label(string strKey)
 		{
-			string strText = typeof(Strings).GetProperty(strKey).GetValue(ResourceHolder.Strings) as string;
-			return string.IsNullOrEmpty(strText) ? strKey : strText;
+			return ResourceHolder.GetText(typeof(Strings).GetProperty(strKey).GetValue(ResourceHolder.Strings) as string, strKey);
 		}
 
 		/// <summary>
