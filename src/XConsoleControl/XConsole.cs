@@ -102,6 +102,7 @@ namespace XConsoleControl
     [ComVisible(true)]
     [Guid("5E0C7A3B-8F21-4D6A-9B3E-1C2D3E4F5A06")]
     [ClassInterface(ClassInterfaceType.AutoDispatch)]
+    [ComSourceInterfaces(typeof(IXConsoleEvents))]
     public class XConsole : UserControl
     {
         private NavigationBar navigationBar;
