@@ -60,7 +60,8 @@ namespace XConsoleControl {
 
 		/// <summary>
 		/// Asks the host for its actions first, then shows the tabs (Tag = the tab's id, Id = its
-		/// index), the Tabs button for those that do not fit, the actions, layout and Close.
+		/// index), the Tabs button for those that do not fit, the actions (hidden in full screen),
+		/// layout and Close.
 		/// </summary>
 		private void RefreshCaptionBar() {
 			if (QuestionnaireToolBarPopulate != null) {
@@ -78,7 +79,7 @@ namespace XConsoleControl {
 				buttons.Add(tabButton);
 			}
 			buttons.Add(new ActionBarButtonEventArgs { Text = strings.Tabs ?? UiResourceKeys.Tabs, Command = "ShowMenuTabs", Visible = false });
-			foreach (ActionBarButtonEventArgs actionButton in CreateActionButtons(actions)) {
+			foreach (ActionBarButtonEventArgs actionButton in CreateActionButtons(fullScreen ? null : actions)) {
 				buttons.Add(actionButton);
 			}
 			buttons.Add(new ActionBarButtonEventArgs { Text = strings.Expand ?? UiResourceKeys.Expand, Command = "ActionLayout", Selected = fullScreen });

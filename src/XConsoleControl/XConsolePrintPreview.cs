@@ -555,7 +555,7 @@ namespace XConsoleControl {
 		/// </summary>
 		private void ActionLayout(object sender) {
 			FullScreen = !fullScreen;
-			((ActionBarButtonEventArgs)sender).Selected = fullScreen;
+			RefreshCaptionBar();
 			queNavigationCaptionBar_ActionBar.Invalidate();
 		}
 
