@@ -15,6 +15,7 @@ internal class ActionBar : ActionMenuHost
     private bool compact;
     private int? preferredWidth;
     private int? preferredHeight;
+    private bool darkColor;
 
     #endregion Private objects
 
@@ -36,6 +37,7 @@ internal class ActionBar : ActionMenuHost
     {
         set
         {
+            darkColor = value;
             BackColor = value ? Color.FromArgb(45, 45, 48) : SystemColors.Control;
             ForeColor = value ? Color.WhiteSmoke : SystemColors.ControlText;
         }
@@ -100,14 +102,14 @@ internal class ActionBar : ActionMenuHost
     }
 
     /// <summary>
-    /// The action bar colour of Settings, where the host has set one.
+    /// The action bar colour of Settings, where the host has set one, unless the bar is dark.
     /// </summary>
     public override System.Drawing.Color BackColor
     {
         get
         {
             System.Drawing.Color objColor = ResourceHolder.Settings.ActionBarBkColor;
-            return objColor.IsEmpty ? base.BackColor : objColor;
+            return objColor.IsEmpty || darkColor ? base.BackColor : objColor;
         }
         set { base.BackColor = value; }
     }

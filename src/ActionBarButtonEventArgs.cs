@@ -8,7 +8,8 @@ internal partial class ActionBarButtonEventArgs : ICloneable
     #region Variables
 
     /// <summary>
-    /// Fields in this region are not read by the properties below, which keep their own storage.
+    /// Some fields in this region back the properties below (Text, Tag, ToolTipText, BadgeText,
+    /// Visible, Enabled, Selected, BackColor, ForeColor); the other properties keep their own storage.
     /// </summary>
     private int index;
     private int left;

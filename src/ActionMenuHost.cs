@@ -616,7 +616,8 @@ internal class ActionMenuHost : ViewerBase
         int intLeft = objBounds.Left;
         if (!string.IsNullOrEmpty(HeaderText))
         {
-            TextRenderer.DrawText(g, HeaderText, HeaderBold ? new Font(objFont, FontStyle.Bold) : objFont, new Rectangle(intLeft, objBounds.Top, objBounds.Width, objBounds.Height), objText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            using (Font objHeaderFont = new Font(objFont, HeaderBold ? FontStyle.Bold : FontStyle.Regular))
+                TextRenderer.DrawText(g, HeaderText, objHeaderFont, new Rectangle(intLeft, objBounds.Top, objBounds.Width, objBounds.Height), objText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
             intLeft += TextRenderer.MeasureText(HeaderText, objFont).Width + 8;
         }
         if (HeaderBarItems == null) return;

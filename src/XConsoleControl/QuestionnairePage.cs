@@ -208,7 +208,7 @@ namespace XConsoleControl {
 			Question question = (Question)infoView.Rows[e.RowIndex].Tag;
 			if (e.ColumnIndex == 0) {
 				e.Value = question.Title;
-			} else if (question.Value != null) {
+			} else if (question.Value != null && !"".Equals(question.Value)) {
 				Type valueType = QuestionValueType(question);
 				object value = Convert.ChangeType(question.Value, valueType);
 				e.Value = valueType == typeof(bool) ? value : string.Format(valueType == typeof(DateTime) ? "{0:d}" : "{0}", value);

@@ -257,7 +257,6 @@ namespace XConsoleControl
                     Controls.Add(objPage);
                 objPage.Visible = true;
                 objPage.BringToFront();
-                NavigationListItemChanged();
             }
             filterPage.Visible = button.ListWidth > 0;
             if (button.ListWidth > 0)
@@ -266,6 +265,7 @@ namespace XConsoleControl
                 filterPage.ShowList(button);
                 PopulateNavigationList();
             }
+            NavigationListItemChanged();
             RefreshNavigationBar();
         }
 
@@ -306,6 +306,7 @@ namespace XConsoleControl
         {
             if (HasNavigationList())
                 PopulateNavigationList();
+            NavigationListItemChanged();
         }
 
         /// <summary>
@@ -315,6 +316,7 @@ namespace XConsoleControl
         {
             if (HasNavigationList())
                 filterPage.SelectItemByCode(itemCode);
+            NavigationListItemChanged();
         }
 
         /// <summary>

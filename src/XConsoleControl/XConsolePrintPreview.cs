@@ -263,8 +263,8 @@ namespace XConsoleControl {
 			print_preview_page_layout_action = new ActionBar();
 			print_preview_page_layout_action.Bounds = new Rectangle(240, 28, 160, 32);
 			print_preview_page_layout_action.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			print_preview_page_layout_action.Buttons.Add(new ActionBarButtonEventArgs { Text = "Layout", Command = "ActionLayout" });
-			print_preview_page_layout_action.Buttons.Add(new ActionBarButtonEventArgs { Text = "Close", ToolTipText = ResourceHolder.Strings.TipClose ?? UiResourceKeys.TipClose, Command = "ActionClose", Visible = false });
+			print_preview_page_layout_action.Buttons.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.Strings.Expand ?? UiResourceKeys.Expand, Command = "ActionLayout" });
+			print_preview_page_layout_action.Buttons.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.Strings.TipClose ?? UiResourceKeys.TipClose, Command = "ActionClose", Visible = false });
 			print_preview_page_clear_filter_action.Controls.Add(print_preview_page_layout_action);
 			Controls.Add(print_preview_page_clear_filter_action);
 		}
@@ -284,6 +284,11 @@ namespace XConsoleControl {
 			set {
 				printPreview.Document = value;
 				printPreview.StartPage = 0;
+				if (pageImages != null) {
+					foreach (Image image in pageImages) {
+						image.Dispose();
+					}
+				}
 				pageImages = null;
 				UpdatePreviewControl();
 			}
@@ -512,7 +517,12 @@ namespace XConsoleControl {
 
 		public QuestionTabs QuestionTabs {
 			get { return questionTabs; }
-			set { questionTabs = value; }
+			set {
+				questionTabs = value;
+				if (Parent != null) {
+					RefreshCaptionBar();
+				}
+			}
 		}
 
 		public string CurrentQuestionTabId {
