@@ -56,7 +56,7 @@ public class PrintPreviewTests
         appointments.Add(dentist);
 
         Preview(printPreview, appointments, 7, 0, "18:00", 30);
-        Image[] pages = Ui.Field<Image[]>(printPreview.Page, "pageImages");
+        byte[][] pages = Array.ConvertAll(Ui.Field<Image[]>(printPreview.Page, "pageImages"), Png);
         dentist.Subject = "";
         Preview(printPreview, appointments, 7, 0, "18:00", 30);
         Image[] withoutSubject = Ui.Field<Image[]>(printPreview.Page, "pageImages");
@@ -64,7 +64,7 @@ public class PrintPreviewTests
         Assert.Same(print, console.CurrentNavigationBarButton);
         Assert.Equal(7, pages.Length);
         for (int day = 0; day < 7; day++)
-            Assert.Equal(day == 2, !Png(pages[day]).SequenceEqual(Png(withoutSubject[day])));
+            Assert.Equal(day == 2, !pages[day].SequenceEqual(Png(withoutSubject[day])));
 
         ActionBar layout = Ui.Field<ActionBar>(printPreview.Page, "print_preview_page_layout_action");
         Ui.Click(layout, layout.Buttons[1]);
