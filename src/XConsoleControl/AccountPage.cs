@@ -287,7 +287,7 @@ namespace XConsoleControl
         }
 
         /// <summary>
-        /// Sets infoview tabs visible.
+        /// Sets the console's strip of open accounts visible.
         /// </summary>
         public bool ShowTabs
         {
@@ -297,9 +297,9 @@ namespace XConsoleControl
                 showTabs = value;
                 XConsole consol;
                 // Tabs is owned by the parent XConsole, so nothing happens until this page is
-                // hosted there; the flag is still stored for later reads.
+                // hosted and shown there; the flag is still stored for later reads.
                 consol = this.Parent as XConsole;
-                if (consol == null) return;
+                if (consol == null || consol.CurrentPage != this) return;
                 // The tab strip is created lazily, only when tabs are turned on and none exists
                 // yet.
                 if (showTabs && consol.Tabs == null)
@@ -337,9 +337,9 @@ namespace XConsoleControl
                 interFaceControl.Invalidate();
                 XConsole consol;
                 consol = this.Parent as XConsole;
-                // When the page has no XConsole parent the value is only remembered and the
+                // When the page is not shown in an XConsole the value is only remembered and the
                 // navigation bar is left untouched.
-                if (consol == null) return;
+                if (consol == null || consol.CurrentPage != this) return;
                 if (hideNav)
                     consol.HiddenConsoleNavigationBar();
                 else

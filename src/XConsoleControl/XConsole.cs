@@ -175,6 +175,14 @@ namespace XConsoleControl
         }
 
         /// <summary>
+        /// The page shown now.
+        /// </summary>
+        internal Control CurrentPage
+        {
+            get { return currentPage; }
+        }
+
+        /// <summary>
         /// The strip of open accounts, shown under the navigation bar; null when there is none.
         /// </summary>
         public Tabs Tabs
