@@ -1105,16 +1105,19 @@ namespace XConsoleControl
 
         /// <summary>
         /// Shows or hides the special bar of the host's Options at navControl's place. The host
-        /// fills Options (AccountOptionBarPopulate) the first time it is shown. No animation here.
+        /// fills Options (AccountOptionBarPopulate) each time it is shown; an option with children
+        /// is a click of that option (ShowSubOptions). No animation here.
         /// </summary>
         private void ShowSpecialBar(bool visible, bool animate)
         {
             ActionMenuHost optBar;
             optBar = navControl.SubOptionsButton;
-            if (visible && !madeOptions)
+            if (visible)
             {
                 OnOptionBarPopulate();
                 optBar.Buttons = CreateActionButtons(buttonsForOptMenu);
+                foreach (ActionBarButtonEventArgs curr in optBar.Buttons)
+                    if (curr.Command != null) curr.Command = "ShowSubOptions";
                 madeOptions = true;
             }
             if (visible)
