@@ -839,8 +839,7 @@ namespace XConsoleControl
 
         /// <summary>
         /// Opens the account and adds it to the history; an account whose code is open already is
-        /// only selected. Outside MultiTabMode the account takes the place of the current one
-        /// instead of opening a new tab. Answers whether it opened the account.
+        /// only selected. Answers whether it opened the account.
         /// </summary>
         public bool OpenAccount(Account item, bool select = true)
         {
@@ -850,10 +849,6 @@ namespace XConsoleControl
             {
                 if (select) CurrentAccount = opened;
                 return false;
-            }
-            if (!multiTab && currarn != null)
-            {
-                CloseAccount(currarn, false);
             }
             accounts.Add(item);
             // The history holds each account once, the latest opened first.

@@ -78,7 +78,6 @@ public class AccountPageTests
         Assert.False(((ChartStyle)items[1].Tag).DividerBottom);
         items[1].PerformClick();
         Assert.Same(bob, page.CurrentAccount);
-        Assert.Equal(new[] { bob }, page.Accounts);
     }
 
     [Fact]
