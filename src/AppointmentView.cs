@@ -274,6 +274,7 @@ class AppointmentView : ScrollGridView
         int intColumn, intRow;
         if (appointment != null && e.Button == MouseButtons.Left)
         {
+            tipTimer.Stop();
             isDragging |= Math.Abs(e.X - location.Value.X) > SystemInformation.DragSize.Width / 2 || Math.Abs(e.Y - location.Value.Y) > SystemInformation.DragSize.Height / 2;
             if (isDragging && SlotAt(e.Location, out intColumn, out intRow))
             {
@@ -309,6 +310,7 @@ class AppointmentView : ScrollGridView
     {
         base.OnMouseLeave(e);
         tipTimer.Stop();
+        toolTip.Hide(this);
         tipAppointment = null;
     }
 

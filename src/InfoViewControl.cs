@@ -113,8 +113,14 @@ class InfoViewControl : ScrollGridView
     {
         base.OnCellPainting(e);
         XConsoleControl.InfoViewCell cell = e.RowIndex < 0 || e.ColumnIndex < 0 ? null : (base.Rows[e.RowIndex].Cells[e.ColumnIndex] as InfoViewTextCell).OwnerCell;
-        if (cell == null || e.Handled) return;
+        if (e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0) return;
         Rectangle bounds = e.CellBounds;
+        if (cell == null)
+        {
+            e.Graphics.FillRectangle(SystemBrushes.Window, bounds);
+            e.Handled = true;
+            return;
+        }
         using (SolidBrush brush = new SolidBrush(cell.BkColor.IsEmpty ? SystemColors.Window : cell.BkColor))
             e.Graphics.FillRectangle(brush, bounds);
         if ((cell.Border & InfoViewCellBorder.Left) != 0) e.Graphics.DrawLine(SystemPens.ControlDark, bounds.Left, bounds.Top, bounds.Left, bounds.Bottom - 1);

@@ -233,11 +233,13 @@ class TimelineControlBase : ScrollGridView
         Columns.Add(new DataGridViewTextBoxColumn { Name = DateColumnKey, HeaderText = " ", Width = dateColumnWidth, SortMode = DataGridViewColumnSortMode.NotSortable });
         foreach (RelatedData section in sections)
         {
-            DataGridViewColumn column = new DataGridViewTextBoxColumn { Name = ItemColumnKey + section.Id, HeaderText = section.Caption, Tag = section, SortMode = DataGridViewColumnSortMode.NotSortable };
+            DataGridViewColumn column = new DataGridViewTextBoxColumn { Name = ItemColumnKey + section.Id, HeaderText = section.HeaderCaption ?? section.Caption, Tag = section, SortMode = DataGridViewColumnSortMode.NotSortable };
             if (layout == TimelineLayout.Wide)
                 column.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             else
                 column.Width = section.ColumnWidth > 0 ? section.ColumnWidth : columnWidth;
+            if (section.HeaderCaption != null)
+                column.HeaderCell.Style.Alignment = section.HeaderAlignment == HorzAlignment.Right ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
             if (!section.BkColor.IsEmpty) column.HeaderCell.Style.BackColor = section.BkColor;
             if (!section.TextColor.IsEmpty) column.HeaderCell.Style.ForeColor = section.TextColor;
             Columns.Add(column);

@@ -621,7 +621,7 @@ namespace XConsoleControl
                 ftvl = curr.Code;
                 // Little text is the code plus ";" and the birthdate, with the date left out when
                 // it is DateTime.MinValue, e.g. "A12" or "A12;01/02/1980".
-                txtvl = curr.Code + (curr.Birthdate == DateTime.MinValue ? "" : ";" + Convert.ToString(curr.Birthdate));
+                txtvl = curr.Code + (curr.Birthdate == DateTime.MinValue ? "" : ";" + curr.Birthdate.ToShortDateString());
                 sbtxtvl = curr.Name;
                 selItem = new ChartStyle();
                 selItem.MainText = sbtxtvl;

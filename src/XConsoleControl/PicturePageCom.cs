@@ -250,8 +250,8 @@ namespace XConsoleControl
 
 		private void ActionLayout(object sender)
 		{
-			// Flips the full-screen state, which hides or shows the toolbar, caption bar and
-			// status bar.
+			// Flips the full-screen state, which hides or shows the edit bar and the tool bar's
+			// buttons but layout and Close.
 			FullScreen = !fullScreen;
 		}
 

@@ -32,11 +32,12 @@ namespace XConsoleControl
         internal string FullCaption { get; }
 
         /// <summary>
-        /// The header set by SetHeader: type and alignment are the host's raw codes.
+        /// The header set by SetHeader: the caption the section's column shows instead of
+        /// Caption, aligned as HorzAlignment says; the type is the host's raw code.
         /// </summary>
         internal int HeaderType { get; private set; }
         internal string HeaderCaption { get; private set; }
-        internal int HeaderAlignment { get; private set; }
+        internal HorzAlignment HeaderAlignment { get; private set; }
 
         // Win32 COLORREF values (0x00BBGGRR) of BkColor and TextColor.
         public int BkColorRGB { get => System.Drawing.ColorTranslator.ToWin32(BkColor); set => BkColor = System.Drawing.Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
@@ -49,7 +50,7 @@ namespace XConsoleControl
         {
             HeaderType = type;
             HeaderCaption = caption;
-            HeaderAlignment = alignment;
+            HeaderAlignment = (HorzAlignment)alignment;
         }
 
         /// <summary>
