@@ -166,7 +166,7 @@ internal partial class FilterPage : BaseControl
         consol.SelectPreviousNavigationBarButton();
     }
 
-    private void ShowSearch(object sender)
+    internal void ShowSearch(object sender)
     {
         IsNavigationEnabled = true;
         IsSearchVisible = true;

@@ -7,10 +7,10 @@ namespace XConsoleExample
     internal partial class MainForm
     {
         private AccountPageCom accountPage;
-        private int accountSearches;
 
         /// <summary>
-        /// The host's own accounts; each search opens the next one.
+        /// The host's own accounts, listed beside the page: a click opens one, and the page's
+        /// Search, which the host does not cancel, opens the search of the list.
         /// </summary>
         private static readonly Account[] sampleAccounts =
         {
@@ -42,7 +42,7 @@ namespace XConsoleExample
             accountPage.EnableClose = true;
             accountPage.MaxRecentlyViewed = 3;
             AddAccountData(accountPage);
-            accountPage.SearchClick += AccountPage_SearchClick;
+            accountPage.SearchClick += (ref bool cancel) => Print("SearchClick");
             accountPage.NewClick += () => Print("NewClick");
             accountPage.EditClick += item => Print("EditClick " + item.Code);
             accountPage.DeleteClick += item => Print("DeleteClick " + item.Code);
@@ -52,18 +52,21 @@ namespace XConsoleExample
             accountPage.AccountToolBarButtonClick += actionId => Print("AccountToolBarButtonClick " + actionId);
             accountPage.AccountOptionBarPopulate += AccountPage_AccountOptionBarPopulate;
             accountPage.AccountOptionBarButtonClick += actionId => Print("AccountOptionBarButtonClick " + actionId);
-            buttons.Add(new NavigationBarButton { Id = 200, Name = "Accounts", PageCom = accountPage });
-        }
-
-        /// <summary>
-        /// The host searches in its own way: here each search opens the next sample account, and
-        /// the control's own search is cancelled.
-        /// </summary>
-        private void AccountPage_SearchClick(ref bool cancel)
-        {
-            Account item = sampleAccounts[accountSearches++ % sampleAccounts.Length];
-            Print("SearchClick: opening " + item.Code + ", opened " + accountPage.OpenAccount(item));
-            cancel = true;
+            buttons.Add(new NavigationBarButton { Id = 200, Name = "Accounts", PageCom = accountPage, ListWidth = 200 });
+            console.NavigationListPopulate += (items, button, filterCode, searchText) =>
+            {
+                if (button.Id != 200) return;
+                foreach (Account account in sampleAccounts)
+                {
+                    if (string.IsNullOrEmpty(searchText) || account.Name.IndexOf(searchText, StringComparison.OrdinalIgnoreCase) >= 0)
+                        items.Add(new NavigationListItem { ItemCode = account.Code, Title = account.Name });
+                }
+            };
+            console.NavigationListItemSelect += (sender, item) =>
+            {
+                if (((NavigationBarButton)sender).Id == 200)
+                    Print("Opening " + item.ItemCode + ", opened " + accountPage.OpenAccount(Array.Find(sampleAccounts, a => a.Code == item.ItemCode)));
+            };
         }
 
         private void AccountPage_AccountToolBarPopulate()

@@ -584,10 +584,18 @@ namespace XConsoleControl
 
 		/// <summary>
 		/// Moves a dragged appointment by the days and, in the day and week views, the time rows
-		/// between the cell it was taken from and the cell it was dropped on; its length stays.
+		/// between the cell it was taken from and the cell it was dropped on; its length stays. A
+		/// drop on another calendar's column gives it that calendar's resource.
 		/// </summary>
 		internal void MoveAppointment(Appointment objItem, int intColumnFrom, int intRowFrom, int intColumnTo, int intRowTo)
 		{
+			Calendar objCalendarTo = ColumnCalendar(intColumnTo);
+			if (objCalendarTo != null && objCalendarTo != objShown[objCalendarOf[objItem]])
+			{
+				objItem.ResourceCode = objCalendarTo.ResourceCode;
+				objItem.ResourceType = objCalendarTo.ResourceType;
+				objCalendarOf[objItem] = objShown.IndexOf(objCalendarTo);
+			}
 			objItem.StartDate = objItem.StartDate.AddDays((ColumnDate(intColumnTo, intRowTo) - ColumnDate(intColumnFrom, intRowFrom)).Days);
 			if (!IsMonth)
 			{

@@ -4,7 +4,8 @@ using System.Runtime.InteropServices;
 namespace XConsoleControl
 {
     /// <summary>
-    /// COM event source of the account page: one method for each public event of AccountPage.
+    /// COM event source of the account page (one method for each public event of AccountPage)
+    /// and of the questionnaire page, which sources it too.
     /// </summary>
     [Guid("D4B9F6C1-5E2A-4B7C-AD9E-6F1A2B3C4D04"), ComVisible(true), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IAccountPageEvents
@@ -49,5 +50,15 @@ namespace XConsoleControl
         void AccountOptionBarButtonClick(int actionId);
         [DispId(20)]
         void RelatedDataEnable(int relatedDataId, bool enabled);
+        [DispId(21)]
+        void QuestionSwitch(Question item);
+        [DispId(22)]
+        void QuestionEndEdit(Question item);
+        [DispId(23)]
+        void QuestionTabSelect(string tabId);
+        [DispId(24)]
+        void QuestionnaireToolBarPopulate();
+        [DispId(25)]
+        void QuestionnaireToolBarButtonClick(int actionId);
     }
 }

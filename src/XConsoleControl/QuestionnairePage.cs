@@ -59,6 +59,29 @@ namespace XConsoleControl {
 		}
 
 		/// <summary>
+		/// Close and the host's actions show at once when the caption bar is built.
+		/// </summary>
+		public new bool EnableClose {
+			get { return enableClose; }
+			set {
+				enableClose = value;
+				if (Parent != null) {
+					RefreshCaptionBar();
+				}
+			}
+		}
+
+		public new bool FullScreen {
+			get { return fullScreen; }
+			set {
+				fullScreen = value;
+				if (Parent != null) {
+					RefreshCaptionBar();
+				}
+			}
+		}
+
+		/// <summary>
 		/// Asks the host for its actions first, then shows the tabs (Tag = the tab's id, Id = its
 		/// index), the Tabs button for those that do not fit, the actions (hidden in full screen),
 		/// layout and Close.

@@ -428,7 +428,8 @@ namespace XConsoleControl
 
         /// <summary>
         /// A start page's accent colour choice repaints the bars in the new colour; a picture
-        /// page's next and previous select the list item after or before the current one.
+        /// page's next and previous select the list item after or before the current one; an
+        /// account page's search opens the search of the list.
         /// </summary>
         protected override void OnControlAdded(ControlEventArgs e)
         {
@@ -442,6 +443,9 @@ namespace XConsoleControl
                 objPicturePage.SelectNextPicture += delegate { SelectNextNavigationListItem(); };
                 objPicturePage.SelectPreviousPicture += delegate { SelectPreviousNavigationListItem(); };
             }
+            AccountPage objAccountPage = e.Control as AccountPage;
+            if (objAccountPage != null)
+                objAccountPage.SearchActivate += delegate { if (HasNavigationList()) filterPage.ShowSearch(null); };
         }
 
         private void StartPage_ColorChanged(object sender, EventArgs e)

@@ -471,7 +471,7 @@ namespace XConsoleControl {
 				return page.EnableClose;
 			}
 			set {
-				page.EnableClose = value;
+				((QuestionnairePage)page).EnableClose = value;
 			}
 		}
 
@@ -480,7 +480,7 @@ namespace XConsoleControl {
 				return page.FullScreen;
 			}
 			set {
-				page.FullScreen = value;
+				((QuestionnairePage)page).FullScreen = value;
 			}
 		}
 
@@ -565,8 +565,6 @@ namespace XConsoleControl {
 		/// </summary>
 		private void ActionLayout(object sender) {
 			FullScreen = !fullScreen;
-			RefreshCaptionBar();
-			queNavigationCaptionBar_ActionBar.Invalidate();
 		}
 
 		private void ShowSubActions(object button) {

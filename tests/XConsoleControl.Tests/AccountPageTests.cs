@@ -97,4 +97,26 @@ public class AccountPageTests
         ClickCaption(page, "ActionSearch");
         Assert.Equal(1, activated);
     }
+
+    [Fact]
+    public void ASearchTheHostDoesNotCancelOpensTheSearchOfTheConsolesList()
+    {
+        using (Form form = new Form())
+        {
+            XConsole console = new XConsole { Dock = DockStyle.Fill };
+            form.Controls.Add(console);
+            AccountPageCom pageCom = new AccountPageCom();
+            NavigationBarButton button = new NavigationBarButton { Id = 200, Name = "Accounts", PageCom = pageCom, ListWidth = 200 };
+            console.NavigationBarButtons = new NavigationBarButtons { button };
+            console.SelectNavigationBarButton(button);
+            pageCom.SearchClick += (ref bool cancel) => { };
+            form.Show();
+            SearchPanel search = Ui.Field<SearchPanel>(Ui.Field<FilterPage>(console, "filterPage"), "searchPanel");
+            Assert.False(search.Visible);
+
+            ClickCaption((AccountPage)pageCom.Page, "ActionSearch");
+
+            Assert.True(search.Visible);
+        }
+    }
 }

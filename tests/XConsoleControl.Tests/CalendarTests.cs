@@ -144,6 +144,30 @@ public class CalendarTests
     }
 
     [Fact]
+    public void AppointmentDroppedOnAnotherCalendarsColumnMovesToThatCalendar()
+    {
+        Calendar objFirst = new Calendar { Name = "A", ResourceCode = "RA", ResourceType = "DOC" };
+        Calendar objSecond = new Calendar { Name = "B", ResourceCode = "RB", ResourceType = "NUR" };
+        CalendarPageCom objCom = NewPage(objFirst, objSecond);
+        Appointment objItem = NewAppointment(0, "09:00", "10:00");
+        objItem.ResourceCode = "RA";
+        objItem.ResourceType = "DOC";
+        objCom.CalendarPopulate += (items, calendar, from, to) => { if (calendar == objFirst) items.Add(objItem); };
+        objCom.MultiSchedule = true;
+        string strDragged = null;
+        objCom.AppointmentDrag += item => strDragged = string.Join(" ", item.ResourceCode, item.ResourceType, item.StartDate.ToString("yyyy-MM-dd"), item.StartTime);
+        AppointmentView objView = View(objCom);
+
+        Ui.Call(objView, "OnMouseDown", Mouse(objView, 0, 2));
+        Ui.Call(objView, "OnMouseMove", Mouse(objView, 3, 4));
+        Ui.Call(objView, "OnMouseUp", Mouse(objView, 3, 4));
+
+        Assert.Equal("RB NUR 2024-05-14 10:00", strDragged);
+        Assert.Equal(new[] { 3, 4 }, new[] { objItem.ColumnIndex, objItem.RowIndex });
+        Assert.Same(objItem, objView.AppointmentAt(Mouse(objView, 3, 4).Location));
+    }
+
+    [Fact]
     public void DoubleClickOnFreeTimeAsksForANewAppointmentInThatSlot()
     {
         Calendar objFirst = new Calendar { Name = "A", ResourceCode = "RA", ResourceType = "DOC", Selected = true };

@@ -114,6 +114,22 @@ public class QuestionnaireTests
     }
 
     [Fact]
+    public void FullScreenAndEnableCloseSetOnTheShownPageRebuildItsBar()
+    {
+        List<string> heard = new List<string>();
+        QuestionnairePageCom com = Host(heard);
+        com.QuestionnaireToolBarPopulate += () => com.Actions = new ActionBarButtons { new ActionBarButton { Id = 1, Text = "Print", Visible = true, Enabled = true } };
+        com.EnableClose = true;
+        ActionMenuHost bar = Bar(com);
+        Assert.Contains(bar.Buttons, button => button.Text == "Print");
+        Assert.Contains(bar.Buttons, button => button.Command == "ActionClose");
+
+        com.FullScreen = true;
+
+        Assert.DoesNotContain(bar.Buttons, button => button.Text == "Print");
+    }
+
+    [Fact]
     public void ResetValueShowsNoValueAndAnEmptiedValueResets()
     {
         List<string> heard = new List<string>();
