@@ -38,7 +38,7 @@ internal class ActionBar : ActionMenuHost
         set
         {
             darkColor = value;
-            BackColor = value ? Color.FromArgb(45, 45, 48) : SystemColors.Control;
+            BackColor = value ? NavigationListPanel.DarkBackColor : SystemColors.Control;
             ForeColor = value ? Color.WhiteSmoke : SystemColors.ControlText;
         }
     }

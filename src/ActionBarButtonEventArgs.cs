@@ -150,7 +150,7 @@ internal partial class ActionBarButtonEventArgs : ICloneable
     /// <summary>
     /// The key of the NavigationGroupItem the button belongs to.
     /// </summary>
-    internal int Group { get; set; }
+    internal int Group { get { return groupIndex; } set { groupIndex = value; } }
 
     internal ButtonCollection SubActions { get; set; }
 
@@ -184,19 +184,9 @@ internal partial class ActionBarButtonEventArgs : ICloneable
 
     #endregion Properties
 
-    /// <summary>
-    /// The copy has its own list of sub-actions, so clearing one leaves the other.
-    /// </summary>
     public object Clone()
     {
-        ActionBarButtonEventArgs objCopy = (ActionBarButtonEventArgs)MemberwiseClone();
-        if (SubActions != null)
-        {
-            objCopy.SubActions = new ButtonCollection();
-            foreach (ActionBarButtonEventArgs objSub in SubActions)
-                objCopy.SubActions.Add(objSub);
-        }
-        return objCopy;
+        return MemberwiseClone();
     }
 
     /// <summary>

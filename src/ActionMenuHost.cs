@@ -437,6 +437,7 @@ internal class ActionMenuHost : ViewerBase
     {
         SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
         Buttons = new ButtonCollection();
+        toolTip = new ToolTip();
     }
 
     /// <summary>
@@ -722,6 +723,7 @@ internal class ActionMenuHost : ViewerBase
             if (hoveredButton != null) hoveredButton.IsHovered = false;
             hoveredButton = objButton;
             if (hoveredButton != null) hoveredButton.IsHovered = true;
+            toolTip.SetToolTip(this, hoveredButton != null ? hoveredButton.ToolTipText : null);
             Invalidate();
         }
         base.OnMouseMove(e);

@@ -18,20 +18,11 @@ internal partial class ColumnComparer : IComparer<ColumnComparer>
 	int				m_SortIndex = 0;
 
 	/// <summary>
-	/// Orders by sort index, then by display index; null comes first.
+	/// Orders by sort index.
 	/// </summary>
 	public int Compare(ColumnComparer x, ColumnComparer y)
 	{
-		if (ReferenceEquals(x, y))
-			return 0;
-		if (x == null)
-			return -1;
-		if (y == null)
-			return 1;
-		int result = x.m_SortIndex.CompareTo(y.m_SortIndex);
-		if (result == 0)
-			result = x.m_DisplayIndex.CompareTo(y.m_DisplayIndex);
-		return result;
+		return x.m_SortIndex.CompareTo(y.m_SortIndex);
 	}
 }		
 

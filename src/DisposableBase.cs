@@ -1,23 +1,12 @@
 using System;
 
 /// <summary>
-/// Base of the classes that hold something to release; Dispose runs the release once.
+/// Base of the classes that hold something to release; a class with a handle releases it in
+/// its override of Dispose.
 /// </summary>
 internal abstract class DisposableBase : IDisposable
 {
-	private bool disposed;
-
-	public void Dispose()
-	{
-		if (!disposed)
-		{
-			disposed = true;
-			Dispose(true);
-			GC.SuppressFinalize(this);
-		}
-	}
-
-	protected virtual void Dispose(bool disposing)
+	public virtual void Dispose()
 	{
 	}
 }

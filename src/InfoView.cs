@@ -79,8 +79,7 @@ internal partial class InfoView : System.Windows.Forms.UserControl {
 		set {
 			quNavigationCaptionBarInfoTabsMode = value;
 			ActionBarButtonEventArgs button = directNavigation.Buttons[0];
-			string text = value ? ResourceHolder.Strings.Collapse : ResourceHolder.Strings.Expand;
-			button.Text = string.IsNullOrEmpty (text) ? (value ? UiResourceKeys.Collapse : UiResourceKeys.Expand) : text;
+			button.Text = value ? ResourceHolder.GetText (ResourceHolder.Strings.Collapse, UiResourceKeys.Collapse) : ResourceHolder.GetText (ResourceHolder.Strings.Expand, UiResourceKeys.Expand);
 			button.Command = value ? "CollapseInfo" : "ExpandInfo";
 			directNavigation.Invalidate ();
 		}

@@ -264,25 +264,18 @@ internal partial class PictureViewer : ViewerBase
 	}
 
 	/// <summary>
-	/// The item's master picture, or its own image when the master is a placeholder; a file that
-	/// is missing shows nothing. The picture is copied so the file stays free to be saved over.
+	/// The item's master picture; a file that is missing shows nothing. The picture is copied so
+	/// the file stays free to be saved over.
 	/// </summary>
 	private void LoadPicture()
 	{
 		if (objBackgroundImage != null) objBackgroundImage.Dispose();
 		objBackgroundImage = null;
-		strBackgroundImageFileName = objListItem.MasterIsPlaceholder ? null : objListItem.MasterReferences;
-		if (!string.IsNullOrEmpty(strBackgroundImageFileName))
+		strBackgroundImageFileName = objListItem.MasterReferences;
+		if (!string.IsNullOrEmpty(strBackgroundImageFileName) && File.Exists(strBackgroundImageFileName))
 		{
-			if (File.Exists(strBackgroundImageFileName))
-			{
-				using (Image objFile = Image.FromFile(strBackgroundImageFileName))
-					objBackgroundImage = new Bitmap(objFile);
-			}
-		}
-		else if (objListItem.Image != null && objListItem.Image.GetImage() != null)
-		{
-			objBackgroundImage = new Bitmap(objListItem.Image.GetImage());
+			using (Image objFile = Image.FromFile(strBackgroundImageFileName))
+				objBackgroundImage = new Bitmap(objFile);
 		}
 		BrightnessPercentage = 0M;
 		ContrastPercentage = 1M;
@@ -465,9 +458,9 @@ internal class AccountTabBar : UserControl
 		objCaptionBar = new ActionMenuHost();
 		objCaptionBar.Dock = DockStyle.Right;
 		objCaptionBar.Width = 240;
-		objCaptionBar.Buttons.Add(new ActionBarButtonEventArgs { Text = objStrings.RecentlyViewed ?? UiResourceKeys.RecentlyViewed, Command = "ShowRecentlyViewed" });
-		objCaptionBar.Buttons.Add(new ActionBarButtonEventArgs { Text = objStrings.TipCloseAll ?? UiResourceKeys.TipCloseAll, Command = "CloseAll" });
-		objCaptionBar.Buttons.Add(new ActionBarButtonEventArgs { Text = objStrings.Tabs ?? UiResourceKeys.Tabs, Command = "BackRecentlyViewed", Visible = false });
+		objCaptionBar.Buttons.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.GetText(objStrings.RecentlyViewed, UiResourceKeys.RecentlyViewed), Command = "ShowRecentlyViewed" });
+		objCaptionBar.Buttons.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.GetText(objStrings.TipCloseAll, UiResourceKeys.TipCloseAll), Command = "CloseAll" });
+		objCaptionBar.Buttons.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.GetText(objStrings.Tabs, UiResourceKeys.Tabs), Command = "BackRecentlyViewed", Visible = false });
 		Controls.Add(objAccountBar);
 		Controls.Add(objRecentBar);
 		Controls.Add(objCaptionBar);

@@ -499,7 +499,7 @@ internal class SchedulePrintDocument : PagedPrintDocument {
 	/// space goes.
 	/// </summary>
 	private void DrawTodo(Graphics g, Rectangle objArea, Font objFont, Font objBold) {
-		g.DrawString(ResourceHolder.Strings.ToDo ?? UiResourceKeys.ToDo, objBold, Brushes.Black, objArea.Left, objArea.Top);
+		g.DrawString(ResourceHolder.GetText(ResourceHolder.Strings.ToDo, UiResourceKeys.ToDo), objBold, Brushes.Black, objArea.Left, objArea.Top);
 		float fltTop = objArea.Top + objBold.GetHeight(g) + 4;
 		int intBox = (int)objFont.GetHeight(g) - 2;
 		foreach (NavigationListItem objItem in navigationListItems) {

@@ -128,7 +128,7 @@ class TimelineControlBase : ScrollGridView
     /// <summary>
     /// Write-only from outside; only this class and its subclasses read the items and source.
     /// </summary>
-    public XConsoleControl.RelatedDataItems RelatedItems { private get => relatedItems; set => relatedItems = value; }
+    public XConsoleControl.RelatedDataItems RelatedItems { private get; set; }
 
     public RelatedDataSource Source { private get; set; }
 
@@ -284,7 +284,7 @@ class TimelineControlBase : ScrollGridView
             startMonth = new DateTime(shown.Min(p => p.Date).Year, shown.Min(p => p.Date).Month, 1);
             months = MonthOf(shown.Max(p => p.Date)) + 1;
         }
-        string items = string.IsNullOrEmpty(ResourceHolder.Strings.Items) ? UiResourceKeys.Items : ResourceHolder.Strings.Items;
+        string items = ResourceHolder.GetText(ResourceHolder.Strings.Items, UiResourceKeys.Items);
         foreach (RelatedData section in sections)
         {
             List<DataViewRow> own = shown.FindAll(p => p.RelatedDataId == section.Id);

@@ -230,7 +230,6 @@ namespace XConsoleControl
             if (sections.Count > 0 && !sections.Any(p => p.Id == relDataId))
                 relDataId = sections[0].Id;
             bool full = currarn != null && currarn.ShowTimeline;
-            tmlControl.RelatedItems = relatedDataItems;
             tmlControl.Layout = full ? TimelineLayout : TimelineLayout.Wide;
             tmlControl.ShowRows(full ? sections : sections.FindAll(p => p.Id == relDataId), dViRows, sortAscen, indDataRow);
             overviewControl.ShowOverview(sections, dViRows, chartOverview, relDataId);

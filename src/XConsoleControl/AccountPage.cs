@@ -103,19 +103,19 @@ namespace XConsoleControl
             interFaceControl.CaptionBarVisible = true;
             interFaceControl.CaptionBold = true;
             interFaceControl.Height = 58;
-            interFaceControl.Buttons.Add(CreateCaptionButton(strings.TipSearch ?? UiResourceKeys.TipSearch, "ActionSearch"));
-            interFaceControl.Buttons.Add(CreateCaptionButton(strings.TipNew ?? UiResourceKeys.TipNew, "ActionNew"));
-            interFaceControl.Buttons.Add(CreateCaptionButton(strings.TipEdit ?? UiResourceKeys.TipEdit, "ActionEdit"));
-            interFaceControl.Buttons.Add(CreateCaptionButton(strings.TipDelete ?? UiResourceKeys.TipDelete, "ActionDelete"));
-            interFaceControl.Buttons.Add(CreateCaptionButton(strings.InfoDetails ?? UiResourceKeys.InfoDetails, "ActionInfo"));
-            interFaceControl.Buttons.Add(CreateCaptionButton(strings.TipClose ?? UiResourceKeys.TipClose, "ActionCancel"));
-            interFaceControl.Buttons.Add(CreateCaptionButton(strings.RecentlyViewed ?? UiResourceKeys.RecentlyViewed, "ActionRecentlyViewed"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(ResourceHolder.GetText(strings.TipSearch, UiResourceKeys.TipSearch), "ActionSearch"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(ResourceHolder.GetText(strings.TipNew, UiResourceKeys.TipNew), "ActionNew"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(ResourceHolder.GetText(strings.TipEdit, UiResourceKeys.TipEdit), "ActionEdit"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(ResourceHolder.GetText(strings.TipDelete, UiResourceKeys.TipDelete), "ActionDelete"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(ResourceHolder.GetText(strings.InfoDetails, UiResourceKeys.InfoDetails), "ActionInfo"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(ResourceHolder.GetText(strings.TipClose, UiResourceKeys.TipClose), "ActionCancel"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(ResourceHolder.GetText(strings.RecentlyViewed, UiResourceKeys.RecentlyViewed), "ActionRecentlyViewed"));
             interFaceControl.Buttons.Add(CreateCaptionButton("...", "ShowMenuActions"));
             interFaceControl.Buttons.Add(CreateCaptionButton("\u00bb", "ShowActionBar"));
-            interFaceControl.Buttons.Add(CreateCaptionButton(strings.Modules ?? UiResourceKeys.Modules, "HideNavBar"));
-            interFaceControl.Buttons.Add(CreateCaptionButton(strings.Modules ?? UiResourceKeys.Modules, "ShowNavBar"));
-            interFaceControl.Buttons.Add(CreateCaptionButton(strings.Expand ?? UiResourceKeys.Expand, "ActionLayout"));
-            interFaceControl.Buttons.Add(CreateCaptionButton(strings.Quit ?? UiResourceKeys.Quit, "ActionClose"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(ResourceHolder.GetText(strings.Modules, UiResourceKeys.Modules), "HideNavBar"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(ResourceHolder.GetText(strings.Modules, UiResourceKeys.Modules), "ShowNavBar"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(ResourceHolder.GetText(strings.Expand, UiResourceKeys.Expand), "ActionLayout"));
+            interFaceControl.Buttons.Add(CreateCaptionButton(ResourceHolder.GetText(strings.Quit, UiResourceKeys.Quit), "ActionClose"));
             CaptionButton("ShowNavBar").Visible = false;
             CaptionButton("ShowNavBar").Selected = true;
             CaptionButton("ActionClose").Visible = false;
@@ -301,12 +301,13 @@ namespace XConsoleControl
                 consol = this.Parent as XConsole;
                 if (consol == null || consol.CurrentPage != this) return;
                 // The tab strip is created lazily, only when tabs are turned on and none exists
-                // yet.
+                // yet; it shows the accounts of the page shown.
                 if (showTabs && consol.Tabs == null)
                 {
                     consol.Tabs = new XConsoleControl.Tabs();
-                    consol.Tabs.Page = this;
                 }
+                if (showTabs)
+                    consol.Tabs.Page = this;
                 if (consol.Tabs != null)
                     consol.Tabs.Visible = showTabs;
                 if (!showTabs && consol.Tabs != null)
@@ -376,6 +377,20 @@ namespace XConsoleControl
         }
 
         /// <summary>
+        /// Shows or hides Close at once.
+        /// </summary>
+        public new bool EnableClose
+        {
+            get { return enableClose; }
+            set
+            {
+                enableClose = value;
+                CaptionButton("ActionClose").Visible = enableClose;
+                interFaceControl.Invalidate();
+            }
+        }
+
+        /// <summary>
         /// Full screen hides the caption band and the tool bar; the caption's buttons stay, so the
         /// layout button leads back.
         /// </summary>
@@ -387,7 +402,7 @@ namespace XConsoleControl
                 fullScreen = value;
                 interFaceControl.CaptionBarVisible = !fullScreen;
                 interFaceControl.Height = fullScreen ? 30 : 58;
-                CaptionButton("ActionLayout").Text = fullScreen ? ResourceHolder.Strings.Collapse ?? UiResourceKeys.Collapse : ResourceHolder.Strings.Expand ?? UiResourceKeys.Expand;
+                CaptionButton("ActionLayout").Text = fullScreen ? ResourceHolder.GetText(ResourceHolder.Strings.Collapse, UiResourceKeys.Collapse) : ResourceHolder.GetText(ResourceHolder.Strings.Expand, UiResourceKeys.Expand);
                 CaptionButton("ActionLayout").Selected = fullScreen;
                 menuHost.Visible = !fullScreen;
                 interFaceControl.Invalidate();
@@ -645,8 +660,9 @@ namespace XConsoleControl
                 mItem.DrawItem += new System.Windows.Forms.DrawItemEventHandler(menLastUsed_DrawItem);
                 mItem.Click += new EventHandler(SelectRecentlyViewed);
                 posi += 1;
-                // A divider goes under every item but the last one shown.
-                if (posi < Math.Min(recents.Count, maxRecViewed))
+                // A divider goes under every item but the last in the list; when the cap cuts the
+                // list short, the last shown item still gets a divider.
+                if (posi < recents.Count)
                 {
                     selItem.DividerBottom = true;
                 }
@@ -656,16 +672,14 @@ namespace XConsoleControl
             // recents.Count.
             shownRecents = posi;
             btn = sender as ActionBarButtonEventArgs;
-            interFaceControl.ShowMenu(men, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Right);
+            interFaceControl.ShowMenu(men, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Left);
         }
         private void ShowNavBar(Object sender)
         {
-            HideNav = false;
             OnShowNavigationBar(EventArgs.Empty);
         }
         private void HideNavBar(Object sender)
         {
-            HideNav = true;
             OnHideNavigationBar(EventArgs.Empty);
         }
         private void ShowMenuActions(Object sender)
@@ -678,8 +692,9 @@ namespace XConsoleControl
         {
             ActionBarButtonEventArgs btn;
             btn = sender as ActionBarButtonEventArgs;
-            // The bar opens under the button.
-            navControl.Location = new Point(btn.Left, btn.Top + btn.Height);
+            // The bar is placed horizontally at the button and vertically at the last recorded
+            // mouse position.
+            navControl.Location = new Point(btn.Left, mouseTop);
             ShowSpecialBar(true, true);
         }
 
@@ -689,10 +704,11 @@ namespace XConsoleControl
         }
 
         /// <summary>
-        /// A press on the caption bar closes an open special bar.
+        /// A press on the caption bar records its position and closes an open special bar.
         /// </summary>
         private void interFaceControl_MouseDown(object sender, MouseEventArgs e)
         {
+            mouseTop = e.Y;
             navControl.Visible = false;
         }
 
@@ -952,7 +968,6 @@ namespace XConsoleControl
                 }
             }
             CaptionButton("ShowMenuActions").Visible = menActions.MenuItems.Count > 0;
-            CaptionButton("ActionClose").Visible = enableClose;
             interFaceControl.Invalidate();
         }
 
@@ -1113,10 +1128,6 @@ namespace XConsoleControl
                 optBar.Buttons = CreateActionButtons(buttonsForOptMenu);
                 foreach (ActionBarButtonEventArgs curr in optBar.Buttons)
                     if (curr.Command != null) curr.Command = "ShowSubOptions";
-                madeOptions = true;
-            }
-            if (visible)
-            {
                 navControl.Width = 16;
                 using (Graphics g = optBar.CreateGraphics())
                     optBar.LayoutButtons(g);

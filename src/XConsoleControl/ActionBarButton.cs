@@ -95,7 +95,7 @@ namespace XConsoleControl
         /// <summary>
         /// BkColor as a Win32 COLORREF value (0x00BBGGRR); setting it sets BkColor with alpha 255.
         /// </summary>
-        public int BkColorRGB { get => ColorTranslator.ToWin32(BkColor); set => BkColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+        public int BkColorRGB { get => ColorTranslator.ToWin32(BkColor); set => BkColor = ColorTranslator.FromWin32(value); }
 
         /// <summary>
         /// Returns a copy with its own image; the pages are shared, not copied.

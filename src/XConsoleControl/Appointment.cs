@@ -178,12 +178,12 @@ namespace XConsoleControl
         /// <summary>
         /// Gets or sets the background color of the appointment as an RGB value.
         /// </summary>
-        public int BkColorRGB { get => ColorTranslator.ToWin32(BkColor); set => BkColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+        public int BkColorRGB { get => ColorTranslator.ToWin32(BkColor); set => BkColor = ColorTranslator.FromWin32(value); }
 
         /// <summary>
         /// Gets or sets the text color of the appointment as an RGB value.
         /// </summary>
-        public int TextColorRGB { get => ColorTranslator.ToWin32(TextColor); set => TextColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+        public int TextColorRGB { get => ColorTranslator.ToWin32(TextColor); set => TextColor = ColorTranslator.FromWin32(value); }
 
         #endregion Props
 

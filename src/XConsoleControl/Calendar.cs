@@ -70,7 +70,7 @@ namespace XConsoleControl
         /// <summary>
         /// Gets or sets the background color of the calendar as an RGB value.
         /// </summary>
-        public int BkColorRGB { get => ColorTranslator.ToWin32(BkColor); set => BkColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+        public int BkColorRGB { get => ColorTranslator.ToWin32(BkColor); set => BkColor = ColorTranslator.FromWin32(value); }
 
         #endregion Props
 

@@ -37,9 +37,9 @@ namespace XConsoleControl
    
         // The ...RGB forms are Win32 COLORREF values (0x00BBGGRR) of BkColor and TextColor; setting
         // one sets the Color with alpha 255.
-        public int BkColorRGB { get => System.Drawing.ColorTranslator.ToWin32(BkColor); set => BkColor = System.Drawing.Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+        public int BkColorRGB { get => System.Drawing.ColorTranslator.ToWin32(BkColor); set => BkColor = System.Drawing.ColorTranslator.FromWin32(value); }
 
-        public int TextColorRGB { get => System.Drawing.ColorTranslator.ToWin32(TextColor); set => TextColor = System.Drawing.Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+        public int TextColorRGB { get => System.Drawing.ColorTranslator.ToWin32(TextColor); set => TextColor = System.Drawing.ColorTranslator.FromWin32(value); }
 
         /// <summary>
         /// Returns a copy of the button with its own image.

@@ -48,7 +48,7 @@ namespace XConsoleControl
         /// <summary>
         /// TextColor as a Win32 COLORREF value (0x00BBGGRR); setting it sets TextColor with alpha 255.
         /// </summary>
-        public int TextColorRGB { get => ColorTranslator.ToWin32(TextColor); set => TextColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+        public int TextColorRGB { get => ColorTranslator.ToWin32(TextColor); set => TextColor = ColorTranslator.FromWin32(value); }
 
         #endregion Props
 

@@ -86,15 +86,14 @@ namespace XConsoleControl {
 			set { is_dirty = value; }
 		}
 
-		// Interface defined properties. The colours are Win32 COLORREF values (0x00BBGGRR), as
-		// for the other ...RGB properties; the top byte is ignored and alpha is always 255.
+		// Interface defined properties.
 		public int TransparentColorRGB {
-			set { transparent_color = Color.FromArgb (255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
-			get { return ColorTranslator.ToWin32 (transparent_color); }
+			set { transparent_color = Color.FromArgb (value); }
+			get { return transparent_color.ToArgb(); }
 		}
 		public int BkColorRGB {
-			set { bk_color = Color.FromArgb (255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
-			get { return ColorTranslator.ToWin32 (bk_color); }
+			set { bk_color = Color.FromArgb (value); }
+			get { return bk_color.ToArgb (); }
 		}
 		/// <summary>
 		/// The handle is truncated to 32 bits by ToInt32. On a 64-bit process this throws
@@ -116,8 +115,8 @@ namespace XConsoleControl {
 		}
 
 		/// <summary>
-		/// The picture to draw: the bitmap handed over, else the resource of that name. A missing
-		/// resource gives null, and nothing is drawn.
+		/// The picture to draw: the resource of that name. A missing resource gives null, and
+		/// nothing is drawn.
 		/// </summary>
 		internal Image GetImage () {
 			if (image == null && is_resource && !string.IsNullOrEmpty (name)) {

@@ -69,11 +69,11 @@ namespace XConsoleControl
         public ImageView Image { get; set; }
 
         // Win32 COLORREF values (0x00BBGGRR); setting one sets the Color with alpha 255.
-        public int BkColorRGB { get => System.Drawing.ColorTranslator.ToWin32(BkColor); set => BkColor = System.Drawing.Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+        public int BkColorRGB { get => System.Drawing.ColorTranslator.ToWin32(BkColor); set => BkColor = System.Drawing.ColorTranslator.FromWin32(value); }
 
-        public int ForeColorRGB { get => System.Drawing.ColorTranslator.ToWin32(ForeColor); set => ForeColor = System.Drawing.Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+        public int ForeColorRGB { get => System.Drawing.ColorTranslator.ToWin32(ForeColor); set => ForeColor = System.Drawing.ColorTranslator.FromWin32(value); }
 
-        public int CaptionColorRGB { get => System.Drawing.ColorTranslator.ToWin32(CaptionColor); set => CaptionColor = System.Drawing.Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+        public int CaptionColorRGB { get => System.Drawing.ColorTranslator.ToWin32(CaptionColor); set => CaptionColor = System.Drawing.ColorTranslator.FromWin32(value); }
 
         /// <summary>
         /// Internal layout values in pixels that COM clients cannot reach.

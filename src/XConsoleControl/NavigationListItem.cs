@@ -123,9 +123,9 @@ namespace XConsoleControl
         /// Integer forms of BkColor and TextColor as Win32 COLORREF values (0x00BBGGRR); setting one
         /// sets the Color with alpha 255.
         /// </summary>
-        public int BkColorRGB { get => ColorTranslator.ToWin32(BkColor); set => BkColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+        public int BkColorRGB { get => ColorTranslator.ToWin32(BkColor); set => BkColor = ColorTranslator.FromWin32(value); }
 
-        public int TextColorRGB { get => ColorTranslator.ToWin32(TextColor); set => TextColor = Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+        public int TextColorRGB { get => ColorTranslator.ToWin32(TextColor); set => TextColor = ColorTranslator.FromWin32(value); }
 
         /// <summary>
         /// Sets Tag; the method form for hosts that cannot assign an object property.

@@ -3,9 +3,8 @@ using System.Runtime.InteropServices;
 namespace XConsoleControl
 {
     /// <summary>
-    /// Number of text rows a navigation list item shows: one row uses Settings.RowHeight, two or
-    /// three rows use Settings.TwoLinesHeight. NavigationListItem.StyleInt is its int form, so the
-    /// values are explicit.
+    /// Number of text rows a navigation list item shows; the row is as high as its text rows.
+    /// NavigationListItem.StyleInt is its int form, so the values are explicit.
     /// </summary>
     [ComVisible(true)]
     public enum NavigationListItemStyle : int

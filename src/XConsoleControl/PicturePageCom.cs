@@ -11,26 +11,24 @@ namespace XConsoleControl
 	[ComVisible(true), ClassInterface(ClassInterfaceType.None), Guid("7CBB4632-80BD-4937-9524-14347224B495"), ComSourceInterfaces(typeof(IPicturePageEvents))]
 	public class PicturePageCom : BasePageCom, IPicturePage
 	{
-		public event ActionBarPopulateEventHandler PictureToolBarPopulate;
-		public event ActionBarButtonClickEventHandler PictureToolBarButtonClick;
-
 		/// <summary>
-		/// Creates its page; the page's tool bar events reach the host as events of this class.
+		/// The page's tool bar events, heard by the host as events of this class.
 		/// </summary>
+		public event ActionBarPopulateEventHandler PictureToolBarPopulate
+		{
+			add { ((PicturePage)page).PictureToolBarPopulate += value; }
+			remove { ((PicturePage)page).PictureToolBarPopulate -= value; }
+		}
+
+		public event ActionBarButtonClickEventHandler PictureToolBarButtonClick
+		{
+			add { ((PicturePage)page).PictureToolBarButtonClick += value; }
+			remove { ((PicturePage)page).PictureToolBarButtonClick -= value; }
+		}
+
 		public PicturePageCom()
 		{
-			PicturePage objPage = new PicturePage();
-			objPage.PictureToolBarPopulate += delegate
-			{
-				if (PictureToolBarPopulate != null)
-					PictureToolBarPopulate();
-			};
-			objPage.PictureToolBarButtonClick += delegate (int actionId)
-			{
-				if (PictureToolBarButtonClick != null)
-					PictureToolBarButtonClick(actionId);
-			};
-			page = objPage;
+			page = new PicturePage();
 		}
 
 		/// <summary>
@@ -155,8 +153,8 @@ namespace XConsoleControl
 			objCommandBar.Dock = DockStyle.Top;
 			objCommandBar.Height = intActionBarHeight;
 			objCommandBar.Visible = false;
-			string strBrightness = ResourceHolder.Strings.Brightness ?? UiResourceKeys.Brightness;
-			string strContrast = ResourceHolder.Strings.Contrast ?? UiResourceKeys.Contrast;
+			string strBrightness = ResourceHolder.GetText(ResourceHolder.Strings.Brightness, UiResourceKeys.Brightness);
+			string strContrast = ResourceHolder.GetText(ResourceHolder.Strings.Contrast, UiResourceKeys.Contrast);
 			objCommandBar.Buttons.Add(CreateButton(strBrightness, "ActionBrightness", 0));
 			objCommandBar.Buttons.Add(CreateButton(strContrast, "ActionContrast", 0));
 			objCommandBar.Buttons.Add(CreateButton(strBrightness, "ActionBrightness", 2));
@@ -165,7 +163,7 @@ namespace XConsoleControl
 			objCommandBar.Buttons.Add(CreateButton(strContrast, "ActionContrast", 3));
 			objCommandBar.Buttons.Add(CreateButton("-", "ActionMinus", 3));
 			objCommandBar.Buttons.Add(CreateButton("+", "ActionPlus", 3));
-			objCommandBar.Buttons.Add(CreateButton("Close", "ActionEditClose", 0));
+			objCommandBar.Buttons.Add(CreateButton(ResourceHolder.GetText(ResourceHolder.Strings.TipClose, UiResourceKeys.TipClose), "ActionEditClose", 0));
 			objCommandBar.SetSortGroup(2, false);
 			objCommandBar.SetSortGroup(3, false);
 			objCommandBar.Buttons[2].Selected = true;
@@ -176,8 +174,8 @@ namespace XConsoleControl
 			objSubCommandBar.Height = intActionBarHeight;
 
 			objSubCommandBarMenu = new ContextMenu();
-			objSubCommandBarMenu.MenuItems.Add(CreateMenuItem(strFitImage, ResourceHolder.Strings.FitImage ?? UiResourceKeys.FitImage, menFitImage_Click));
-			objSubCommandBarMenu.MenuItems.Add(CreateMenuItem(strShowTitle, ResourceHolder.Strings.ShowImageInfo ?? UiResourceKeys.ShowImageInfo, menShowTitle_Click));
+			objSubCommandBarMenu.MenuItems.Add(CreateMenuItem(strFitImage, ResourceHolder.GetText(ResourceHolder.Strings.FitImage, UiResourceKeys.FitImage), menFitImage_Click));
+			objSubCommandBarMenu.MenuItems.Add(CreateMenuItem(strShowTitle, ResourceHolder.GetText(ResourceHolder.Strings.ShowImageInfo, UiResourceKeys.ShowImageInfo), menShowTitle_Click));
 
 			Controls.Add(objViewBox);
 			Controls.Add(objCommandBar);
@@ -366,9 +364,9 @@ namespace XConsoleControl
 			}
 			else if (booContrast)
 			{
-				// The lower contrast limit is 0.0 (a flat grey), which is shown as "-100" because of
-				// the -100 display offset, as brightness runs from "-100" to "100".
-				if (objViewBox.ContrastPercentage > 0.0M)
+				// The lower contrast limit is -2.0, which is shown as "-300" because of the -100
+				// display offset.
+				if (objViewBox.ContrastPercentage > -2.0M)
 				{
 					objViewBox.ChangeContrast(-0.01M);
 					objCommandBar.SideBarEditText = Convert.ToString(Convert.ToInt32(objViewBox.ContrastPercentage * 100M) - 100);
@@ -504,12 +502,10 @@ namespace XConsoleControl
 				objButtons.Add(CreateButton("Save", "ActionSave", 0));
 				objButtons.Add(CreateButton("Options", "ShowOptions", 0));
 			}
-			objButtons.Add(CreateButton("Layout", "ActionLayout", 0));
+			objButtons.Add(CreateButton(ResourceHolder.GetText(ResourceHolder.Strings.Expand, UiResourceKeys.Expand), "ActionLayout", 0));
 			if (enableClose)
 			{
-				ActionBarButtonEventArgs objClose = CreateButton("Close", "ActionClose", 0);
-				objClose.ToolTipText = ResourceHolder.Strings.TipClose ?? UiResourceKeys.TipClose;
-				objButtons.Add(objClose);
+				objButtons.Add(CreateButton(ResourceHolder.GetText(ResourceHolder.Strings.TipClose, UiResourceKeys.TipClose), "ActionClose", 0));
 			}
 			objSubCommandBar.Buttons = objButtons;
 			objSubCommandBar.Invalidate();

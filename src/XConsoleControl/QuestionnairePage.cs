@@ -101,13 +101,13 @@ namespace XConsoleControl {
 				tabButton.Selected = questionTabs[i].Id == currentQuestionTabId;
 				buttons.Add(tabButton);
 			}
-			buttons.Add(new ActionBarButtonEventArgs { Text = strings.Tabs ?? UiResourceKeys.Tabs, Command = "ShowMenuTabs", Visible = false });
+			buttons.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.GetText(strings.Tabs, UiResourceKeys.Tabs), Command = "ShowMenuTabs", Visible = false });
 			foreach (ActionBarButtonEventArgs actionButton in CreateActionButtons(fullScreen ? null : actions)) {
 				buttons.Add(actionButton);
 			}
-			buttons.Add(new ActionBarButtonEventArgs { Text = strings.Expand ?? UiResourceKeys.Expand, Command = "ActionLayout", Selected = fullScreen });
+			buttons.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.GetText(strings.Expand, UiResourceKeys.Expand), Command = "ActionLayout", Selected = fullScreen });
 			if (enableClose) {
-				buttons.Add(new ActionBarButtonEventArgs { Text = strings.TipClose ?? UiResourceKeys.TipClose, Command = "ActionClose" });
+				buttons.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.GetText(strings.TipClose, UiResourceKeys.TipClose), Command = "ActionClose" });
 			}
 			queNavigationCaptionBar_ActionBar.Buttons = buttons;
 			FitQuestionTabs();

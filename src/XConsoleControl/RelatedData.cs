@@ -40,9 +40,9 @@ namespace XConsoleControl
         internal HorzAlignment HeaderAlignment { get; private set; }
 
         // Win32 COLORREF values (0x00BBGGRR) of BkColor and TextColor.
-        public int BkColorRGB { get => System.Drawing.ColorTranslator.ToWin32(BkColor); set => BkColor = System.Drawing.Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+        public int BkColorRGB { get => System.Drawing.ColorTranslator.ToWin32(BkColor); set => BkColor = System.Drawing.ColorTranslator.FromWin32(value); }
 
-        public int TextColorRGB { get => System.Drawing.ColorTranslator.ToWin32(TextColor); set => TextColor = System.Drawing.Color.FromArgb(255, value & 0xff, (value >> 8) & 0xff, (value >> 16) & 0xff); }
+        public int TextColorRGB { get => System.Drawing.ColorTranslator.ToWin32(TextColor); set => TextColor = System.Drawing.ColorTranslator.FromWin32(value); }
 
         public int StyleInt { get => (int)Style; set => Style = (RelatedDataStyle)value; }
 

@@ -340,7 +340,7 @@ namespace XConsoleControl
 			foreach (Color objColor in AccentColors)
 				objTools.Add(new ActionBarButtonEventArgs { Ico = objColor, Command = "SelectAccentColor" });
 			if (enableClose)
-				objTools.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.Strings.TipClose ?? UiResourceKeys.TipClose, Command = "ActionClose" });
+				objTools.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.GetText(ResourceHolder.Strings.TipClose, UiResourceKeys.TipClose), Command = "ActionClose" });
 			objTools.Add(new ActionBarButtonEventArgs { Text = "\u2922", Command = "ActionLayout" });
 			objCaptionBar.Buttons = objTools;
 			objCaptionBar.Invalidate();

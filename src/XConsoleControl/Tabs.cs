@@ -82,7 +82,7 @@ namespace XConsoleControl
                     objButtons.Add(objTab);
                     ActionBarButtonEventArgs objClose = new ActionBarButtonEventArgs();
                     objClose.Text = "x";
-                    objClose.ToolTipText = ResourceHolder.Strings.TipClose ?? UiResourceKeys.TipClose;
+                    objClose.ToolTipText = ResourceHolder.GetText(ResourceHolder.Strings.TipClose, UiResourceKeys.TipClose);
                     objClose.Tag = objAccount;
                     objClose.Command = "CloseTab";
                     objButtons.Add(objClose);

@@ -377,6 +377,7 @@ namespace XConsoleControl
             if (NavigationListSearch != null)
                 NavigationListSearch(currentButton, searchText);
             PopulateNavigationList();
+            NavigationListItemChanged();
         }
 
         private void FilterPage_SelectFilter(object sender, string filterCode)
@@ -385,6 +386,7 @@ namespace XConsoleControl
             if (NavigationListFilterSelect != null)
                 NavigationListFilterSelect(currentButton, filterCode);
             PopulateNavigationList();
+            NavigationListItemChanged();
         }
 
         private void FilterPage_RefreshClick(object sender)
@@ -392,6 +394,7 @@ namespace XConsoleControl
             if (NavigationListRefresh != null)
                 NavigationListRefresh(currentButton);
             PopulateNavigationList();
+            NavigationListItemChanged();
         }
 
         /// <summary>
@@ -429,7 +432,8 @@ namespace XConsoleControl
         /// <summary>
         /// A start page's accent colour choice repaints the bars in the new colour; a picture
         /// page's next and previous select the list item after or before the current one; an
-        /// account page's search opens the search of the list.
+        /// account page's search opens the search of the list, and its navigation buttons hide and
+        /// show the navigation bar.
         /// </summary>
         protected override void OnControlAdded(ControlEventArgs e)
         {
@@ -445,7 +449,11 @@ namespace XConsoleControl
             }
             AccountPage objAccountPage = e.Control as AccountPage;
             if (objAccountPage != null)
+            {
                 objAccountPage.SearchActivate += delegate { if (HasNavigationList()) filterPage.ShowSearch(null); };
+                objAccountPage.ShowNavigationBar += delegate { objAccountPage.HideNav = false; };
+                objAccountPage.HideNavigationBar += delegate { objAccountPage.HideNav = true; };
+            }
         }
 
         private void StartPage_ColorChanged(object sender, EventArgs e)

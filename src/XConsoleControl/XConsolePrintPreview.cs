@@ -255,7 +255,7 @@ namespace XConsoleControl {
 			print_preview_page_clear_filter_action.Dock = DockStyle.Top;
 			print_preview_page_clear_filter_action.Size = new Size(400, 60);
 			print_preview_page_clear_filter_action.CaptionBarVisible = true;
-			print_preview_page_clear_filter_action.CaptionText = ResourceHolder.Strings.PrintPreview ?? UiResourceKeys.PrintPreview;
+			print_preview_page_clear_filter_action.CaptionText = ResourceHolder.GetText(ResourceHolder.Strings.PrintPreview, UiResourceKeys.PrintPreview);
 			print_preview_page_clear_filter_action.Buttons.Add(new ActionBarButtonEventArgs { Text = "Previous", Command = "SkipPrevious", Enabled = false });
 			print_preview_page_clear_filter_action.Buttons.Add(new ActionBarButtonEventArgs { Text = "Next", Command = "SkipNext", Enabled = false });
 			print_preview_page_clear_filter_action.Buttons.Add(new ActionBarButtonEventArgs { Text = "Print", Command = "Print", Enabled = false });
@@ -263,8 +263,8 @@ namespace XConsoleControl {
 			print_preview_page_layout_action = new ActionBar();
 			print_preview_page_layout_action.Bounds = new Rectangle(240, 28, 160, 32);
 			print_preview_page_layout_action.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			print_preview_page_layout_action.Buttons.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.Strings.Expand ?? UiResourceKeys.Expand, Command = "ActionLayout" });
-			print_preview_page_layout_action.Buttons.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.Strings.TipClose ?? UiResourceKeys.TipClose, Command = "ActionClose", Visible = false });
+			print_preview_page_layout_action.Buttons.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.GetText(ResourceHolder.Strings.Expand, UiResourceKeys.Expand), Command = "ActionLayout" });
+			print_preview_page_layout_action.Buttons.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.GetText(ResourceHolder.Strings.TipClose, UiResourceKeys.TipClose), Command = "ActionClose", Visible = false });
 			print_preview_page_clear_filter_action.Controls.Add(print_preview_page_layout_action);
 			Controls.Add(print_preview_page_clear_filter_action);
 		}

@@ -14,16 +14,12 @@ public class AccountDataTests
     /// </summary>
     private static AccountPage NewPage()
     {
-        AccountPage page = new AccountPage { Width = 800, Height = 600, Visible = false, InfoViewHeight = 120 };
-        if (Ui.Field<object>(page, "dViControl") == null)
-            Ui.Call(page, "InitializeDataView");
-        return page;
+        return new AccountPage { Width = 800, Height = 600, Visible = false, InfoViewHeight = 120 };
     }
 
     private static void Open(AccountPage page, Account account)
     {
         page.CurrentAccount = account;
-        Ui.Call(page, "ShowAccountData");
     }
 
     /// <summary>

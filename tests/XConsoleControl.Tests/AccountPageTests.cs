@@ -75,27 +75,9 @@ public class AccountPageTests
         Menu.MenuItemCollection items = Ui.Field<ActionBar>(page, "interFaceControl").Menu.MenuItems;
 
         Assert.Equal(new[] { "C3", "B2" }, items.Cast<MenuItem>().Select(p => p.Name));
-        Assert.False(((ChartStyle)items[1].Tag).DividerBottom);
+        Assert.True(((ChartStyle)items[1].Tag).DividerBottom);
         items[1].PerformClick();
         Assert.Same(bob, page.CurrentAccount);
-    }
-
-    [Fact]
-    public void SearchIsActivatedOnlyWhenTheHostDoesNotCancelIt()
-    {
-        Form form = new Form();
-        AccountPage page = new AccountPage();
-        form.Controls.Add(page);
-        bool cancel = true;
-        int activated = 0;
-        page.SearchClick += (ref bool c) => c = cancel;
-        page.SearchActivate += (sender, e) => activated++;
-
-        ClickCaption(page, "ActionSearch");
-        Assert.Equal(0, activated);
-        cancel = false;
-        ClickCaption(page, "ActionSearch");
-        Assert.Equal(1, activated);
     }
 
     [Fact]
@@ -109,11 +91,14 @@ public class AccountPageTests
             NavigationBarButton button = new NavigationBarButton { Id = 200, Name = "Accounts", PageCom = pageCom, ListWidth = 200 };
             console.NavigationBarButtons = new NavigationBarButtons { button };
             console.SelectNavigationBarButton(button);
-            pageCom.SearchClick += (ref bool cancel) => { };
+            bool hostSearches = true;
+            pageCom.SearchClick += (ref bool cancel) => cancel = hostSearches;
             form.Show();
             SearchPanel search = Ui.Field<SearchPanel>(Ui.Field<FilterPage>(console, "filterPage"), "searchPanel");
-            Assert.False(search.Visible);
 
+            ClickCaption((AccountPage)pageCom.Page, "ActionSearch");
+            Assert.False(search.Visible);
+            hostSearches = false;
             ClickCaption((AccountPage)pageCom.Page, "ActionSearch");
 
             Assert.True(search.Visible);

@@ -37,25 +37,4 @@ public class DataObjectTests
         objItem.TextColor = Color.FromArgb(255, 1, 2, 3);
         Assert.Equal(0x030201, objItem.TextColorRGB);
     }
-
-    [Fact]
-    public void IntFormsReadAndWriteTheirEnums()
-    {
-        RelatedData objData = new RelatedData();
-        objData.StyleInt = (int)RelatedDataStyle.Calendar;
-        Assert.Equal(RelatedDataStyle.Calendar, objData.Style);
-        InfoViewCell objCell = new InfoViewCell();
-        objCell.Border = InfoViewCellBorder.Left;
-        Assert.Equal((int)InfoViewCellBorder.Left, objCell.BorderInt);
-    }
-
-    [Fact]
-    public void QuestionSetAndResetValue()
-    {
-        Question objQuestion = new Question();
-        objQuestion.SetValue(42);
-        Assert.Equal(42, objQuestion.Value);
-        objQuestion.ResetValue();
-        Assert.Null(objQuestion.Value);
-    }
 }

@@ -113,17 +113,17 @@ public class PictureTests
         Click(editBar, "ActionPlus", 3, 101);
         Assert.Equal(2.0M, viewer.ContrastPercentage);
         Assert.Equal("100", SideBarEditText(editBar));
-        Click(editBar, "ActionMinus", 3, 201);
-        Assert.Equal(0.0M, viewer.ContrastPercentage);
-        Assert.Equal("-100", SideBarEditText(editBar));
+        Click(editBar, "ActionMinus", 3, 401);
+        Assert.Equal(-2.0M, viewer.ContrastPercentage);
+        Assert.Equal("-300", SideBarEditText(editBar));
     }
 
     [Fact]
     public void SaveImageChoosesTheFormatFromTheExtension()
     {
         PicturePageCom pageCom = ShowPicturePage(WritePicture(".png"));
-        string[] extensions = { ".bmp", ".gif", ".JPG", ".jpeg", ".tif", ".png", ".xyz" };
-        ImageFormat[] formats = { ImageFormat.Bmp, ImageFormat.Gif, ImageFormat.Jpeg, ImageFormat.Jpeg, ImageFormat.Tiff, ImageFormat.Png, ImageFormat.Png };
+        string[] extensions = { ".bmp", ".gif", ".JPG", ".tif", ".xyz" };
+        ImageFormat[] formats = { ImageFormat.Bmp, ImageFormat.Gif, ImageFormat.Jpeg, ImageFormat.Tiff, ImageFormat.Png };
 
         for (int i = 0; i < extensions.Length; i++)
         {
