@@ -723,7 +723,9 @@ internal class ActionMenuHost : ViewerBase
             if (hoveredButton != null) hoveredButton.IsHovered = false;
             hoveredButton = objButton;
             if (hoveredButton != null) hoveredButton.IsHovered = true;
-            toolTip.SetToolTip(this, hoveredButton != null ? hoveredButton.ToolTipText : null);
+            toolTip.Hide(this);
+            if (hoveredButton != null && !string.IsNullOrEmpty(hoveredButton.ToolTipText))
+                toolTip.Show(hoveredButton.ToolTipText, this, e.X + 12, e.Y + 12);
             Invalidate();
         }
         base.OnMouseMove(e);
@@ -737,6 +739,7 @@ internal class ActionMenuHost : ViewerBase
             hoveredButton = null;
             Invalidate();
         }
+        toolTip.Hide(this);
         base.OnMouseLeave(e);
     }
 

@@ -71,21 +71,8 @@ internal partial class ListItemRecord : ICloneable
 	public int Right { get; set; }
 	public int Bottom { get; set; }
 
-	/// <summary>
-	/// The copy gets its own icon and its own copies of the rows.
-	/// </summary>
 	public object Clone()
 	{
-		ListItemRecord objClone = (ListItemRecord)MemberwiseClone();
-		objClone.objIcon = objIcon?.Clone();
-		if (objRow != null)
-		{
-			objClone.objRow = new DataViewRows();
-			foreach (DataViewRow objDataRow in objRow)
-			{
-				objClone.objRow.Add((DataViewRow)objDataRow?.Clone());
-			}
-		}
-		return objClone;
+		return MemberwiseClone();
 	}
 }

@@ -287,7 +287,7 @@ internal class SchedulePrintDocument : PagedPrintDocument {
 			currentDates.Add(datDay);
 		}
 		currentTimes = new List<TimeSlot>();
-		for (int intMinute = ToMinutes(timeFrom); intMinute < ToMinutes(timeTo); intMinute += timeScale) {
+		for (int intMinute = CalendarPage.Minutes(timeFrom); intMinute < CalendarPage.Minutes(timeTo); intMinute += timeScale) {
 			currentTimes.Add(new TimeSlot { Hour = intMinute / 60, Minute = intMinute % 60 });
 		}
 		pages = null;
@@ -317,7 +317,7 @@ internal class SchedulePrintDocument : PagedPrintDocument {
 	/// </summary>
 	private void Measure(Graphics g, Rectangle objBounds, Font objFont, Font objBold) {
 		int intLine = (int)Math.Ceiling(objFont.GetHeight(g)) + 2;
-		barTimesWidth = (int)g.MeasureString("00" + TimeSeparator() + "00", objFont).Width + 6;
+		barTimesWidth = (int)g.MeasureString(CalendarPage.FormatTime(0), objFont).Width + 6;
 		dayHeaderHeight = (int)Math.Ceiling(objBold.GetHeight(g)) + 6;
 		groupsHeaderHeight = (drawPhoto ? 2 : 1) * intLine;
 		gridGroupsWidth = (showNavigation ? objBounds.Width * 3 / 4 : objBounds.Width) - barTimesWidth;
@@ -379,7 +379,7 @@ internal class SchedulePrintDocument : PagedPrintDocument {
 		for (int intRow = 0; intRow < intRows; intRow++) {
 			int intY = intTop + intRow * barTimesHeight;
 			TimeSlot objTime = currentTimes[arrPage[2] + intRow];
-			g.DrawString(objTime.Hour.ToString("00") + TimeSeparator() + objTime.Minute.ToString("00"), objFont, Brushes.Black, objBounds.Left, intY);
+			g.DrawString(CalendarPage.FormatTime(objTime.Hour * 60 + objTime.Minute), objFont, Brushes.Black, objBounds.Left, intY);
 			g.DrawLine(Pens.Silver, objBounds.Left, intY, intLeft + intColumns * intColumnWidth, intY);
 		}
 		for (int i = 0; i < intColumns; i++) {
@@ -449,11 +449,11 @@ internal class SchedulePrintDocument : PagedPrintDocument {
 				lstAppointments.Add(objAppointment);
 			}
 		}
-		lstAppointments.Sort((objFirst, objSecond) => ToMinutes(objFirst.StartTime).CompareTo(ToMinutes(objSecond.StartTime)));
+		lstAppointments.Sort((objFirst, objSecond) => CalendarPage.Minutes(objFirst.StartTime).CompareTo(CalendarPage.Minutes(objSecond.StartTime)));
 		List<int> lstLaneEnds = new List<int>();
 		int[] arrLanes = new int[lstAppointments.Count];
 		for (int i = 0; i < lstAppointments.Count; i++) {
-			int intLane = lstLaneEnds.FindIndex(intEnd => intEnd <= ToMinutes(lstAppointments[i].StartTime));
+			int intLane = lstLaneEnds.FindIndex(intEnd => intEnd <= CalendarPage.Minutes(lstAppointments[i].StartTime));
 			if (intLane < 0) {
 				intLane = lstLaneEnds.Count;
 				lstLaneEnds.Add(0);
@@ -461,10 +461,10 @@ internal class SchedulePrintDocument : PagedPrintDocument {
 			lstLaneEnds[intLane] = EndMinutes(lstAppointments[i]);
 			arrLanes[i] = intLane;
 		}
-		int intFrom = ToMinutes(timeFrom) + intFirstRow * timeScale;
+		int intFrom = CalendarPage.Minutes(timeFrom) + intFirstRow * timeScale;
 		int intTo = intFrom + objColumn.Height / barTimesHeight * timeScale;
 		for (int i = 0; i < lstAppointments.Count; i++) {
-			int intStart = Math.Max(ToMinutes(lstAppointments[i].StartTime), intFrom);
+			int intStart = Math.Max(CalendarPage.Minutes(lstAppointments[i].StartTime), intFrom);
 			int intEnd = Math.Min(EndMinutes(lstAppointments[i]), intTo);
 			if (intStart < intEnd) {
 				int intWidth = objColumn.Width / lstLaneEnds.Count;
@@ -518,23 +518,11 @@ internal class SchedulePrintDocument : PagedPrintDocument {
 		}
 	}
 
-	private static string TimeSeparator() {
-		return string.IsNullOrEmpty(ResourceHolder.Settings.TimeSep) ? ":" : ResourceHolder.Settings.TimeSep;
-	}
-
-	/// <summary>
-	/// The minutes after midnight of a time of day, its hours and minutes apart by ':' or '.'.
-	/// </summary>
-	private static int ToMinutes(string strTime) {
-		string[] arrParts = strTime.Split(new char[] { ':', '.' });
-		return int.Parse(arrParts[0]) * 60 + (arrParts.Length > 1 ? int.Parse(arrParts[1]) : 0);
-	}
-
 	/// <summary>
 	/// An appointment without an end time takes one time row.
 	/// </summary>
 	private int EndMinutes(Appointment objAppointment) {
-		return string.IsNullOrEmpty(objAppointment.EndTime) ? ToMinutes(objAppointment.StartTime) + timeScale : ToMinutes(objAppointment.EndTime);
+		return string.IsNullOrEmpty(objAppointment.EndTime) ? CalendarPage.Minutes(objAppointment.StartTime) + timeScale : CalendarPage.Minutes(objAppointment.EndTime);
 	}
 
 	private sealed class TextPair {

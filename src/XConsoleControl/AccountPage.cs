@@ -940,7 +940,7 @@ namespace XConsoleControl
 
         /// <summary>
         /// The host fills Actions (AccountToolBarPopulate), then the tool bar and the actions menu
-        /// show them; the Close button follows EnableClose.
+        /// show them.
         /// </summary>
         private void RefreshToolBar()
         {

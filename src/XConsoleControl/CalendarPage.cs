@@ -154,34 +154,26 @@ namespace XConsoleControl
 				CalendarToolBarPopulate();
 			ButtonCollection objButtons = CreateActionButtons(actions);
 			if (enableClose)
-				objButtons.Add(NewButton(Label(UiResourceKeys.Quit), "ActionClose", null));
-			objButtons.Add(NewButton("[ ]", "ActionLayout", null));
+				objButtons.Add(NewButton(ResourceHolder.GetText(ResourceHolder.Strings.Quit, UiResourceKeys.Quit), "ActionClose", null));
+			objButtons.Add(NewButton(ResourceHolder.GetText(ResourceHolder.Strings.Expand, UiResourceKeys.Expand), "ActionLayout", null));
 			objToolBar.Buttons = objButtons;
 			objCaptionBar.Buttons = new ButtonCollection {
-				NewButton(Label(UiResourceKeys.Day), "SelectView", CalendarViews.Day),
-				NewButton(Label(UiResourceKeys.Week), "SelectView", CalendarViews.Week),
-				NewButton(Label(UiResourceKeys.Month), "SelectView", CalendarViews.Month),
+				NewButton(ResourceHolder.GetText(ResourceHolder.Strings.Day, UiResourceKeys.Day), "SelectView", CalendarViews.Day),
+				NewButton(ResourceHolder.GetText(ResourceHolder.Strings.Week, UiResourceKeys.Week), "SelectView", CalendarViews.Week),
+				NewButton(ResourceHolder.GetText(ResourceHolder.Strings.Month, UiResourceKeys.Month), "SelectView", CalendarViews.Month),
 				NewButton("<", "ActionBack", null),
 				NewButton(">", "ActionForward", null),
-				NewButton(Label(UiResourceKeys.Today), "ActionToday", null),
-				NewButton(Label(UiResourceKeys.TimeScale), "ShowTimeScale", null),
-				NewButton(Label(UiResourceKeys.ShowPhotos), "ActionShowPhotos", null),
-				NewButton(Label(UiResourceKeys.MultiScheduleView), "ActionMultiSchedule", null),
-				NewButton(Label(UiResourceKeys.GroupScheduleBy), "ShowGrouping", null) };
+				NewButton(ResourceHolder.GetText(ResourceHolder.Strings.Today, UiResourceKeys.Today), "ActionToday", null),
+				NewButton(ResourceHolder.GetText(ResourceHolder.Strings.TimeScale, UiResourceKeys.TimeScale), "ShowTimeScale", null),
+				NewButton(ResourceHolder.GetText(ResourceHolder.Strings.ShowPhotos, UiResourceKeys.ShowPhotos), "ActionShowPhotos", null),
+				NewButton(ResourceHolder.GetText(ResourceHolder.Strings.MultiScheduleView, UiResourceKeys.MultiScheduleView), "ActionMultiSchedule", null),
+				NewButton(ResourceHolder.GetText(ResourceHolder.Strings.GroupScheduleBy, UiResourceKeys.GroupScheduleBy), "ShowGrouping", null) };
 			objCaptionBar.Visible = !fullScreen;
 		}
 
 		private static ActionBarButtonEventArgs NewButton(string strText, string strCommand, object objTag)
 		{
 			return new ActionBarButtonEventArgs { Text = strText, Command = strCommand, Tag = objTag };
-		}
-
-		/// <summary>
-		/// The host's text of the Strings property the key names, or the key where it has set none.
-		/// </summary>
-		private static string Label(string strKey)
-		{
-			return ResourceHolder.GetText(typeof(Strings).GetProperty(strKey).GetValue(ResourceHolder.Strings) as string, strKey);
 		}
 
 		/// <summary>
@@ -221,12 +213,15 @@ namespace XConsoleControl
 		}
 
 		/// <summary>
-		/// Full screen hides the caption bar and leaves the grid the room.
+		/// Close shows at once; full screen hides the caption bar and leaves the grid the room.
 		/// </summary>
+		public new bool EnableClose { get => enableClose; set { enableClose = value; SetupBars(); } }
+
+		public new bool FullScreen { get => fullScreen; set { fullScreen = value; objCaptionBar.Visible = !fullScreen; } }
+
 		private void ActionLayout(object sender)
 		{
 			FullScreen = !fullScreen;
-			objCaptionBar.Visible = !fullScreen;
 		}
 
 		private void ShowSubActions(object button)
@@ -283,7 +278,7 @@ namespace XConsoleControl
 
 		private void ShowGrouping(object sender)
 		{
-			ShowChoices(sender, new[] { 0, 1 }, new[] { Label(UiResourceKeys.GroupByDate), Label(UiResourceKeys.GroupByResource) }, (int)enmGrouping, i => ScheduleGrouping = (ScheduleGrouping)i);
+			ShowChoices(sender, new[] { 0, 1 }, new[] { ResourceHolder.GetText(ResourceHolder.Strings.GroupByDate, UiResourceKeys.GroupByDate), ResourceHolder.GetText(ResourceHolder.Strings.GroupByResource, UiResourceKeys.GroupByResource) }, (int)enmGrouping, i => ScheduleGrouping = (ScheduleGrouping)i);
 		}
 
 		/// <summary>

@@ -54,6 +54,10 @@ namespace XConsoleControl
 		/// </summary>
 		public int BkColorRGB { set => objPage.BkColor = ColorTranslator.FromWin32(value); }
 
+		public new bool EnableClose { get => objPage.EnableClose; set => objPage.EnableClose = value; }
+
+		public new bool FullScreen { get => objPage.FullScreen; set => objPage.FullScreen = value; }
+
 		public int ScheduleGroupingInt { get => (int)objPage.ScheduleGrouping; set => objPage.ScheduleGrouping = (ScheduleGrouping)value; }
 
 		public DateTime CurrentDate { get => objPage.CurrentDate; set => objPage.CurrentDate = value; }

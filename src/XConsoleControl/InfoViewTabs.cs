@@ -50,9 +50,6 @@ namespace XConsoleControl {
 		}
 
 		public void AddFixedWidthColumn(int width) {
-			// 0 and -1 are taken as layout markers, so a fixed column needs a real width.
-			if (width < 1)
-				throw new ArgumentOutOfRangeException("width", width, "The width must be at least 1.");
 			columnWidths.Add(width);
 		}
 

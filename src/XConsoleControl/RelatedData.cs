@@ -33,9 +33,8 @@ namespace XConsoleControl
 
         /// <summary>
         /// The header set by SetHeader: the caption the section's column shows instead of
-        /// Caption, aligned as HorzAlignment says; the type is the host's raw code.
+        /// Caption, aligned as HorzAlignment says; the type is the host's own code and is not kept.
         /// </summary>
-        internal int HeaderType { get; private set; }
         internal string HeaderCaption { get; private set; }
         internal HorzAlignment HeaderAlignment { get; private set; }
 
@@ -48,7 +47,6 @@ namespace XConsoleControl
 
         public void SetHeader(int type, string caption, int alignment)
         {
-            HeaderType = type;
             HeaderCaption = caption;
             HeaderAlignment = (HorzAlignment)alignment;
         }

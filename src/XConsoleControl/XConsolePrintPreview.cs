@@ -50,14 +50,14 @@ namespace XConsoleControl {
 
 		/// <summary>
 		/// Redeclared with new so the COM class interface for this type exposes the member
-		/// directly. The behaviour is the same as the base member.
+		/// directly. The setters reach the page's own members, which apply at once.
 		/// </summary>
 		public new bool EnableClose {
 			get {
 				return page.EnableClose;
 			}
 			set {
-				page.EnableClose = value;
+				((PrintPreviewPage)page).EnableClose = value;
 			}
 		}
 
@@ -66,7 +66,7 @@ namespace XConsoleControl {
 				return page.FullScreen;
 			}
 			set {
-				page.FullScreen = value;
+				((PrintPreviewPage)page).FullScreen = value;
 			}
 		}
 
@@ -124,11 +124,7 @@ namespace XConsoleControl {
 					return;
 				}
 			}
-			try {
-				document.Print();
-			} catch (InvalidPrinterException) {
-				// No printer is installed: there is nothing to print to.
-			}
+			document.Print();
 		}
 	}
 }
@@ -303,9 +299,27 @@ namespace XConsoleControl {
 			xconsole.SelectPreviousNavigationBarButton();
 		}
 
+		/// <summary>
+		/// Close and the layout show at once.
+		/// </summary>
+		public new bool EnableClose {
+			get { return enableClose; }
+			set {
+				enableClose = value;
+				UpdatePreviewControl();
+			}
+		}
+
+		public new bool FullScreen {
+			get { return fullScreen; }
+			set {
+				fullScreen = value;
+				UpdatePreviewControl();
+			}
+		}
+
 		private void ActionLayout(object sender) {
 			FullScreen = !fullScreen;
-			UpdatePreviewControl();
 		}
 
 		/// <summary>
@@ -319,11 +333,7 @@ namespace XConsoleControl {
 			DialogResult result = printDialog.ShowDialog();
 
 			if (result == DialogResult.OK) {
-				try {
-					printDialog.Document.Print();
-				} catch (InvalidPrinterException) {
-					// No printer is installed: there is nothing to print to.
-				}
+				printDialog.Document.Print();
 			}
 		}
 

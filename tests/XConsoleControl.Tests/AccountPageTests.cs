@@ -80,20 +80,30 @@ public class AccountPageTests
         Assert.Same(bob, page.CurrentAccount);
     }
 
+    /// <summary>
+    /// A shown form with a console whose one button shows the page, with a list of that width.
+    /// </summary>
+    private static Form ShownConsole(AccountPageCom pageCom, int listWidth)
+    {
+        Form form = new Form();
+        XConsole console = new XConsole { Dock = DockStyle.Fill };
+        form.Controls.Add(console);
+        NavigationBarButton button = new NavigationBarButton { Id = 200, Name = "Accounts", PageCom = pageCom, ListWidth = listWidth };
+        console.NavigationBarButtons = new NavigationBarButtons { button };
+        console.SelectNavigationBarButton(button);
+        form.Show();
+        return form;
+    }
+
     [Fact]
     public void ASearchTheHostDoesNotCancelOpensTheSearchOfTheConsolesList()
     {
-        using (Form form = new Form())
+        AccountPageCom pageCom = new AccountPageCom();
+        bool hostSearches = true;
+        pageCom.SearchClick += (ref bool cancel) => cancel = hostSearches;
+        using (Form form = ShownConsole(pageCom, 200))
         {
-            XConsole console = new XConsole { Dock = DockStyle.Fill };
-            form.Controls.Add(console);
-            AccountPageCom pageCom = new AccountPageCom();
-            NavigationBarButton button = new NavigationBarButton { Id = 200, Name = "Accounts", PageCom = pageCom, ListWidth = 200 };
-            console.NavigationBarButtons = new NavigationBarButtons { button };
-            console.SelectNavigationBarButton(button);
-            bool hostSearches = true;
-            pageCom.SearchClick += (ref bool cancel) => cancel = hostSearches;
-            form.Show();
+            XConsole console = (XConsole)form.Controls[0];
             SearchPanel search = Ui.Field<SearchPanel>(Ui.Field<FilterPage>(console, "filterPage"), "searchPanel");
 
             ClickCaption((AccountPage)pageCom.Page, "ActionSearch");
@@ -102,6 +112,23 @@ public class AccountPageTests
             ClickCaption((AccountPage)pageCom.Page, "ActionSearch");
 
             Assert.True(search.Visible);
+        }
+    }
+
+    [Fact]
+    public void TheNavigationButtonsHideAndShowTheConsolesBar()
+    {
+        AccountPageCom pageCom = new AccountPageCom();
+        using (Form form = ShownConsole(pageCom, 0))
+        {
+            XConsole console = (XConsole)form.Controls[0];
+            NavigationBar bar = Ui.Field<NavigationBar>(console, "navigationBar");
+
+            ClickCaption((AccountPage)pageCom.Page, "HideNavBar");
+            Assert.False(bar.Visible);
+            Assert.True(pageCom.HideNav);
+            ClickCaption((AccountPage)pageCom.Page, "ShowNavBar");
+            Assert.True(bar.Visible);
         }
     }
 }
