@@ -15,6 +15,15 @@ public class PrintPreviewTests
 {
     private static readonly DateTime Monday = new DateTime(2025, 6, 2);
 
+    /// <summary>
+    /// No printer, as on a machine without one, even where CUPS has one: the page then draws its
+    /// pages itself (a printer's preview is Mono's PrintPreviewControl). Set before printing starts.
+    /// </summary>
+    static PrintPreviewTests()
+    {
+        Environment.SetEnvironmentVariable("CUPS_SERVER", "/nonexistent/cups.sock");
+    }
+
     private static Calendars TwoCalendars()
     {
         Calendars calendars = new Calendars();
