@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
 class CaptionBar : ActionMenuHost
@@ -112,15 +113,18 @@ class CaptionBar : ActionMenuHost
         if (eventCommand != null)
         {
             // The target method must take exactly one parameter that accepts a TabStyle, or Invoke
-            // throws, and that exception is then swallowed.
+            // throws to the caller.
             object[] arguments = new object[] { sender };
-            // Any exception from the handler, or one wrapped in TargetInvocationException, is
-            // discarded here and never reaches the caller.
+            // An exception from the handler reaches the caller as itself, not wrapped in
+            // TargetInvocationException.
             try
             {
                 eventCommand.Invoke(Parent, arguments);
             }
-            catch { }
+            catch (TargetInvocationException exception)
+            {
+                ExceptionDispatchInfo.Capture(exception.InnerException).Throw();
+            }
         }
     }
 }

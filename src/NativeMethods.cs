@@ -79,7 +79,7 @@ internal class NativeMethods
 	public static extern IntPtr GetDC(IntPtr hWnd);
 
 	[DllImport("user32.dll")]
-	public static extern void ReleaseDC(IntPtr hWnd);
+	public static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
 
 	// Receives client window dimension value
 	[StructLayout( LayoutKind.Sequential )]
@@ -102,8 +102,8 @@ internal class NativeMethods
 	[StructLayout( LayoutKind.Sequential )]
 	public struct NativePoint
 	{
-		public int X;
-		public int Y;
+		public short X;
+		public short Y;
 	}
 
 	/// <summary>

@@ -364,9 +364,9 @@ namespace XConsoleControl
 			}
 			else if (booContrast)
 			{
-				// The lower contrast limit is -2.0, which is shown as "-300" because of the -100
-				// display offset.
-				if (objViewBox.ContrastPercentage > -2.0M)
+				// The lower contrast limit is 0.0 (a flat grey), which is shown as "-100" because of
+				// the -100 display offset.
+				if (objViewBox.ContrastPercentage > 0.0M)
 				{
 					objViewBox.ChangeContrast(-0.01M);
 					objCommandBar.SideBarEditText = Convert.ToString(Convert.ToInt32(objViewBox.ContrastPercentage * 100M) - 100);

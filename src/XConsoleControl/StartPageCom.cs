@@ -299,16 +299,17 @@ namespace XConsoleControl
 								{
 									if (objButton2.Group == history.Key)
 									{
-										// Nested sub-actions are cleared on the shared buttons, so
-										// only one level is shown. This changes
-										// objCommandBarMain.Buttons permanently.
+										// Nested sub-actions are left off a copy of the shared
+										// button, so only one level is shown and
+										// objCommandBarMain.Buttons keeps them.
+										ActionBarButtonEventArgs objShown = objButton2;
 										if (objButton2.SubActions != null)
 										{
-											objButton2.SubActions.Clear();
-											objButton2.SubActions = null;
-											objButton2.HasSubActions = false;
+											objShown = (ActionBarButtonEventArgs)objButton2.Clone();
+											objShown.SubActions = null;
+											objShown.HasSubActions = false;
 										}
-										visibleButtons.Add(objButton2);
+										visibleButtons.Add(objShown);
 									}
 								}
 							}

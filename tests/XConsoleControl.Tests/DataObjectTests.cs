@@ -7,7 +7,7 @@ public class DataObjectTests
 {
     /// <summary>
     /// The host fills a collection, walks it as For Each does, clones an item and changes the
-    /// copy, and sets a colour through its RGB form.
+    /// copy, and sets a colour and a style through their int forms.
     /// </summary>
     [Fact]
     public void HostFillsEnumeratesClonesAndSetsColours()
@@ -36,5 +36,9 @@ public class DataObjectTests
         Assert.Equal(Color.FromArgb(255, 0x99, 0x66, 0x33), objItem.BkColor);
         objItem.TextColor = Color.FromArgb(255, 1, 2, 3);
         Assert.Equal(0x030201, objItem.TextColorRGB);
+        objItem.StyleInt = 2;
+        Assert.Equal(NavigationListItemStyle.ThreeTextRows, objItem.Style);
+        Calendar objCalendar = new Calendar { BkColorRGB = 0x00336699 };
+        Assert.Equal(Color.FromArgb(255, 0x99, 0x66, 0x33), objCalendar.BkColor);
     }
 }

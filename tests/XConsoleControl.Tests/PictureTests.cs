@@ -113,9 +113,9 @@ public class PictureTests
         Click(editBar, "ActionPlus", 3, 101);
         Assert.Equal(2.0M, viewer.ContrastPercentage);
         Assert.Equal("100", SideBarEditText(editBar));
-        Click(editBar, "ActionMinus", 3, 401);
-        Assert.Equal(-2.0M, viewer.ContrastPercentage);
-        Assert.Equal("-300", SideBarEditText(editBar));
+        Click(editBar, "ActionMinus", 3, 201);
+        Assert.Equal(0.0M, viewer.ContrastPercentage);
+        Assert.Equal("-100", SideBarEditText(editBar));
     }
 
     [Fact]

@@ -11,7 +11,8 @@ public class StartPageTests
 
     /// <summary>
     /// The host's start page as the example joins it: a group of commands, "Reports" (3) with
-    /// the sub-commands 4 and 5, and a group opened from "Reports" holding command 6.
+    /// the sub-commands 4 and 5, and a group opened from "Reports" holding command 6 with the
+    /// sub-command 7.
     /// </summary>
     public StartPageTests()
     {
@@ -25,6 +26,7 @@ public class StartPageTests
             new CommandBarButton { Id = 4, ParentId = 3, Text = "Sales" },
             new CommandBarButton { Id = 5, ParentId = 3, Text = "Visits" },
             new CommandBarButton { Id = 6, GroupId = 2, Text = "Yearly" },
+            new CommandBarButton { Id = 7, ParentId = 6, Text = "By region" },
         };
         start.CommandBarButtonClick += commandId => clicks.Add(commandId);
         start.RefreshCommandBar();
@@ -77,6 +79,7 @@ public class StartPageTests
         Assert.NotNull(Shown(bar, 1));
         Assert.Null(Shown(bar, 6));
         Assert.Equal(new[] { 4 }, clicks);
+        Assert.Contains(bar.Buttons, button => (int)button.Tag == 6 && button.HasSubActions);
     }
 
     [Fact]
