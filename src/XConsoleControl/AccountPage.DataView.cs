@@ -79,9 +79,9 @@ namespace XConsoleControl
         /// </summary>
         private void ShowAccountData()
         {
-            indDataRow = null;
-            if (currarn != null && currarn.DefaultRelatedData != 0)
-                relDataId = currarn.DefaultRelatedData;
+            selectedRow = null;
+            if (currentAccount != null && currentAccount.DefaultRelatedData != 0)
+                relDataId = currentAccount.DefaultRelatedData;
             RefreshHeaderBar();
             RefreshInfoView();
             RefreshDataView();
@@ -93,19 +93,19 @@ namespace XConsoleControl
         /// </summary>
         public void RefreshDataView()
         {
-            DataViewRow selected = indDataRow;
+            DataViewRow selected = selectedRow;
             dViRows = new DataViewRows();
-            if (currarn != null)
-                OnDataViewPopulate(dViRows, currarn);
-            indDataRow = selected == null ? null : FindRow(selected.RelatedDataId, selected.Key);
+            if (currentAccount != null)
+                OnDataViewPopulate(dViRows, currentAccount);
+            selectedRow = selected == null ? null : FindRow(selected.RelatedDataId, selected.Key);
             ShowDataView();
         }
 
         public void RefreshHeaderBar()
         {
             HeaderBarItems items = new HeaderBarItems();
-            if (currarn != null)
-                OnHeaderBarPopulate(items, currarn, Font.Size);
+            if (currentAccount != null)
+                OnHeaderBarPopulate(items, currentAccount, Font.Size);
             menuHost.HeaderBarItems = items;
             menuHost.Invalidate();
         }
@@ -117,12 +117,12 @@ namespace XConsoleControl
         public void RefreshInfoView()
         {
             InfoViewRows rows = new InfoViewRows();
-            if (currarn != null)
-                OnInfoViewPopulate(rows, currarn);
+            if (currentAccount != null)
+                OnInfoViewPopulate(rows, currentAccount);
             iViControl.Tabs = tabs;
             iViControl.Rows = rows;
-            iViControl.Visible = currarn != null;
-            if (currarn != null)
+            iViControl.Visible = currentAccount != null;
+            if (currentAccount != null)
                 ShowInfoViewHeight();
         }
 
@@ -132,8 +132,8 @@ namespace XConsoleControl
         /// </summary>
         public void SelectDataViewRow(int relatedDataId, object key)
         {
-            indDataRow = FindRow(relatedDataId, key);
-            if (indDataRow != null)
+            selectedRow = FindRow(relatedDataId, key);
+            if (selectedRow != null)
                 relDataId = relatedDataId;
             ShowDataView();
         }
@@ -167,8 +167,8 @@ namespace XConsoleControl
         /// </summary>
         private void SetInFullLayout()
         {
-            if (currarn != null)
-                currarn.ShowTimeline = true;
+            if (currentAccount != null)
+                currentAccount.ShowTimeline = true;
             ShowDataView();
         }
 
@@ -177,8 +177,8 @@ namespace XConsoleControl
         /// </summary>
         private void SetInCompactLayout()
         {
-            if (currarn != null)
-                currarn.ShowTimeline = false;
+            if (currentAccount != null)
+                currentAccount.ShowTimeline = false;
             ShowDataView();
         }
 
@@ -229,9 +229,9 @@ namespace XConsoleControl
             List<RelatedData> sections = ShownSections();
             if (sections.Count > 0 && !sections.Any(p => p.Id == relDataId))
                 relDataId = sections[0].Id;
-            bool full = currarn != null && currarn.ShowTimeline;
+            bool full = currentAccount != null && currentAccount.ShowTimeline;
             tmlControl.Layout = full ? TimelineLayout : TimelineLayout.Wide;
-            tmlControl.ShowRows(full ? sections : sections.FindAll(p => p.Id == relDataId), dViRows, sortAscen, indDataRow);
+            tmlControl.ShowRows(full ? sections : sections.FindAll(p => p.Id == relDataId), dViRows, sortAscending, selectedRow);
             overviewControl.ShowOverview(sections, dViRows, chartOverview, relDataId);
             overviewControl.Visible = !full;
             timelineButton.Selected = full;
@@ -251,7 +251,7 @@ namespace XConsoleControl
         private void ShowBarButtons()
         {
             RelatedData current = relatedDataItems == null ? null : relatedDataItems.FirstOrDefault(p => p.Id == relDataId && p.Enabled);
-            viewButton.Text = sortAscen ? ResourceHolder.GetText(ResourceHolder.Strings.SortAscending, UiResourceKeys.SortAscending) : ResourceHolder.GetText(ResourceHolder.Strings.SortDescending, UiResourceKeys.SortDescending);
+            viewButton.Text = sortAscending ? ResourceHolder.GetText(ResourceHolder.Strings.SortAscending, UiResourceKeys.SortAscending) : ResourceHolder.GetText(ResourceHolder.Strings.SortDescending, UiResourceKeys.SortDescending);
             dataButton.Text = current == null ? ResourceHolder.GetText(ResourceHolder.Strings.Items, UiResourceKeys.Items) : current.Caption;
             menuHost.Invalidate();
         }
@@ -261,8 +261,8 @@ namespace XConsoleControl
         /// </summary>
         private void ShowInfoViewHeight()
         {
-            iViControl.Expanded = currarn.InfoViewExpanded;
-            iViControl.Height = currarn.InfoViewExpanded ? (mInfoViewHig > 0 ? mInfoViewHig : 160) : iViControl.CollapsedHeight;
+            iViControl.Expanded = currentAccount.InfoViewExpanded;
+            iViControl.Height = currentAccount.InfoViewExpanded ? (infoViewHeight > 0 ? infoViewHeight : 160) : iViControl.CollapsedHeight;
         }
 
         private MenuItem CreateMenuItem(string name, string text, string littleText, int dataId, EventHandler click)
@@ -292,10 +292,10 @@ namespace XConsoleControl
             switch (((MenuItem)sender).Name)
             {
                 case Ascending:
-                    sortAscen = true;
+                    sortAscending = true;
                     break;
                 case Descending:
-                    sortAscen = false;
+                    sortAscending = false;
                     break;
                 case Chart:
                     chartOverview = !chartOverview;
@@ -316,10 +316,10 @@ namespace XConsoleControl
 
         private void tmlControl_CurrentRowChanged(object sender, EventArgs e)
         {
-            indDataRow = tmlControl.CurrentDataRow;
-            relDataId = indDataRow.RelatedDataId;
+            selectedRow = tmlControl.CurrentDataRow;
+            relDataId = selectedRow.RelatedDataId;
             ShowBarButtons();
-            OnDataViewRowSelect(indDataRow);
+            OnDataViewRowSelect(selectedRow);
         }
 
         private void overviewControl_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -335,13 +335,13 @@ namespace XConsoleControl
 
         private void iViControl_InfoViewExpand()
         {
-            currarn.InfoViewExpanded = true;
+            currentAccount.InfoViewExpanded = true;
             ShowInfoViewHeight();
         }
 
         private void iViControl_InfoViewCollapse()
         {
-            currarn.InfoViewExpanded = false;
+            currentAccount.InfoViewExpanded = false;
             ShowInfoViewHeight();
         }
         #endregion

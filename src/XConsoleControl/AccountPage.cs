@@ -19,18 +19,18 @@ namespace XConsoleControl
         private ActionMenuHost menuHost;
         private GridPanel dViControl;
         private InfoView iViControl;
-        private SubOptionsBar navControl;
+        private SubOptionsBar subOptionsBar;
         private TimelineView tmlControl;
         private RelatedDataPanel relDataControl;
         private TimelineControlBase overviewControl;
         private Accounts accounts;
         private Accounts history;
         private Accounts recents;
-        private Account currarn;
+        private Account currentAccount;
         private InfoViewTabs tabs;
         private RelatedDataItems relatedDataItems;
         private DataViewRows dViRows;
-        private DataViewRow indDataRow;
+        private DataViewRow selectedRow;
         private ActionBarButtons buttonsForOptMenu;
         private System.Windows.Forms.ContextMenu menVisible;
         private System.Windows.Forms.ContextMenu menActions;
@@ -39,19 +39,19 @@ namespace XConsoleControl
         private System.Windows.Forms.ContextMenu menData;
         private DataViewHost dataViewHost;
         private bool showTabs;
-        private bool sortAscen;
+        private bool sortAscending;
         private bool chartOverview;
         private bool hideNav;
         private bool hideNew;
         private bool hideSearch;
         private bool madeOptions;
-        private bool timeLayout;
+        private bool wideLayout;
         private bool multiTab;
         private bool relDataVisible;
 
         private int maxRecViewed;
         private int shownRecents;
-        private int mInfoViewHig;
+        private int infoViewHeight;
         private int mouseLeft;
         private int mouseTop;
         private int relDataId;
@@ -71,7 +71,7 @@ namespace XConsoleControl
         private AccountEventHandler editStateChangingExternalEvent;
         private AccountEventHandler delStateChangingExternalEvent;
         private InfoClickEventHandler infStateChangingExternalEvent;
-        private AccountEventHandler addtHistoryExternalEvent;
+        private AccountEventHandler addHistoryExternalEvent;
         private ActionBarPopulateEventHandler tbrPopulatingExternalEvent;
         private ActionBarButtonClickEventHandler tbrClickingExternalEvent;
         private ActionBarPopulateEventHandler obrPopulatingExternalEvent;
@@ -120,11 +120,11 @@ namespace XConsoleControl
             CaptionButton("ShowNavBar").Selected = true;
             CaptionButton("ActionClose").Visible = false;
             interFaceControl.MouseDown += new MouseEventHandler(interFaceControl_MouseDown);
-            navControl = new SubOptionsBar();
-            navControl.Visible = false;
-            navControl.CaptionBarButtonClick += new ItemEventHandler(navControl_CaptionBarButtonClick);
+            subOptionsBar = new SubOptionsBar();
+            subOptionsBar.Visible = false;
+            subOptionsBar.CaptionBarButtonClick += new ItemEventHandler(subOptionsBar_CaptionBarButtonClick);
             menActions = new System.Windows.Forms.ContextMenu();
-            Controls.Add(navControl);
+            Controls.Add(subOptionsBar);
             Controls.Add(interFaceControl);
             RefreshCaption();
             InitializeDataView();
@@ -438,11 +438,11 @@ namespace XConsoleControl
         {
             set
             {
-                currarn = value;
+                currentAccount = value;
                 RefreshCaption();
                 ShowAccountData();
             }
-            get { return currarn; }
+            get { return currentAccount; }
         }
 
         /// <summary>
@@ -459,8 +459,8 @@ namespace XConsoleControl
         /// </summary>
         public int InfoViewHeight
         {
-            set { mInfoViewHig = value; }
-            get { return mInfoViewHig; }
+            set { infoViewHeight = value; }
+            get { return infoViewHeight; }
         }
         /// <summary>
         /// Gets or sets the related data items
@@ -476,8 +476,8 @@ namespace XConsoleControl
         /// </summary>
         public bool SortAscending
         {
-            set { sortAscen = value; }
-            get { return sortAscen; }
+            set { sortAscending = value; }
+            get { return sortAscending; }
         }
 
         /// <summary>
@@ -486,8 +486,8 @@ namespace XConsoleControl
         public TimelineLayout TimelineLayout
         {
             // Only Wide maps to true; every other TimelineLayout value is stored as Standard.
-            set { timeLayout = value == TimelineLayout.Wide; }
-            get { return !timeLayout ? TimelineLayout.Standard : TimelineLayout.Wide; }
+            set { wideLayout = value == TimelineLayout.Wide; }
+            get { return !wideLayout ? TimelineLayout.Standard : TimelineLayout.Wide; }
         }
 
         /// <summary>
@@ -524,7 +524,7 @@ namespace XConsoleControl
         /// </summary>
         public DataViewRow SelectedRow
         {
-            get { return indDataRow; }
+            get { return selectedRow; }
 
         }
         #endregion 
@@ -577,19 +577,19 @@ namespace XConsoleControl
         }
         private void ActionEdit(Object sender)
         {
-            OnEditClick(currarn);
+            OnEditClick(currentAccount);
         }
         private void ActionDelete(Object sender)
         {
-            OnDeleteClick(currarn);
+            OnDeleteClick(currentAccount);
         }
         private void ActionInfo(Object sender)
         {
-            OnInfoClick(currarn);
+            OnInfoClick(currentAccount);
         }
         private void ActionCancel(Object sender)
         {
-            CloseAccount(currarn, true);
+            CloseAccount(currentAccount, true);
         }
         /// <summary>
         /// The search is activated only if no SearchClick handler set cancel to true.
@@ -613,12 +613,12 @@ namespace XConsoleControl
             System.Windows.Forms.ContextMenu men;
             System.Windows.Forms.MenuItem mItem;
             ChartStyle selItem;
-            int posi;
+            int count;
             ActionBarButtonEventArgs btn;
-            string ftvl;
-            string txtvl;
-            string sbtxtvl;
-            posi = 0;
+            string code;
+            string littleText;
+            string mainText;
+            count = 0;
             men = new System.Windows.Forms.ContextMenu();
             // With no recents list set, the history list is shared as the source, or an empty list
             // if history is also null.
@@ -629,40 +629,40 @@ namespace XConsoleControl
             foreach (Account curr in recents)
             {
                 // A maxRecViewed of zero or less produces an empty menu.
-                if (posi >= maxRecViewed)
+                if (count >= maxRecViewed)
                 {
                     break;
                 }
-                ftvl = curr.Code;
+                code = curr.Code;
                 // Little text is the code plus ";" and the birthdate, with the date left out when
                 // it is DateTime.MinValue, e.g. "A12" or "A12;01/02/1980".
-                txtvl = curr.Code + (curr.Birthdate == DateTime.MinValue ? "" : ";" + curr.Birthdate.ToShortDateString());
-                sbtxtvl = curr.Name;
+                littleText = curr.Code + (curr.Birthdate == DateTime.MinValue ? "" : ";" + curr.Birthdate.ToShortDateString());
+                mainText = curr.Name;
                 selItem = new ChartStyle();
-                selItem.MainText = sbtxtvl;
-                selItem.LittleText = txtvl;
+                selItem.MainText = mainText;
+                selItem.LittleText = littleText;
                 selItem.Selected = true;
                 selItem.MainFontSize = 250;
                 selItem.LittleFontSize = 45;
                 selItem.LeftIcon = curr.Icon;
                 selItem.RightIcon = curr.Icon;
-                selItem.IconWidth = 24;
-                selItem.IconHeight = 24;
+                selItem.IconWidth = Funcs.IconWidth;
+                selItem.IconHeight = Funcs.IconHeight;
                 selItem.ColorEnable = curr.ColorEnable;
                 selItem.Values = curr.ExtraData;
                 selItem.ValuesVisible = true;
                 mItem = new System.Windows.Forms.MenuItem();
-                mItem.Text = sbtxtvl;
-                mItem.Name = ftvl;
+                mItem.Text = mainText;
+                mItem.Name = code;
                 mItem.Tag = selItem;
                 mItem.OwnerDraw = true;
                 mItem.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(menLastUsed_MeasureItem);
                 mItem.DrawItem += new System.Windows.Forms.DrawItemEventHandler(menLastUsed_DrawItem);
                 mItem.Click += new EventHandler(SelectRecentlyViewed);
-                posi += 1;
+                count += 1;
                 // A divider goes under every item but the last in the list; when the cap cuts the
                 // list short, the last shown item still gets a divider.
-                if (posi < recents.Count)
+                if (count < recents.Count)
                 {
                     selItem.DividerBottom = true;
                 }
@@ -670,7 +670,7 @@ namespace XConsoleControl
             }
             // Records how many items were actually added to the menu, which can be fewer than
             // recents.Count.
-            shownRecents = posi;
+            shownRecents = count;
             btn = sender as ActionBarButtonEventArgs;
             interFaceControl.ShowMenu(men, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Left);
         }
@@ -694,7 +694,7 @@ namespace XConsoleControl
             btn = sender as ActionBarButtonEventArgs;
             // The bar is placed horizontally at the button and vertically at the last recorded
             // mouse position.
-            navControl.Location = new Point(btn.Left, mouseTop);
+            subOptionsBar.Location = new Point(btn.Left, mouseTop);
             ShowSpecialBar(true, true);
         }
 
@@ -709,13 +709,13 @@ namespace XConsoleControl
         private void interFaceControl_MouseDown(object sender, MouseEventArgs e)
         {
             mouseTop = e.Y;
-            navControl.Visible = false;
+            subOptionsBar.Visible = false;
         }
 
         /// <summary>
         /// Choosing an option closes the special bar; the option's id reaches the host.
         /// </summary>
-        private void navControl_CaptionBarButtonClick(object sender, ItemEventArgs args)
+        private void subOptionsBar_CaptionBarButtonClick(object sender, ItemEventArgs args)
         {
             ActionBarButtonEventArgs btn;
             btn = sender as ActionBarButtonEventArgs;
@@ -765,7 +765,7 @@ namespace XConsoleControl
         private void ShowMenuView(Object sender)
         {
             ChartStyle selData;
-            ActionBarButtonEventArgs bton;
+            ActionBarButtonEventArgs btn;
             foreach (System.Windows.Forms.MenuItem curr in menView.MenuItems)
             {
                 selData = curr.Tag as ChartStyle;
@@ -777,14 +777,14 @@ namespace XConsoleControl
                     switch (curr.Name)
                     {
                         case Ascending:
-                            if (sortAscen == true)
+                            if (sortAscending == true)
                             {
                                 selData.LeftIcon = "check_mark.bmp";
                                 selData.RightIcon = "check_mark_selected.bmp";
                             }
                             break;
                         case Descending:
-                            if (sortAscen == false)
+                            if (sortAscending == false)
                             {
                                 selData.LeftIcon = "check_mark.bmp";
                                 selData.RightIcon = "check_mark_selected.bmp";
@@ -800,9 +800,9 @@ namespace XConsoleControl
                     }
                 }
             }
-            bton = sender as ActionBarButtonEventArgs;
+            btn = sender as ActionBarButtonEventArgs;
            
-            menuHost.ShowMenu(menView, bton.Left, bton.Top, bton.Height, LeftRightAlignment.Left);
+            menuHost.ShowMenu(menView, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Left);
         }
         /// <summary>
         /// Each item whose DataId is non-zero is checked when its related data item is enabled;
@@ -886,11 +886,11 @@ namespace XConsoleControl
         {
             Account opened;
             int index;
-            opened = item == null ? currarn : FindAccount(item.Code);
+            opened = item == null ? currentAccount : FindAccount(item.Code);
             if (opened == null) return;
             index = accounts.IndexOf(opened);
             accounts.RemoveAt(index);
-            if (opened == currarn)
+            if (opened == currentAccount)
             {
                 CurrentAccount = selectNext && accounts.Count > 0 ? accounts[Math.Min(index, accounts.Count - 1)] : null;
             }
@@ -926,12 +926,12 @@ namespace XConsoleControl
         private void RefreshCaption()
         {
             XConsole consol;
-            interFaceControl.CaptionText = currarn == null ? "" : currarn.Name;
-            interFaceControl.CaptionSubText = currarn == null ? "" : currarn.Code;
-            CaptionButton("ActionEdit").Enabled = currarn != null;
-            CaptionButton("ActionDelete").Enabled = currarn != null;
-            CaptionButton("ActionInfo").Enabled = currarn != null;
-            CaptionButton("ActionCancel").Enabled = currarn != null;
+            interFaceControl.CaptionText = currentAccount == null ? "" : currentAccount.Name;
+            interFaceControl.CaptionSubText = currentAccount == null ? "" : currentAccount.Code;
+            CaptionButton("ActionEdit").Enabled = currentAccount != null;
+            CaptionButton("ActionDelete").Enabled = currentAccount != null;
+            CaptionButton("ActionInfo").Enabled = currentAccount != null;
+            CaptionButton("ActionCancel").Enabled = currentAccount != null;
             interFaceControl.Invalidate();
             consol = this.Parent as XConsole;
             if (consol != null && consol.Tabs != null)
@@ -1114,28 +1114,28 @@ namespace XConsoleControl
         }
 
         /// <summary>
-        /// Shows or hides the special bar of the host's Options at navControl's place. The host
+        /// Shows or hides the special bar of the host's Options at subOptionsBar's place. The host
         /// fills Options (AccountOptionBarPopulate) each time it is shown; an option with children
         /// is a click of that option (ShowSubOptions). No animation here.
         /// </summary>
         private void ShowSpecialBar(bool visible, bool animate)
         {
             ActionMenuHost optBar;
-            optBar = navControl.SubOptionsButton;
+            optBar = subOptionsBar.SubOptionsButton;
             if (visible)
             {
                 OnOptionBarPopulate();
                 optBar.Buttons = CreateActionButtons(buttonsForOptMenu);
                 foreach (ActionBarButtonEventArgs curr in optBar.Buttons)
                     if (curr.Command != null) curr.Command = "ShowSubOptions";
-                navControl.Width = 16;
+                subOptionsBar.Width = 16;
                 using (Graphics g = optBar.CreateGraphics())
                     optBar.LayoutButtons(g);
                 foreach (ActionBarButtonEventArgs curr in optBar.Buttons)
-                    navControl.Width = Math.Max(navControl.Width, curr.Left + curr.Width);
-                navControl.BringToFront();
+                    subOptionsBar.Width = Math.Max(subOptionsBar.Width, curr.Left + curr.Width);
+                subOptionsBar.BringToFront();
             }
-            navControl.Visible = visible;
+            subOptionsBar.Visible = visible;
         }
         #endregion
     }

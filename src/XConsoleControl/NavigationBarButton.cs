@@ -146,9 +146,9 @@ namespace XConsoleControl
 				// The Win32 value is laid out as 0x00BBGGRR, so red is the low byte and blue the
 				// high byte; the top byte is ignored and alpha is always forced to 255. Example:
 				// 0x00336699 gives red 0x99, green 0x66, blue 0x33.
-				BkColor = Color.FromArgb(255, (int)(value & 0x0000ff),
-														   (int)(value & 0x00ff00) >> 8,
-														   (int)(value & 0xff0000) >> 16);
+				BkColor = Color.FromArgb(255, value & 0x0000ff,
+														   (value & 0x00ff00) >> 8,
+														   (value & 0xff0000) >> 16);
 			}
 		}
 		/// <summary>
@@ -204,8 +204,8 @@ namespace XConsoleControl
 		private Color colorText;
 		private Color colorText2;
 		private Color colorBorder;
-		private int nortmalRowHeight;
-		private int nortmalRowHeight2;
+		private int normalRowHeight;
+		private int normalRowHeight2;
 		private int normalCaptionHeight;
 		private int normalIconHeight;
 		private int normalIconWidth;
@@ -230,7 +230,7 @@ namespace XConsoleControl
 		private string currentLanguageName;
 		private float normalImageDefaultTransparency;
 		private float currentImageDefaultTransparency;
-		private bool touchOptimezed;
+		private bool touchOptimized;
 		private bool dpiAware;
 		private bool hideButtonCaption;
 		private bool enableAnimation;
@@ -308,13 +308,13 @@ namespace XConsoleControl
 		/// <summary>
 		/// The standard height in pixels of the first text row in every list items.
 		/// </summary>
-		public int RowHeight => nortmalRowHeight;
+		public int RowHeight => normalRowHeight;
 
 		/// <summary>
 		/// The standard height in pixels of a list item with the enabled propery 
 		/// "TwoTextRows" or "ThreeTextRows" equal True.
 		/// </summary>
-		public int TwoLinesHeight => nortmalRowHeight2;
+		public int TwoLinesHeight => normalRowHeight2;
 
 		/// <summary>
 		/// The transparency used by the Image method in the View object.
@@ -334,7 +334,7 @@ namespace XConsoleControl
 		/// <summary>
 		/// If True, controls are fitted on touch screens.
 		/// </summary>
-		public bool TouchOptimized { get => touchOptimezed; set => touchOptimezed = value; }
+		public bool TouchOptimized { get => touchOptimized; set => touchOptimized = value; }
 
 		/// <summary>
 		/// If True, standard DPI were detected
@@ -387,9 +387,9 @@ namespace XConsoleControl
 			{
 				// The low byte is red and the high byte is blue. Alpha is always 255, so a COM
 				// client can never set a transparent caption bar.
-				colorCaptionBarBk = Color.FromArgb(255, (int)(value & 0x0000ff),
-														   (int)(value & 0x00ff00) >> 8,
-														   (int)(value & 0xff0000) >> 16);
+				colorCaptionBarBk = Color.FromArgb(255, value & 0x0000ff,
+														   (value & 0x00ff00) >> 8,
+														   (value & 0xff0000) >> 16);
 			}
 		}
 
@@ -406,9 +406,9 @@ namespace XConsoleControl
 			{
 				// The same COLORREF decoding as CaptionBarBkColorRGB. The top byte of the value is
 				// discarded.
-				colorNavigationBarBk = Color.FromArgb(255, (int)(value & 0x0000ff),
-															(int)(value & 0x00ff00) >> 8,
-															(int)(value & 0xff0000) >> 16);
+				colorNavigationBarBk = Color.FromArgb(255, value & 0x0000ff,
+															(value & 0x00ff00) >> 8,
+															(value & 0xff0000) >> 16);
 			}
 		}
 
@@ -424,9 +424,9 @@ namespace XConsoleControl
 			set
 			{
 				// The same COLORREF decoding. For example, 0x000000FF gives pure red.
-				colorActionBarBk = Color.FromArgb(255, (int)(value & 0x0000ff),
-														(int)(value & 0x00ff00) >> 8,
-														(int)(value & 0xff0000) >> 16);
+				colorActionBarBk = Color.FromArgb(255, value & 0x0000ff,
+														(value & 0x00ff00) >> 8,
+														(value & 0xff0000) >> 16);
 			}
 		}
 
@@ -443,9 +443,9 @@ namespace XConsoleControl
 			{
 				// The same COLORREF decoding. The result is always opaque even though it names a
 				// transparent color.
-				colorImageDefaultTransparentColorBk = Color.FromArgb(255, (int)(value & 0x0000ff),
-																		  (int)(value & 0x00ff00) >> 8,
-																		  (int)(value & 0xff0000) >> 16);
+				colorImageDefaultTransparentColorBk = Color.FromArgb(255, value & 0x0000ff,
+																		  (value & 0x00ff00) >> 8,
+																		  (value & 0xff0000) >> 16);
 			}
 		}
 
