@@ -145,7 +145,7 @@ internal partial class ActionBarButtonEventArgs : ICloneable
     /// <summary>
     /// A boxed Color for the accent colour buttons.
     /// </summary>
-    internal object Ico { get; set; }
+    internal object AccentColor { get; set; }
 
     /// <summary>
     /// The key of the NavigationGroupItem the button belongs to.
@@ -159,7 +159,7 @@ internal partial class ActionBarButtonEventArgs : ICloneable
     /// <summary>
     /// The buttons a navigation bar button opens on the sub bar; null when it opens none.
     /// </summary>
-    internal ButtonCollection TheElementsbarButton { get; set; }
+    internal ButtonCollection SubBarButtons { get; set; }
 
     /// <summary>
     /// The name of the parent's method a click calls with this button; empty calls the parent's

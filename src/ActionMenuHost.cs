@@ -1080,12 +1080,12 @@ internal class ActionMenuHost : ViewerBase
     }
 
     /// <summary>
-    /// An accent colour button (its Ico a boxed Color) shows the colour.
+    /// An accent colour button (its AccentColor a boxed Color) shows the colour.
     /// </summary>
     private static void DrawAccentColor(Graphics g, ActionBarButtonEventArgs objButton)
     {
-        if (!(objButton.Ico is Color)) return;
-        using (SolidBrush objBrush = new SolidBrush((Color)objButton.Ico))
+        if (!(objButton.AccentColor is Color)) return;
+        using (SolidBrush objBrush = new SolidBrush((Color)objButton.AccentColor))
             g.FillRectangle(objBrush, objButton.Left + 2, objButton.Top + (objButton.Height - 12) / 2, objButton.Width - 4, 12);
     }
 

@@ -9,11 +9,11 @@ internal partial class InfoView : System.Windows.Forms.UserControl {
 	internal event InfoViewToggleHandler InfoViewExpand;
 	internal event InfoViewToggleHandler InfoViewCollapse;
 
-	private ActionMenuHost quNavigationCaptionBar_ActionBar;
-	private ActionMenuHost directNavigation;
+	private ActionMenuHost tabBar;
+	private ActionMenuHost toggleBar;
 	private InfoViewControl infoViewControl;
 	private InfoViewTabs infoViewTabs;
-	private bool quNavigationCaptionBarInfoTabsMode;
+	private bool expanded;
 	private bool quNavigationCaptionBarCorrespondanceTabsMode;
 	private int tabCount;
 	private int lastMouseDownRowIndex;
@@ -22,20 +22,20 @@ internal partial class InfoView : System.Windows.Forms.UserControl {
 	/// The tab bar over the cells, with the expand or collapse button on its right.
 	/// </summary>
 	public InfoView() {
-		quNavigationCaptionBar_ActionBar = new ActionMenuHost ();
-		quNavigationCaptionBar_ActionBar.Dock = DockStyle.Top;
-		quNavigationCaptionBar_ActionBar.Height = 28;
-		directNavigation = new ActionMenuHost ();
-		directNavigation.Dock = DockStyle.Right;
-		directNavigation.Width = 90;
-		directNavigation.Buttons.Add (new ActionBarButtonEventArgs ());
-		quNavigationCaptionBar_ActionBar.Controls.Add (directNavigation);
+		tabBar = new ActionMenuHost ();
+		tabBar.Dock = DockStyle.Top;
+		tabBar.Height = 28;
+		toggleBar = new ActionMenuHost ();
+		toggleBar.Dock = DockStyle.Right;
+		toggleBar.Width = 90;
+		toggleBar.Buttons.Add (new ActionBarButtonEventArgs ());
+		tabBar.Controls.Add (toggleBar);
 		infoViewControl = new InfoViewControl ();
 		infoViewControl.Dock = DockStyle.Fill;
 		infoViewControl.InfoViewCellClick += infoViewControl_InfoViewCellClick;
 		infoViewControl.InfoViewCellEndEdit += infoViewControl_InfoViewCellEndEdit;
 		Controls.Add (infoViewControl);
-		Controls.Add (quNavigationCaptionBar_ActionBar);
+		Controls.Add (tabBar);
 		Expanded = false;
 	}
 
@@ -64,10 +64,10 @@ internal partial class InfoView : System.Windows.Forms.UserControl {
 		get { return infoViewControl.CurrentTab; }
 		set {
 			infoViewControl.CurrentTab = value;
-			foreach (ActionBarButtonEventArgs button in quNavigationCaptionBar_ActionBar.Buttons) {
+			foreach (ActionBarButtonEventArgs button in tabBar.Buttons) {
 				button.Selected = button.Tag == value;
 			}
-			quNavigationCaptionBar_ActionBar.Invalidate ();
+			tabBar.Invalidate ();
 		}
 	}
 
@@ -77,11 +77,11 @@ internal partial class InfoView : System.Windows.Forms.UserControl {
 	/// </summary>
 	internal bool Expanded {
 		set {
-			quNavigationCaptionBarInfoTabsMode = value;
-			ActionBarButtonEventArgs button = directNavigation.Buttons[0];
+			expanded = value;
+			ActionBarButtonEventArgs button = toggleBar.Buttons[0];
 			button.Text = value ? ResourceHolder.GetText (ResourceHolder.Strings.Collapse, UiResourceKeys.Collapse) : ResourceHolder.GetText (ResourceHolder.Strings.Expand, UiResourceKeys.Expand);
 			button.Command = value ? "CollapseInfo" : "ExpandInfo";
-			directNavigation.Invalidate ();
+			toggleBar.Invalidate ();
 		}
 	}
 
@@ -89,7 +89,7 @@ internal partial class InfoView : System.Windows.Forms.UserControl {
 	/// The height of the view when collapsed: its tab bar.
 	/// </summary>
 	internal int CollapsedHeight {
-		get { return quNavigationCaptionBar_ActionBar.Height; }
+		get { return tabBar.Height; }
 	}
 
 	/// <summary>
@@ -112,26 +112,26 @@ internal partial class InfoView : System.Windows.Forms.UserControl {
 				tabCount++;
 			}
 		}
-		quNavigationCaptionBar_ActionBar.Buttons = buttons;
+		tabBar.Buttons = buttons;
 		CurrentTab = infoViewTabs != null && infoViewTabs.Contains (CurrentTab) ? CurrentTab : infoViewTabs?.FirstOrDefault ();
 	}
 
 	/// <summary>
-	/// Clicking the tab that is already current while in info-tabs mode collapses the view; any
+	/// Clicking the tab that is already current while expanded collapses the view; any
 	/// other click expands it. The tab is selected in either case.
 	/// </summary>
 	private void CaptionBarClickButton(object sender, object button) {
 		ActionBarButtonEventArgs actionButton = button as ActionBarButtonEventArgs;
-		InfoViewTab fromInfoViewTab = null;
+		InfoViewTab clickedTab = null;
 		if (actionButton != null) {
-			fromInfoViewTab = actionButton.Tag as InfoViewTab;
-			if (quNavigationCaptionBarInfoTabsMode && (infoViewControl.CurrentTab == fromInfoViewTab)) {
+			clickedTab = actionButton.Tag as InfoViewTab;
+			if (expanded && (infoViewControl.CurrentTab == clickedTab)) {
 				this.OnInfoViewCollapse();
 			} else {
 				this.OnInfoViewExpand();
 			}
 
-			this.OnInfoViewTabSelect(fromInfoViewTab);
+			this.OnInfoViewTabSelect(clickedTab);
 		}
 	}
 

@@ -65,21 +65,21 @@ internal partial class NavigationBar : System.Windows.Forms.UserControl {
 	/// the back button and returns to navigation.
 	/// </summary>
 	private void CaptionBarClickButton(object sender, object button) {
-		ButtonCollection button_clicked_main = null;
+		ButtonCollection sub_buttons = null;
 
 		ActionMenuHost button_area = sender as ActionMenuHost;
-		ActionBarButtonEventArgs new_button = button as ActionBarButtonEventArgs;
+		ActionBarButtonEventArgs clicked_button = button as ActionBarButtonEventArgs;
 
 		// Compute user choice.
-		if (new_button != null) {
-			button_clicked_main = new_button.TheElementsbarButton;
+		if (clicked_button != null) {
+			sub_buttons = clicked_button.SubBarButtons;
 		}
 
 		// Process user choice.
 		if (button_area != null) {
 			// Check if the main action bar was clicked.
 			if (button_area == eb_main_actionbar) {
-				if (button_clicked_main != null) {
+				if (sub_buttons != null) {
 					// The clicked button defines sub-elements: switch to the sub-element action bar.
 					if (!inShowOptionsMode) {
 						inShowOptionsMode = true;
@@ -92,9 +92,9 @@ internal partial class NavigationBar : System.Windows.Forms.UserControl {
 					}
 
 					ItemCollection history = new ItemCollection ();
-					history.Add (new NavigationGroupItem { Text = new_button.Text });
+					history.Add (new NavigationGroupItem { Text = clicked_button.Text });
 					eb_sub_actionbar.VisibleHistory = history;
-					eb_sub_actionbar.SubActionElementsBarButton = button_clicked_main;
+					eb_sub_actionbar.SubActionElementsBarButton = sub_buttons;
 					eb_sub_actionbar.Invalidate ();
 				} else {
 					// A button without a sub element was clicked.

@@ -5,7 +5,7 @@ using System.Drawing;
 namespace XConsoleControl
 {
     /// <summary>
-    /// Interface to <see cref="ExpandoInfoViewCell"/> class.
+    /// Interface to <see cref="InfoViewCell"/> class.
     /// </summary>
     [Guid("ADB477CA-140F-4130-9276-41D6549AB100"), ComVisible(true)]
     public interface IInfoViewCell

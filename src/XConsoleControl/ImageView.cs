@@ -8,7 +8,7 @@ using System.Resources;
 namespace XConsoleControl {
 	[ComVisible(true), Guid("FEBF039C-3DDF-46d9-927A-F975BD13090B"), ClassInterface(ClassInterfaceType.None)]
 	public partial class ImageView : IImageView, IDisposable {
-		private IntPtr hImageView;
+		private IntPtr hBitmap;
 		private bool is_resource;
 		private bool is_bitmap;
 		private Color transparent_color;
@@ -100,8 +100,8 @@ namespace XConsoleControl {
 		/// OverflowException when the handle does not fit.
 		/// </summary>
 		public int HBitmap {
-			set { hImageView = new IntPtr(value); }
-			get { return hImageView.ToInt32 (); }
+			set { hBitmap = new IntPtr(value); }
+			get { return hBitmap.ToInt32 (); }
 		}
 
 		/// <summary>

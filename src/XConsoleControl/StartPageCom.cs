@@ -339,7 +339,7 @@ namespace XConsoleControl
 			objCaptionBar.Height = (fullScreen ? 0 : (objSubtitle != null ? 50 : 28)) + 32;
 			ButtonCollection objTools = CreateActionButtons(actions);
 			foreach (Color objColor in AccentColors)
-				objTools.Add(new ActionBarButtonEventArgs { Ico = objColor, Command = "SelectAccentColor" });
+				objTools.Add(new ActionBarButtonEventArgs { AccentColor = objColor, Command = "SelectAccentColor" });
 			if (enableClose)
 				objTools.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.GetText(ResourceHolder.Strings.TipClose, UiResourceKeys.TipClose), Command = "ActionClose" });
 			objTools.Add(new ActionBarButtonEventArgs { Text = "\u2922", Command = "ActionLayout" });
@@ -438,9 +438,9 @@ namespace XConsoleControl
 		private void SelectAccentColor(object sender)
 		{
 			ActionBarButtonEventArgs objButton = sender as ActionBarButtonEventArgs;
-			// The accent color is taken from the button's Ico value, which must be a boxed Color.
+			// The accent color is taken from the button's AccentColor value, which must be a boxed Color.
 			// It is written to the shared settings, so it applies to every page.
-			ResourceHolder.Settings.CaptionBarBkColor = (Color)objButton.Ico;
+			ResourceHolder.Settings.CaptionBarBkColor = (Color)objButton.AccentColor;
 			OnColorChanged();
 		}
 

@@ -214,9 +214,9 @@ namespace XConsoleControl
                 foreach (NavigationBarButton objChild in navigationBarButtons)
                 {
                     if (objChild.ParentId != objButton.Id || objChild.IsHidden) continue;
-                    if (objBarButton.TheElementsbarButton == null)
-                        objBarButton.TheElementsbarButton = new ButtonCollection();
-                    objBarButton.TheElementsbarButton.Add(CreateBarButton(objChild));
+                    if (objBarButton.SubBarButtons == null)
+                        objBarButton.SubBarButtons = new ButtonCollection();
+                    objBarButton.SubBarButtons.Add(CreateBarButton(objChild));
                 }
                 objMain.Add(objBarButton);
             }

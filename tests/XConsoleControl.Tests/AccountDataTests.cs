@@ -154,7 +154,7 @@ public class AccountDataTests
         page.InfoViewCellClick += cell => events.Add("click " + cell.Caption);
         Open(page, account);
         InfoView info = Ui.Field<InfoView>(page, "iViControl");
-        ActionMenuHost tabs = Ui.Field<ActionMenuHost>(info, "quNavigationCaptionBar_ActionBar");
+        ActionMenuHost tabs = Ui.Field<ActionMenuHost>(info, "tabBar");
         InfoViewControl cells = Ui.Field<InfoViewControl>(info, "infoViewControl");
 
         Assert.Equal(new[] { "2", null }, tabs.Buttons.Select(p => p.BadgeText));

@@ -90,7 +90,7 @@ public class StartPageTests
         ActionBarButtonEventArgs accent = null;
         foreach (ActionBarButtonEventArgs button in toolBar.Buttons)
         {
-            if (button.Command == "SelectAccentColor" && (Color)button.Ico != before)
+            if (button.Command == "SelectAccentColor" && (Color)button.AccentColor != before)
                 accent = button;
         }
         bool heard = false;
@@ -99,7 +99,7 @@ public class StartPageTests
         {
             Ui.Click(toolBar, accent);
 
-            Assert.Equal((Color)accent.Ico, console.Settings.CaptionBarBkColor);
+            Assert.Equal((Color)accent.AccentColor, console.Settings.CaptionBarBkColor);
             Assert.True(heard);
             Assert.Contains(Ui.Field<System.EventHandler>(start.Page, "ColorChanged").GetInvocationList(), handler => handler.Target == console);
         }
