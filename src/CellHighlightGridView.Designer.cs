@@ -4,22 +4,22 @@ using System.Windows.Forms.VisualStyles;
 
 
 internal class CellHighlightGridView : ScrollGridView {
-	private System.Drawing.Color back_color;
+	private System.Drawing.Color selection_color;
 	private int back_data_row_index;
-	private System.Windows.Forms.DataGridViewCell back_data_item;
+	private System.Windows.Forms.DataGridViewCell current_cell;
 
 	public Color SelectionColor {
 		set {
-			back_color = value;
+			selection_color = value;
 		}
 	}
 
 	public new DataGridViewCell CurrentCell {
 		get {
-			return back_data_item;
+			return current_cell;
 		}
 		set {
-			back_data_item = value;
+			current_cell = value;
 		}
 	}
 }

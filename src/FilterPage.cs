@@ -154,16 +154,13 @@ internal partial class FilterPage : BaseControl
                 RefreshClick(this);
             return;
         }
-        int index = (int)captionButton.Tag;
-        OnActionBarButtonClick(index);
+        OnActionBarButtonClick((int)captionButton.Tag);
     }
 
     private void GoBack(object sender)
     {
-        XConsole consol;
-        consol = this.Parent as XConsole;
         // Assumes an XConsole parent; any other parent makes this throw.
-        consol.SelectPreviousNavigationBarButton();
+        (this.Parent as XConsole).SelectPreviousNavigationBarButton();
     }
 
     internal void ShowSearch(object sender)
@@ -179,12 +176,12 @@ internal partial class FilterPage : BaseControl
     /// </summary>
     private void ActionSelectFilter(object sender)
     {
-        string tempCurrFilterValue;
-        ActionBarButtonEventArgs gItem;
-        gItem = sender as ActionBarButtonEventArgs;
-        tempCurrFilterValue = (string)gItem.UserData;
+        string filterCode;
+        ActionBarButtonEventArgs btn;
+        btn = sender as ActionBarButtonEventArgs;
+        filterCode = (string)btn.UserData;
         ShowFilterBrowser(true);
-        SetCurrentFilter(tempCurrFilterValue);
+        SetCurrentFilter(filterCode);
         brwFilter.SelectedItem = GetCurrentFilter();
     }
 
@@ -194,16 +191,16 @@ internal partial class FilterPage : BaseControl
     /// </summary>
     private void ShowFilterPopup(object sender)
     {
-        ActionBarButtonEventArgs cmbRef;
+        ActionBarButtonEventArgs btn;
         ChartStyle selItem;
         ContextMenu men;
         MenuItem mItem;
         FilterListItem actItem;
-        int count;
+        int index;
         men = new ContextMenu();
-        for (count = 0; count < filters.Count; count++)
+        for (index = 0; index < filters.Count; index++)
         {
-            actItem = filters[count];
+            actItem = filters[index];
             selItem = new ChartStyle();
             selItem.UserData = actItem.Code;
             selItem.MainText = actItem.Name;
@@ -229,8 +226,8 @@ internal partial class FilterPage : BaseControl
             mItem.Click += new EventHandler(SelectFilterItem);
             men.MenuItems.Add(mItem);
         }
-        cmbRef = sender as ActionBarButtonEventArgs;
-        menuHost.ShowMenu(men, cmbRef.Left, cmbRef.Top, cmbRef.Height, LeftRightAlignment.Right);
+        btn = sender as ActionBarButtonEventArgs;
+        menuHost.ShowMenu(men, btn.Left, btn.Top, btn.Height, LeftRightAlignment.Right);
     }
 
     private void ShowSubActions(object button)

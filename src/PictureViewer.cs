@@ -74,14 +74,14 @@ internal partial class PictureViewer : ViewerBase
 		objVScrollBar.SmallChange = intSmallChange;
 		objHScrollBar.ValueChanged += ScrollBar_ValueChanged;
 		objVScrollBar.ValueChanged += ScrollBar_ValueChanged;
-		FileNameLabel = "";
+		VisibleScrollBars = "";
 		Controls.Add(objTitleBar);
 		Controls.Add(objToolBar);
 		Controls.Add(objHScrollBar);
 		Controls.Add(objVScrollBar);
 	}
 
-	public string FileNameLabel
+	public string VisibleScrollBars
 	{
 		set
 		{
@@ -352,13 +352,13 @@ internal partial class PictureViewer : ViewerBase
 			}
 		}
 		if (booIncludeHorizontalScrollBar && booIncludeVerticalScrollBar)
-			FileNameLabel = "Both";
+			VisibleScrollBars = "Both";
 		else if (booIncludeHorizontalScrollBar)
-			FileNameLabel = "Horizontal";
+			VisibleScrollBars = "Horizontal";
 		else if (booIncludeVerticalScrollBar)
-			FileNameLabel = "Vertical";
+			VisibleScrollBars = "Vertical";
 		else
-			FileNameLabel = "";
+			VisibleScrollBars = "";
 		Rectangle objPicture = PictureArea();
 		objHScrollBar.SetBounds(0, objPicture.Bottom, objPicture.Width, objHScrollBar.Height);
 		objVScrollBar.SetBounds(objPicture.Right, objPicture.Top, objVScrollBar.Width, objPicture.Height);

@@ -552,17 +552,15 @@ namespace XConsoleControl
         /// </summary>
         private void SelectData(Object sender)
         {
-            ActionBarButtonEventArgs gItem;
-            gItem = sender as ActionBarButtonEventArgs;
-            ShowRelatedData((int)gItem.UserData);
+            ActionBarButtonEventArgs btn;
+            btn = sender as ActionBarButtonEventArgs;
+            ShowRelatedData((int)btn.UserData);
         }
         private void ActionClose(Object sender)
         {
-            XConsole consol;
-            consol = this.Parent as XConsole;
             // Assumes the page is hosted in an XConsole; with another parent the cast gives null
             // and this call throws.
-            consol.SelectPreviousNavigationBarButton();
+            (this.Parent as XConsole).SelectPreviousNavigationBarButton();
         }
 
         private void ActionLayout(Object sender)

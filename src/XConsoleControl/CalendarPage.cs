@@ -208,8 +208,7 @@ namespace XConsoleControl
 
 		private void ActionClose(object sender)
 		{
-			XConsole objParent = Parent as XConsole;
-			objParent.SelectPreviousNavigationBarButton();
+			(Parent as XConsole).SelectPreviousNavigationBarButton();
 		}
 
 		/// <summary>
@@ -278,7 +277,7 @@ namespace XConsoleControl
 
 		private void ShowGrouping(object sender)
 		{
-			ShowChoices(sender, new[] { 0, 1 }, new[] { ResourceHolder.GetText(ResourceHolder.Strings.GroupByDate, UiResourceKeys.GroupByDate), ResourceHolder.GetText(ResourceHolder.Strings.GroupByResource, UiResourceKeys.GroupByResource) }, (int)enmGrouping, i => ScheduleGrouping = (ScheduleGrouping)i);
+			ShowChoices(sender, new[] { (int)ScheduleGrouping.ByDate, (int)ScheduleGrouping.ByResource }, new[] { ResourceHolder.GetText(ResourceHolder.Strings.GroupByDate, UiResourceKeys.GroupByDate), ResourceHolder.GetText(ResourceHolder.Strings.GroupByResource, UiResourceKeys.GroupByResource) }, (int)enmGrouping, i => ScheduleGrouping = (ScheduleGrouping)i);
 		}
 
 		/// <summary>

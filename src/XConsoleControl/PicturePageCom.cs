@@ -233,8 +233,7 @@ namespace XConsoleControl
 			{
 				// The Tag is unboxed as int, so a button whose Tag is not a boxed int throws
 				// InvalidCastException here.
-				int intKey = (int)objButton.Tag;
-				OnActionBarButtonClick(intKey);
+				OnActionBarButtonClick((int)objButton.Tag);
 			}
 		}
 
@@ -242,8 +241,7 @@ namespace XConsoleControl
 		{
 			// This assumes the page is hosted directly in an XConsole. Any other parent gives null
 			// and then fails on the call.
-			XConsole objParent = Parent as XConsole;
-			objParent.SelectPreviousNavigationBarButton();
+			(Parent as XConsole).SelectPreviousNavigationBarButton();
 		}
 
 		private void ActionLayout(object sender)
@@ -288,14 +286,14 @@ namespace XConsoleControl
 
 		private void ActionBrightness(object sender)
 		{
-			string strZoomValue = "";
+			string strEditText = "";
 			// Brightness and contrast modes exclude each other, so turning one on always clears
 			// the other.
 			booBrightness = !booBrightness;
 			booContrast = false;
 			if (booBrightness)
-				strZoomValue = Convert.ToString(Convert.ToInt32(objViewBox.BrightnessPercentage * 100M));
-			objCommandBar.SideBarEditText = strZoomValue;
+				strEditText = Convert.ToString(Convert.ToInt32(objViewBox.BrightnessPercentage * 100M));
+			objCommandBar.SideBarEditText = strEditText;
 			// The first two command bar buttons are hidden while the brightness editor is open and
 			// shown again when it closes.
 			objCommandBar.SetVisible(0, !booBrightness);
@@ -310,12 +308,12 @@ namespace XConsoleControl
 
 		private void ActionContrast(object sender)
 		{
-			string strZoomValue = "";
+			string strEditText = "";
 			booBrightness = false;
 			booContrast = !booContrast;
 			if (booContrast)
-				strZoomValue = Convert.ToString(Convert.ToInt32(objViewBox.ContrastPercentage * 100M) - 100);
-			objCommandBar.SideBarEditText = strZoomValue;
+				strEditText = Convert.ToString(Convert.ToInt32(objViewBox.ContrastPercentage * 100M) - 100);
+			objCommandBar.SideBarEditText = strEditText;
 			objCommandBar.SetVisible(0, !booContrast);
 			objCommandBar.SetVisible(1, !booContrast);
 			objCommandBar.SetSortGroup(objCommandBar.SortGroup + 2, booBrightness);
@@ -561,17 +559,17 @@ namespace XConsoleControl
 		{
 			// The check-mark images are updated from the current FitImage and ShowImageInfo values
 			// each time the menu opens. An empty file name means the item is unchecked.
-			ChartStyle objItem1 = objSubCommandBarMenu.MenuItems[strFitImage].Tag as ChartStyle;
-			if (objItem1 != null)
+			ChartStyle objStyle = objSubCommandBarMenu.MenuItems[strFitImage].Tag as ChartStyle;
+			if (objStyle != null)
 			{
-				objItem1.LeftIcon = this.FitImage ? "check_mark.bmp" : "";
-				objItem1.RightIcon = this.FitImage ? "check_mark_selected.bmp" : "";
+				objStyle.LeftIcon = this.FitImage ? "check_mark.bmp" : "";
+				objStyle.RightIcon = this.FitImage ? "check_mark_selected.bmp" : "";
 			}
-			objItem1 = objSubCommandBarMenu.MenuItems[strShowTitle].Tag as ChartStyle;
-			if (objItem1 != null)
+			objStyle = objSubCommandBarMenu.MenuItems[strShowTitle].Tag as ChartStyle;
+			if (objStyle != null)
 			{
-				objItem1.LeftIcon = this.ShowImageInfo ? "check_mark.bmp" : "";
-				objItem1.RightIcon = this.ShowImageInfo ? "check_mark_selected.bmp" : "";
+				objStyle.LeftIcon = this.ShowImageInfo ? "check_mark.bmp" : "";
+				objStyle.RightIcon = this.ShowImageInfo ? "check_mark_selected.bmp" : "";
 			}
 
 			ActionBarButtonEventArgs objButton = sender as ActionBarButtonEventArgs;

@@ -417,8 +417,7 @@ namespace XConsoleControl
 
 		private void ActionClose(object sender)
 		{
-			XConsole objParent = Parent as XConsole;
-			objParent.SelectPreviousNavigationBarButton();
+			(Parent as XConsole).SelectPreviousNavigationBarButton();
 		}
 
 		/// <summary>

@@ -50,27 +50,27 @@ namespace XConsoleControl
         /// The validity bounds are not checked against each other, so ValidFrom may come after
         /// ValidTo.
         /// </summary>
-        DateTime worktimeValidFrom;
-        DateTime worktimeValidTo;
+        DateTime workweekValidFrom;
+        DateTime workweekValidTo;
         /// <summary>
         /// Worktimes may be null until it is assigned.
         /// </summary>
-        Worktimes worktimeWorktimes;
+        Worktimes workweekWorktimes;
 
         public DateTime ValidFrom
         {
-            get { return worktimeValidFrom; }
-            set { worktimeValidFrom = value; }
+            get { return workweekValidFrom; }
+            set { workweekValidFrom = value; }
         }
         public DateTime ValidTo
         {
-            get { return worktimeValidTo; }
-            set { worktimeValidTo = value; }
+            get { return workweekValidTo; }
+            set { workweekValidTo = value; }
         }
         public Worktimes Worktimes
         {
-            get { return worktimeWorktimes; }
-            set { worktimeWorktimes = value; }
+            get { return workweekWorktimes; }
+            set { workweekWorktimes = value; }
         }
 
         /// <summary>
@@ -79,12 +79,12 @@ namespace XConsoleControl
         public object Clone()
         {
             Workweek objClone = (Workweek)MemberwiseClone();
-            if (worktimeWorktimes != null)
+            if (workweekWorktimes != null)
             {
-                objClone.worktimeWorktimes = new Worktimes();
-                foreach (Worktime objWorktime in worktimeWorktimes)
+                objClone.workweekWorktimes = new Worktimes();
+                foreach (Worktime objWorktime in workweekWorktimes)
                 {
-                    objClone.worktimeWorktimes.Add((Worktime)objWorktime?.Clone());
+                    objClone.workweekWorktimes.Add((Worktime)objWorktime?.Clone());
                 }
             }
             return objClone;

@@ -132,7 +132,7 @@ namespace XConsoleControl {
 namespace XConsoleControl {
 	public class BaseControl : UserControl {
 		protected ActionBarButtons actions;
-		private ContextMenu cm;
+		private ContextMenu subActionsMenu;
 
 		public ActionBarButtons Actions {
 			get {
@@ -194,7 +194,7 @@ namespace XConsoleControl {
 					menu.MenuItems.Add(item);
 				}
 			}
-			cm = menu;
+			subActionsMenu = menu;
 			host.ShowMenu(menu, parent.Left, parent.Top, parent.Height, LeftRightAlignment.Right);
 		}
 	}
@@ -295,8 +295,7 @@ namespace XConsoleControl {
 		/// and throws here.
 		/// </summary>
 		private void ActionClose(object sender) {
-			XConsole xconsole = base.Parent as XConsole;
-			xconsole.SelectPreviousNavigationBarButton();
+			(base.Parent as XConsole).SelectPreviousNavigationBarButton();
 		}
 
 		/// <summary>
@@ -330,9 +329,7 @@ namespace XConsoleControl {
 			System.Windows.Forms.PrintDialog printDialog = new System.Windows.Forms.PrintDialog();
 			PagedPrintDocument document = printPreview.Document as PagedPrintDocument;
 			printDialog.Document = document.ClonePrintDocument() as System.Drawing.Printing.PrintDocument;
-			DialogResult result = printDialog.ShowDialog();
-
-			if (result == DialogResult.OK) {
+			if (printDialog.ShowDialog() == DialogResult.OK) {
 				printDialog.Document.Print();
 			}
 		}
@@ -561,13 +558,11 @@ namespace XConsoleControl {
 		/// </summary>
 		private void SelectTab(object sender) {
 			ActionBarButtonEventArgs actionButton = sender as ActionBarButtonEventArgs;
-			string infoViewTabId = (string)actionButton.Tag;
-			this.SelectQuestionTab(infoViewTabId, actionButton.Id);
+			this.SelectQuestionTab((string)actionButton.Tag, actionButton.Id);
 		}
 
 		private void ActionClose(object sender) {
-			XConsole xconsole = base.Parent as XConsole;
-			xconsole.SelectPreviousNavigationBarButton();
+			(base.Parent as XConsole).SelectPreviousNavigationBarButton();
 		}
 
 		/// <summary>
@@ -582,12 +577,12 @@ namespace XConsoleControl {
 		}
 
 		/// <summary>
-		/// backgroundQuestionTabs runs before the menu is shown, so that whatever it prepares is in
+		/// FillQuestionTabsMenu runs before the menu is shown, so that whatever it prepares is in
 		/// place when the menu opens at the button's position, aligned to the right.
 		/// </summary>
 		private void ShowMenuTabs(object button) {
 			ActionBarButtonEventArgs actionButton = button as ActionBarButtonEventArgs;
-			this.backgroundQuestionTabs();
+			this.FillQuestionTabsMenu();
 
 			queNavigationCaptionBar_ActionBar.ShowMenu(questionTabsContextMenu, actionButton.Left, actionButton.Top, actionButton.Height, LeftRightAlignment.Right);
 		}
@@ -619,7 +614,7 @@ namespace XConsoleControl {
 		/// Fills the tabs menu with every tab, the current one checked; choosing one is a click of
 		/// its tab button.
 		/// </summary>
-		private void backgroundQuestionTabs() {
+		private void FillQuestionTabsMenu() {
 			questionTabsContextMenu = new ContextMenu();
 			foreach (ActionBarButtonEventArgs tabButton in queNavigationCaptionBar_ActionBar.Buttons) {
 				if (tabButton.Command == "SelectTab") {
