@@ -229,7 +229,7 @@ namespace XConsoleControl {
 
 namespace XConsoleControl {
 	public partial class PrintPreviewPage : BasePage {
-		private ActionBar print_preview_page_clear_filter_action;
+		private ActionBar print_preview_page_tool_bar;
 		private ActionBar print_preview_page_layout_action;
 		private PrintPreviewControl printPreview;
 		private BasePage previousPage;
@@ -247,22 +247,22 @@ namespace XConsoleControl {
 			printPreview.AutoZoom = true;
 			Controls.Add(printPreview);
 
-			print_preview_page_clear_filter_action = new ActionBar();
-			print_preview_page_clear_filter_action.Dock = DockStyle.Top;
-			print_preview_page_clear_filter_action.Size = new Size(400, 60);
-			print_preview_page_clear_filter_action.CaptionBarVisible = true;
-			print_preview_page_clear_filter_action.CaptionText = ResourceHolder.GetText(ResourceHolder.Strings.PrintPreview, UiResourceKeys.PrintPreview);
-			print_preview_page_clear_filter_action.Buttons.Add(new ActionBarButtonEventArgs { Text = "Previous", Command = "SkipPrevious", Enabled = false });
-			print_preview_page_clear_filter_action.Buttons.Add(new ActionBarButtonEventArgs { Text = "Next", Command = "SkipNext", Enabled = false });
-			print_preview_page_clear_filter_action.Buttons.Add(new ActionBarButtonEventArgs { Text = "Print", Command = "Print", Enabled = false });
+			print_preview_page_tool_bar = new ActionBar();
+			print_preview_page_tool_bar.Dock = DockStyle.Top;
+			print_preview_page_tool_bar.Size = new Size(400, 60);
+			print_preview_page_tool_bar.CaptionBarVisible = true;
+			print_preview_page_tool_bar.CaptionText = ResourceHolder.GetText(ResourceHolder.Strings.PrintPreview, UiResourceKeys.PrintPreview);
+			print_preview_page_tool_bar.Buttons.Add(new ActionBarButtonEventArgs { Text = "Previous", Command = "SkipPrevious", Enabled = false });
+			print_preview_page_tool_bar.Buttons.Add(new ActionBarButtonEventArgs { Text = "Next", Command = "SkipNext", Enabled = false });
+			print_preview_page_tool_bar.Buttons.Add(new ActionBarButtonEventArgs { Text = "Print", Command = "Print", Enabled = false });
 
 			print_preview_page_layout_action = new ActionBar();
 			print_preview_page_layout_action.Bounds = new Rectangle(240, 28, 160, 32);
 			print_preview_page_layout_action.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			print_preview_page_layout_action.Buttons.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.GetText(ResourceHolder.Strings.Expand, UiResourceKeys.Expand), Command = "ActionLayout" });
 			print_preview_page_layout_action.Buttons.Add(new ActionBarButtonEventArgs { Text = ResourceHolder.GetText(ResourceHolder.Strings.TipClose, UiResourceKeys.TipClose), Command = "ActionClose", Visible = false });
-			print_preview_page_clear_filter_action.Controls.Add(print_preview_page_layout_action);
-			Controls.Add(print_preview_page_clear_filter_action);
+			print_preview_page_tool_bar.Controls.Add(print_preview_page_layout_action);
+			Controls.Add(print_preview_page_tool_bar);
 		}
 
 		internal BasePage SourcePage {
@@ -361,17 +361,17 @@ namespace XConsoleControl {
 		/// the pages on bitmaps once and shows the current one itself.
 		/// </summary>
 		private void UpdatePreviewControl() {
-			print_preview_page_clear_filter_action.CaptionBarVisible = !fullScreen;
-			print_preview_page_clear_filter_action.Height = fullScreen ? 32 : 60;
+			print_preview_page_tool_bar.CaptionBarVisible = !fullScreen;
+			print_preview_page_tool_bar.Height = fullScreen ? 32 : 60;
 			print_preview_page_layout_action.Top = fullScreen ? 0 : 28;
 			print_preview_page_layout_action.Buttons[1].Visible = enableClose;
-			print_preview_page_clear_filter_action.Invalidate();
+			print_preview_page_tool_bar.Invalidate();
 			print_preview_page_layout_action.Invalidate();
 			PagedPrintDocument document = printPreview.Document as PagedPrintDocument;
 			if (document == null) {
 				return;
 			}
-			foreach (ActionBarButtonEventArgs button in print_preview_page_clear_filter_action.Buttons) {
+			foreach (ActionBarButtonEventArgs button in print_preview_page_tool_bar.Buttons) {
 				button.Enabled = true;
 			}
 			bool printerInstalled = document.PrinterSettings.IsValid;
@@ -391,7 +391,7 @@ namespace XConsoleControl {
 				return;
 			}
 			Image image = pageImages[printPreview.StartPage];
-			Rectangle area = new Rectangle(0, print_preview_page_clear_filter_action.Bottom, Width, Height - print_preview_page_clear_filter_action.Bottom);
+			Rectangle area = new Rectangle(0, print_preview_page_tool_bar.Bottom, Width, Height - print_preview_page_tool_bar.Bottom);
 			e.Graphics.FillRectangle(SystemBrushes.AppWorkspace, area);
 			float scale = Math.Min((area.Width - 20f) / image.Width, (area.Height - 20f) / image.Height);
 			Size size = new Size((int)(image.Width * scale), (int)(image.Height * scale));

@@ -104,7 +104,7 @@ public class PrintPreviewTests
         PrintPreviewPageCom printPreview = new PrintPreviewPageCom();
         printPreview.Page.Size = new Size(800, 600);
         Preview(printPreview, new Appointments(), 3, 0, "12:00", 60);
-        ActionBar bar = Ui.Field<ActionBar>(printPreview.Page, "print_preview_page_clear_filter_action");
+        ActionBar bar = Ui.Field<ActionBar>(printPreview.Page, "print_preview_page_tool_bar");
         PrintPreviewControl preview = Ui.Field<PrintPreviewControl>(printPreview.Page, "printPreview");
 
         for (int i = 0; i < 4; i++)
